@@ -1,0 +1,39 @@
+using UnityEngine;
+
+public class PayAnd_CM : AbstractPayPlugin
+{
+	public override void Pay(int payPointNum)
+	{
+		PlatformUtil.Instance.PayCM(
+			(bool)PaymentSettings.PayPointInfo_CM[payPointNum, 0],
+			(string)PaymentSettings.PayPointInfo_CM[payPointNum, 1]
+		);
+	}
+	
+	public override bool HandleSuccessCode(string code)
+	{
+		return true;
+	}
+	
+	public override int HandleFailedCode(string codeStr)
+	{
+		int failedCode = (int)PayResult.FailCodeEnum.Other;
+		
+		if (!string.IsNullOrEmpty(codeStr))
+		{
+			try
+			{
+				int code = int.Parse(codeStr);
+				if (code == 3)
+				{
+					return (int)PayResult.FailCodeEnum.Cancelled;
+				}
+			}
+			catch (System.Exception)
+			{
+				
+			}
+		}
+		return failedCode;
+	}
+}
