@@ -1,0 +1,119 @@
+// Stand-in for the Unity player's part: starts a scene, runs frames, taps objects by name and reads the screen.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using UnityEngine;
+
+public static class Host
+{
+    /// <summary>The scene the player starts in: the one holding PreloadController.</summary>
+    public const string FirstScene = "PreloadScene";
+
+    /// <summary>Resets the engine and loads the scene (the first scene when none is named).</summary>
+    public static void Start(string scene)
+    {
+        Assembly.Load("Game");
+        Engine.Reset();
+        Engine.LoadScene(string.IsNullOrEmpty(scene) ? FirstScene : scene);
+        Engine.Frame();
+    }
+
+    /// <summary>Active objects in scene order.</summary>
+    public static List<GameObject> ActiveObjects()
+    {
+        List<GameObject> list = new List<GameObject>();
+        foreach (GameObject root in Engine.RootObjects()) Collect(root.transform, list);
+        return list;
+    }
+
+    private static void Collect(Transform t, List<GameObject> list)
+    {
+        if (!t.gameObject.activeSelf) return;
+        list.Add(t.gameObject);
+        foreach (Transform c in t) Collect(c, list);
+    }
+
+    private static bool Tappable(GameObject go)
+    {
+        UIEventListener l = go.GetComponent<UIEventListener>();
+        return (l != null && (l.onClick != null || l.onPress != null)) || go.GetComponent<UIToggle>() != null;
+    }
+
+    private static bool Matches(GameObject go, string name)
+    {
+        return go.name == name || go.transform.Path().EndsWith("/" + name);
+    }
+
+    /// <summary>The latest active object with that name or path ending, or null.</summary>
+    public static GameObject Find(string name)
+    {
+        List<GameObject> found = ActiveObjects().Where(g => Matches(g, name)).ToList();
+        GameObject tappable = found.LastOrDefault(Tappable);
+        return tappable ?? found.LastOrDefault();
+    }
+
+    /// <summary>Taps the object (press, release, click) and runs one frame.</summary>
+    public static void Tap(string name)
+    {
+        GameObject go = Find(name);
+        if (go == null) throw new ArgumentException("no active object named " + name);
+        UICamera.Tap(go);
+        Engine.Frame();
+    }
+
+    /// <summary>The device Back key, held for one frame.</summary>
+    public static void Back()
+    {
+        Input.PressKey(KeyCode.Escape);
+        Engine.Frame();
+        Engine.Frame();
+    }
+
+    /// <summary>A finger drag across the screen at mid height from x1 to x2, then lifted.</summary>
+    public static void Swipe(float x1, float x2)
+    {
+        float y = UnityEngine.Screen.height / 2f;
+        Input.SetPointer(new Vector3(x1, y, 0f), true);
+        Engine.Frame();
+        Input.SetPointer(new Vector3(x2, y, 0f), true);
+        Engine.Frame();
+        Input.SetPointer(new Vector3(x2, y, 0f), false);
+        Engine.Frame();
+    }
+
+    public static void Wait(float seconds)
+    {
+        Engine.Run(seconds);
+    }
+
+    /// <summary>Texts of the active labels whose object has that name or path ending.</summary>
+    public static List<string> Texts(string name)
+    {
+        return ActiveObjects().Where(g => Matches(g, name)).Select(g => g.GetComponent<UILabel>())
+            .Where(l => l != null).Select(l => l.text).ToList();
+    }
+
+    /// <summary>All active label texts.</summary>
+    public static List<string> AllTexts()
+    {
+        return ActiveObjects().Select(g => g.GetComponent<UILabel>()).Where(l => l != null).Select(l => l.text).ToList();
+    }
+
+    /// <summary>The screen as the player prints it: each active label's path and text, then the tappable names.</summary>
+    public static string Screen()
+    {
+        StringBuilder sb = new StringBuilder();
+        sb.AppendLine("== " + Application.loadedLevelName + " ==");
+        List<GameObject> active = ActiveObjects();
+        foreach (GameObject go in active)
+        {
+            UILabel label = go.GetComponent<UILabel>();
+            if (label != null && !string.IsNullOrEmpty(label.text))
+                sb.AppendLine(go.transform.Path() + ": " + label.text.Replace("\n", "\\n"));
+        }
+        sb.AppendLine("tap: " + string.Join(" ", active.Where(Tappable).Select(g => g.name).Distinct()));
+        return sb.ToString();
+    }
+}

@@ -1,0 +1,99 @@
+// Stand-in for UnityEngine.Application, Debug and QualitySettings: scenes by name, quit, URLs, data path and the log.
+using System;
+using System.IO;
+
+namespace UnityEngine
+{
+    public enum RuntimePlatform
+    {
+        Android = 11
+    }
+
+    public static class Application
+    {
+        public static string loadedLevelName { get; internal set; }
+
+        public static RuntimePlatform platform
+        {
+            get { return RuntimePlatform.Android; }
+        }
+
+        public static bool isEditor
+        {
+            get { return false; }
+        }
+
+        /// <summary>Where PlayerPrefs are kept: GAME_DATA_PATH if set, else a folder under the user's local data.</summary>
+        public static string persistentDataPath
+        {
+            get
+            {
+                string path = Environment.GetEnvironmentVariable("GAME_DATA_PATH");
+                if (string.IsNullOrEmpty(path))
+                    path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "RacingGame");
+                Directory.CreateDirectory(path);
+                return path;
+            }
+        }
+
+        public static void LoadLevel(string name)
+        {
+            Engine.RequestScene(name, null);
+        }
+
+        public static AsyncOperation LoadLevelAsync(string name)
+        {
+            AsyncOperation op = new AsyncOperation();
+            Engine.RequestScene(name, op);
+            return op;
+        }
+
+        public static void Quit()
+        {
+            Debug.Log("Application.Quit");
+            Engine.QuitRequested = true;
+        }
+
+        public static void OpenURL(string url)
+        {
+            Engine.OpenedUrls.Add(url);
+            Console.WriteLine("OpenURL: " + url);
+        }
+    }
+
+    public static class Debug
+    {
+        /// <summary>Set to false to keep the log quiet (tests).</summary>
+        public static bool enabled = true;
+
+        public static void Log(object message)
+        {
+            if (enabled) Console.WriteLine(message);
+        }
+
+        public static void LogWarning(object message)
+        {
+            if (enabled) Console.WriteLine("Warning: " + message);
+        }
+
+        public static void LogError(object message)
+        {
+            if (enabled) Console.Error.WriteLine("Error: " + message);
+        }
+    }
+
+    public static class QualitySettings
+    {
+        private static int level = 3;
+
+        public static void SetQualityLevel(int index)
+        {
+            level = index;
+        }
+
+        public static int GetQualityLevel()
+        {
+            return level;
+        }
+    }
+}

@@ -1,0 +1,183 @@
+// Stand-in for the engine's built-in parts the game touches: camera, audio, particles, colliders, textures,
+// lightmaps, the clipboard editor and inspector attributes. Nothing is drawn or heard; state is kept.
+using System;
+
+namespace UnityEngine
+{
+    public class Camera : Behaviour
+    {
+        public float fieldOfView = 60f;
+        public float orthographicSize = 1f;
+        public float depth;
+
+        public static Camera main
+        {
+            get { return FindObjectOfType<Camera>(); }
+        }
+
+        /// <summary>No projection: the point keeps its x and y.</summary>
+        public Vector3 WorldToScreenPoint(Vector3 position)
+        {
+            return position;
+        }
+
+        public Vector3 ScreenToWorldPoint(Vector3 position)
+        {
+            return position;
+        }
+    }
+
+    public class AudioListener : Behaviour
+    {
+        public static float volume = 1f;
+        public static bool pause;
+    }
+
+    public class AudioClip : Object
+    {
+        public float length;
+    }
+
+    public class AudioSource : Behaviour
+    {
+        public AudioClip clip;
+        public float volume = 1f;
+        public float pitch = 1f;
+        public bool mute;
+        public bool loop;
+        public bool playOnAwake = true;
+
+        public bool isPlaying { get; private set; }
+
+        public void Play()
+        {
+            isPlaying = true;
+        }
+
+        public void Stop()
+        {
+            isPlaying = false;
+        }
+
+        public void Pause()
+        {
+            isPlaying = false;
+        }
+
+        public void PlayOneShot(AudioClip clip)
+        {
+        }
+
+        public void PlayOneShot(AudioClip clip, float volumeScale)
+        {
+        }
+    }
+
+    public class Texture : Object
+    {
+        public int width = 1;
+        public int height = 1;
+    }
+
+    public class Texture2D : Texture
+    {
+        public Texture2D()
+        {
+        }
+
+        public Texture2D(int width, int height)
+        {
+            this.width = width;
+            this.height = height;
+        }
+    }
+
+    public class Material : Object
+    {
+        public Texture mainTexture;
+        public Color color = Color.white;
+    }
+
+    public class ParticleSystem : Component
+    {
+        public bool enableEmission = true;
+        public bool isPlaying { get; private set; }
+
+        public void Play() { isPlaying = true; }
+        public void Stop() { isPlaying = false; }
+        public void Simulate(float t) { }
+    }
+
+    public class Collider : Component
+    {
+        public bool enabled = true;
+    }
+
+    public class BoxCollider : Collider
+    {
+        public Vector3 center = Vector3.zero;
+        public Vector3 size = Vector3.one;
+    }
+
+    public sealed class LightmapData
+    {
+        public Texture2D lightmapFar;
+        public Texture2D lightmapNear;
+    }
+
+    public static class LightmapSettings
+    {
+        public static LightmapData[] lightmaps = new LightmapData[0];
+    }
+
+    public class GUIContent
+    {
+        public string text;
+
+        public GUIContent()
+        {
+        }
+
+        public GUIContent(string text)
+        {
+            this.text = text;
+        }
+    }
+
+    /// <summary>The engine's text editor, used by the game only to copy text to the clipboard.</summary>
+    public class TextEditor
+    {
+        public GUIContent content = new GUIContent();
+
+        public void OnFocus()
+        {
+        }
+
+        public void SelectAll()
+        {
+        }
+
+        public void Copy()
+        {
+            Engine.Clipboard = content.text;
+        }
+    }
+
+    public enum FontStyle
+    {
+        Normal,
+        Bold,
+        Italic,
+        BoldAndItalic
+    }
+
+    [AttributeUsage(AttributeTargets.Field)]
+    public sealed class HideInInspector : Attribute
+    {
+    }
+
+    [AttributeUsage(AttributeTargets.Field)]
+    public sealed class SerializeField : Attribute
+    {
+    }
+}

@@ -1,0 +1,94 @@
+// Stand-in for UnityEngine.WWW: a real HTTP request made with .NET's HttpClient; the game polls isDone or yields on it.
+using System;
+using System.Collections.Generic;
+using System.Net.Http;
+using System.Text;
+using System.Threading.Tasks;
+
+namespace UnityEngine
+{
+    public class WWW : YieldInstruction, IDisposable
+    {
+        private static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
+        private readonly Task task;
+        private byte[] body = new byte[0];
+        private string errorText;
+
+        public string url { get; private set; }
+
+        public WWW(string url) : this(url, null, null)
+        {
+        }
+
+        public WWW(string url, byte[] postData) : this(url, postData, null)
+        {
+        }
+
+        public WWW(string url, byte[] postData, Dictionary<string, string> headers)
+        {
+            this.url = url;
+            HttpRequestMessage request = new HttpRequestMessage(postData == null ? HttpMethod.Get : HttpMethod.Post, url);
+            if (postData != null)
+            {
+                request.Content = new ByteArrayContent(postData);
+                request.Content.Headers.TryAddWithoutValidation("Content-Type", "application/x-www-form-urlencoded");
+            }
+            if (headers != null)
+            {
+                foreach (KeyValuePair<string, string> h in headers)
+                {
+                    if (!request.Headers.TryAddWithoutValidation(h.Key, h.Value) && request.Content != null)
+                    {
+                        request.Content.Headers.Remove(h.Key);
+                        request.Content.Headers.TryAddWithoutValidation(h.Key, h.Value);
+                    }
+                }
+            }
+            task = Send(request);
+        }
+
+        private async Task Send(HttpRequestMessage request)
+        {
+            try
+            {
+                HttpResponseMessage response = await client.SendAsync(request).ConfigureAwait(false);
+                body = await response.Content.ReadAsByteArrayAsync().ConfigureAwait(false);
+                if (!response.IsSuccessStatusCode) errorText = (int)response.StatusCode + " " + response.ReasonPhrase;
+            }
+            catch (Exception e)
+            {
+                errorText = e.Message;
+            }
+        }
+
+        public bool isDone
+        {
+            get { return task.IsCompleted; }
+        }
+
+        public float progress
+        {
+            get { return isDone ? 1f : 0f; }
+        }
+
+        /// <summary>Null on success, as in Unity.</summary>
+        public string error
+        {
+            get { return isDone ? errorText : null; }
+        }
+
+        public byte[] bytes
+        {
+            get { return isDone ? body : new byte[0]; }
+        }
+
+        public string text
+        {
+            get { return isDone ? Encoding.UTF8.GetString(body) : ""; }
+        }
+
+        public void Dispose()
+        {
+        }
+    }
+}
