@@ -15,4 +15,6 @@ public abstract class AbstractPlatformPay
 	public virtual void PayCT(string paycode) {}
 
 	public virtual void PayCM(bool isRepeated, string billingIndex) {}
+
+	public virtual void PayAppStore(string productId) {}
 }

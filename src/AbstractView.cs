@@ -1,17 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Base of a screen's view: the widgets of one prefab, shown and hidden with its controller.
+/// Base of a screen's view: the widgets of one prefab, driven by the controller beside it.
 /// </summary>
 public class AbstractView : MonoBehaviour
 {
-    public virtual void Show()
-    {
-        gameObject.SetActive(true);
-    }
-
-    public virtual void Hide()
-    {
-        gameObject.SetActive(false);
-    }
 }

@@ -82,7 +82,7 @@ public class AssistantUpgradeView : AbstractView {
         if (info != null)
         {
             // The upgrade happens only in the purchase success callback.
-            BuyInfoModel.Buy(info.BuyId, null, parentController, UpgradeAssistantSuccess);
+            BuyInfoModel.Buy(info.BuyId, null, parentController, UpgradeAssistantSuccess, null);
         }
     }
 

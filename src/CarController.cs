@@ -96,7 +96,7 @@ public class CarController : AbstractController {
 			Invoke("TestDirveInvoke", 0.1f);
 		}
 		else{
-			GiftController.Create(commonController, this, null, GiftInfoModel.GetGiftInfoByCarId(GameSettings.TestCarId), null, 0, carView.InitTestDrive);
+			GiftController.Create(commonController, this, null, GiftInfoModel.GetGiftInfoByCarId(GameSettings.TestCarId), null, 0, carView.InitTestDrive, null);
 		}
 	}
 	

@@ -6,7 +6,7 @@ using UnitySelfLibrary;
 /// </summary>
 public class ChapterInfo
 {
-    public ChapterInfo(int idIndex, int id, int? buyId)
+    public ChapterInfo(int idIndex, int id, int? buyId = null)
     {
         IdIndex = idIndex;
         Id = id;

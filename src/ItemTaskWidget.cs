@@ -105,7 +105,7 @@ public class ItemTaskWidget : AbstractWidget
         else
         {
             labelAward.text = i18n.GetString(687);
-            imgAward.spriteName = GameData.ITEM_IMG_PRE + taskInfo.TypeAward;
+            imgAward.spriteName = "item_" + taskInfo.TypeAward;
             labelAwardCount.text = taskInfo.CountAward.ToString();
             labelAward.gameObject.SetActive(true);
             imgAward.gameObject.SetActive(true);

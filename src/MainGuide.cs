@@ -58,7 +58,7 @@ public class MainGuide : AbstractGuide
 			this.assistantWidget = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, ItemAssistantWidget.POS_LEFT_BOTTOM, string.Empty, true);
 		}
 		// The returned time delays the tap prompt until the chat line has finished printing.
-		float time = this.assistantWidget.PrintChat(this.i18n.GetString(CHAT_MSG_ARRAY_STEP01[this.stepOf01]), true);
+		float time = this.assistantWidget.PrintChat(i18n.GetString(CHAT_MSG_ARRAY_STEP01[this.stepOf01]), true);
 		
 		this.Invoke("Step01Invoke", time);
 		// Lets a tap end the wait early and run Step01Invoke at once.
@@ -67,7 +67,7 @@ public class MainGuide : AbstractGuide
 	protected void Step01Invoke()
 	{
 		this.SetMaskDelegate(Step01Event);
-		this.SetLabelTip(this.i18n.GetString(625));
+		this.SetLabelTip(i18n.GetString(625));
 	}
 	private void Step01Event(GameObject button)
 	{
@@ -93,7 +93,7 @@ public class MainGuide : AbstractGuide
 		{
 			this.assistantWidget = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, ItemAssistantWidget.POS_LEFT_BOTTOM, string.Empty, true);
 		}
-		float time = this.assistantWidget.PrintChat(this.i18n.GetString(601), false);
+		float time = this.assistantWidget.PrintChat(i18n.GetString(601), false);
 		
 		this.Invoke("Step02Invoke", time);
 		this.SpeedUpChatMsg("Step02Invoke");
@@ -127,7 +127,7 @@ public class MainGuide : AbstractGuide
 		{
 			this.assistantWidget = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, ItemAssistantWidget.POS_LEFT_BOTTOM, string.Empty, true);
 		}
-		float time = this.assistantWidget.PrintChat(this.i18n.GetString(602), false);
+		float time = this.assistantWidget.PrintChat(i18n.GetString(602), false);
 		
 		this.Invoke("Step03Invoke", time);
 		this.SpeedUpChatMsg("Step03Invoke");
@@ -135,7 +135,7 @@ public class MainGuide : AbstractGuide
 	protected void Step03Invoke()
 	{
 		this.SetMaskDelegate(Step03Event);
-		this.SetLabelTip(this.i18n.GetString(625));
+		this.SetLabelTip(i18n.GetString(625));
 	}
 	private void Step03Event(GameObject button)
 	{
@@ -186,7 +186,7 @@ public class MainGuide : AbstractGuide
 		{
 			this.assistantWidget = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, ItemAssistantWidget.POS_LEFT_BOTTOM, string.Empty, true);
 		}
-		float time = this.assistantWidget.PrintChat(this.i18n.GetString(603), false);
+		float time = this.assistantWidget.PrintChat(i18n.GetString(603), false);
 		
 		this.Invoke("Step05Invoke", time);
 		this.SpeedUpChatMsg("Step05Invoke");

@@ -42,7 +42,7 @@ public class MainGuide4Assistant : AbstractGuide
 		{
 			this.assistantWidget = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, ItemAssistantWidget.POS_LEFT_BOTTOM, string.Empty, true);
 		}
-		float time = this.assistantWidget.PrintChat(this.i18n.GetString(619), false);
+		float time = this.assistantWidget.PrintChat(i18n.GetString(619), false);
 		
 		this.Invoke("Step01Invoke", time);
 		this.SpeedUpChatMsg("Step01Invoke");
@@ -68,7 +68,7 @@ public class MainGuide4Assistant : AbstractGuide
 			this.assistantWidget.Remove();
 		}
 		this.assistantWidget = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, ItemAssistantWidget.POS_MIDDLE_BOTTOM, string.Empty, true);
-		float time = this.assistantWidget.PrintChat(this.i18n.GetString(620), true);
+		float time = this.assistantWidget.PrintChat(i18n.GetString(620), true);
 		
 		this.Invoke("Step02Invoke", time);
 		this.SpeedUpChatMsg("Step02Invoke");
@@ -76,7 +76,7 @@ public class MainGuide4Assistant : AbstractGuide
 	protected void Step02Invoke()
 	{
 		this.SetMaskDelegate(Step02Event);
-		this.SetLabelTip(this.i18n.GetString(625));
+		this.SetLabelTip(i18n.GetString(625));
 	}
 	private void Step02Event(GameObject button)
 	{
@@ -95,7 +95,7 @@ public class MainGuide4Assistant : AbstractGuide
 		{
 			this.assistantWidget = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, ItemAssistantWidget.POS_MIDDLE_BOTTOM, string.Empty, true);
 		}
-		float time = this.assistantWidget.PrintChat(this.i18n.GetString(621), false);
+		float time = this.assistantWidget.PrintChat(i18n.GetString(621), false);
 		
 		this.Invoke("Step03Invoke", time);
 		this.SpeedUpChatMsg("Step03Invoke");
@@ -122,7 +122,7 @@ public class MainGuide4Assistant : AbstractGuide
 		{
 			this.assistantWidget = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, ItemAssistantWidget.POS_MIDDLE_BOTTOM, string.Empty, true);
 		}
-		float time = this.assistantWidget.PrintChat(this.i18n.GetString(622), true);
+		float time = this.assistantWidget.PrintChat(i18n.GetString(622), true);
 		
 		this.Invoke("Step04Invoke", time);
 		this.SpeedUpChatMsg("Step04Invoke");
@@ -130,7 +130,7 @@ public class MainGuide4Assistant : AbstractGuide
 	protected void Step04Invoke()
 	{
 		this.SetMaskDelegate(Step04Event);
-		this.SetLabelTip(this.i18n.GetString(625));
+		this.SetLabelTip(i18n.GetString(625));
 	}
 	private void Step04Event(GameObject button)
 	{
@@ -146,7 +146,7 @@ public class MainGuide4Assistant : AbstractGuide
 		{
 			this.assistantWidget = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, ItemAssistantWidget.POS_MIDDLE_BOTTOM, string.Empty, true);
 		}
-		float time = this.assistantWidget.PrintChat(this.i18n.GetString(623), false);
+		float time = this.assistantWidget.PrintChat(i18n.GetString(623), false);
 		
 		this.Invoke("Step05Invoke", time);
 		this.SpeedUpChatMsg("Step05Invoke");
@@ -178,7 +178,7 @@ public class MainGuide4Assistant : AbstractGuide
 			this.assistantWidget.Remove();
 		}
 		this.assistantWidget = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, ItemAssistantWidget.POS_LEFT_BOTTOM, string.Empty, true);
-		float time = this.assistantWidget.PrintChat(this.i18n.GetString(624), false);
+		float time = this.assistantWidget.PrintChat(i18n.GetString(624), false);
 		
 		this.Invoke("Step06Invoke", time);
 		this.SpeedUpChatMsg("Step06Invoke");

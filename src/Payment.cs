@@ -126,7 +126,7 @@ public class Payment
 	/// <param name="buyInfoOriginalNew">Buy info original new</param>
 	/// <param name="callback">Callback.</param>
 	/// <param name="data">Data.</param>
-	public static void Pay(bool isPayDirectlyNew, BuyInfo buyInfoOriginalNew, int buyId, PayResultDelegate callback, int? data)
+	public static void Pay(bool isPayDirectlyNew, BuyInfo buyInfoOriginalNew, int buyId, PayResultDelegate callback, int? data = null)
 	{	
 		Debug.Log("PayMent.pay current paypoint:" + buyId);
 		isPayDirectly = isPayDirectlyNew;

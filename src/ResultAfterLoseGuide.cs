@@ -50,7 +50,7 @@ public class ResultAfterLoseGuide : AbstractGuide
 	protected void Step01Invoke()
 	{
 		this.SetMaskDelegate(Step01Event);
-		this.SetLabelTip(this.i18n.GetString(625));
+		this.SetLabelTip(i18n.GetString(625));
 	}
 	private void Step01Event(GameObject button)
 	{

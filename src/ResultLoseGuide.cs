@@ -43,7 +43,7 @@ public class ResultLoseGuide : AbstractGuide
 		{
 			this.assistantWidget = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, ItemAssistantWidget.POS_LEFT_BOTTOM, string.Empty, false);
 		}
-		float time = this.assistantWidget.PrintChat(this.i18n.GetString(588), false);
+		float time = this.assistantWidget.PrintChat(i18n.GetString(588), false);
 		
 		this.Invoke("Step01Invoke", time);
 		this.SpeedUpChatMsg("Step01Invoke");

@@ -59,7 +59,7 @@ public class ResultRewardGuide : AbstractGuide
 		}
 		// The flag is true for every line except the last; with four entries, indexes 0 to 2 pass
 		// true and index 3 passes false.
-		float time = this.assistantWidget.PrintChat(this.i18n.GetString(CHAT_MSG_ARRAY_STEP01[this.stepOf01]), (this.stepOf01 < (CHAT_MSG_ARRAY_STEP01.Length - 1)));
+		float time = this.assistantWidget.PrintChat(i18n.GetString(CHAT_MSG_ARRAY_STEP01[this.stepOf01]), (this.stepOf01 < (CHAT_MSG_ARRAY_STEP01.Length - 1)));
 		
 		this.Invoke("Step01Invoke", time);
 		this.SpeedUpChatMsg("Step01Invoke");
@@ -67,7 +67,7 @@ public class ResultRewardGuide : AbstractGuide
 	protected void Step01Invoke()
 	{
 		this.SetMaskDelegate(Step01Event);
-		this.SetLabelTip(this.i18n.GetString(625));
+		this.SetLabelTip(i18n.GetString(625));
 	}
 	private void Step01Event(GameObject button)
 	{
@@ -137,7 +137,7 @@ public class ResultRewardGuide : AbstractGuide
 		{
 			this.assistantWidget = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, ItemAssistantWidget.POS_LEFT_BOTTOM, string.Empty, true);
 		}
-		float time = this.assistantWidget.PrintChat(this.i18n.GetString(CHAT_MSG_ARRAY_STEP03[this.stepOf03]), true);
+		float time = this.assistantWidget.PrintChat(i18n.GetString(CHAT_MSG_ARRAY_STEP03[this.stepOf03]), true);
 		
 		this.Invoke("Step03Invoke", time);
 		this.SpeedUpChatMsg("Step03Invoke");
@@ -145,7 +145,7 @@ public class ResultRewardGuide : AbstractGuide
 	protected void Step03Invoke()
 	{
 		this.SetMaskDelegate(Step03Event);
-		this.SetLabelTip(this.i18n.GetString(625));
+		this.SetLabelTip(i18n.GetString(625));
 	}
 	private void Step03Event(GameObject button)
 	{
@@ -170,7 +170,7 @@ public class ResultRewardGuide : AbstractGuide
 		{
 			this.assistantWidget = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, ItemAssistantWidget.POS_LEFT_BOTTOM, string.Empty, true);
 		}
-		float time = this.assistantWidget.PrintChat(this.i18n.GetString(596), false);
+		float time = this.assistantWidget.PrintChat(i18n.GetString(596), false);
 		
 		this.Invoke("Step04Invoke", time);
 		this.SpeedUpChatMsg("Step04Invoke");
@@ -201,7 +201,7 @@ public class ResultRewardGuide : AbstractGuide
 		{
 			this.assistantWidget = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, ItemAssistantWidget.POS_LEFT_BOTTOM, string.Empty, true);
 		}
-		float time = this.assistantWidget.PrintChat(this.i18n.GetString(597), true);
+		float time = this.assistantWidget.PrintChat(i18n.GetString(597), true);
 		
 		this.Invoke("Step05Invoke", time);
 		this.SpeedUpChatMsg("Step05Invoke");
@@ -209,7 +209,7 @@ public class ResultRewardGuide : AbstractGuide
 	protected void Step05Invoke()
 	{
 		this.SetMaskDelegate(Step05Event);
-		this.SetLabelTip(this.i18n.GetString(625));
+		this.SetLabelTip(i18n.GetString(625));
 	}
 	private void Step05Event(GameObject button)
 	{
@@ -229,7 +229,7 @@ public class ResultRewardGuide : AbstractGuide
 		{
 			this.assistantWidget = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, ItemAssistantWidget.POS_LEFT_BOTTOM, string.Empty, true);
 		}
-		float time = this.assistantWidget.PrintChat(this.i18n.GetString(598), false);
+		float time = this.assistantWidget.PrintChat(i18n.GetString(598), false);
 		
 		this.Invoke("Step06Invoke", time);
 		this.SpeedUpChatMsg("Step06Invoke");

@@ -51,7 +51,7 @@ public class ResultRewardGuide4Assistant : AbstractGuide
 		{
 			this.assistantWidget = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, ItemAssistantWidget.POS_LEFT_BOTTOM, string.Empty, false);
 		}
-		float time = this.assistantWidget.PrintChat(this.i18n.GetString(618), false);
+		float time = this.assistantWidget.PrintChat(i18n.GetString(618), false);
 		
 		this.Invoke("Step01Invoke", time);
 		this.SpeedUpChatMsg("Step01Invoke");

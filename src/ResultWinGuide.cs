@@ -41,7 +41,7 @@ public class ResultWinGuide : AbstractGuide
 		{
 			this.assistantWidget = ItemAssistantWidget.Create(this.gameObject, this.mask.depth, ItemAssistantWidget.POS_LEFT_BOTTOM, string.Empty, false);
 		}
-		float time = this.assistantWidget.PrintChat(this.i18n.GetString(589), false);
+		float time = this.assistantWidget.PrintChat(i18n.GetString(589), false);
 		
 		this.Invoke("Step01Invoke", time);
 		this.SpeedUpChatMsg("Step01Invoke");

@@ -391,3 +391,58 @@ public class ItemGiftWidget : AbstractWidget {
     }
 
 }
+
+/// <summary>
+/// Formatting of times, numbers and label texts, and positions in a centred row.
+/// </summary>
+public static class Utils
+{
+    /// <summary>
+    /// A race time in seconds as minutes, seconds and hundredths: 83.5 gives "01:23.50".
+    /// </summary>
+    public static string ConvertTime2String(float time)
+    {
+        int hundredths = Mathf.RoundToInt(time * 100);
+        int minutes = hundredths / 6000;
+        int seconds = hundredths / 100 % 60;
+        return string.Format("{0:D2}:{1:D2}.{2:D2}", minutes, seconds, hundredths % 100);
+    }
+
+    /// <summary>
+    /// Seconds as hours, minutes and seconds filled into format: 5400 gives "1:30:00".
+    /// </summary>
+    public static string ConvertTime2String4HMS(int time, string format = "{0}:{1}:{2}")
+    {
+        return string.Format(format, time / 3600, FormatDoubleDigit(time % 3600 / 60), FormatDoubleDigit(time % 60));
+    }
+
+    public static string FormatDigit(int digit, string format)
+    {
+        return string.Format(format, digit);
+    }
+
+    /// <summary>
+    /// At least two digits: 5 gives "05".
+    /// </summary>
+    public static string FormatDoubleDigit(int digit)
+    {
+        return FormatDigit(digit, "{0:D2}");
+    }
+
+    /// <summary>
+    /// X of item index in a row of count items, space apart and centred on 0: in a row of 3 spaced
+    /// 180 the items sit at -180, 0 and 180.
+    /// </summary>
+    public static float GetPositionOfList(int index, int count, float space)
+    {
+        return (index - (count - 1) / 2f) * space;
+    }
+
+    /// <summary>
+    /// Removes NGUI colour tags ("[ff0000]" and "[-]"), so the label's own colour shows.
+    /// </summary>
+    public static string TrimColorTag(string text)
+    {
+        return System.Text.RegularExpressions.Regex.Replace(text, @"\[([0-9a-fA-F]{6}|-)\]", string.Empty);
+    }
+}

@@ -11,11 +11,19 @@ public static class Host
     /// <summary>The scene the player starts in: the one holding PreloadController.</summary>
     public const string FirstScene = "PreloadScene";
 
+    /// <summary>Loads the game and the device it runs on, and resets the engine.</summary>
+    public static void Reset()
+    {
+        Assembly.Load("NGUI");
+        Assembly.Load("Game");
+        Assembly.Load("Android");
+        Engine.Reset();
+    }
+
     /// <summary>Resets the engine and loads the scene (the first scene when none is named).</summary>
     public static void Start(string scene)
     {
-        Assembly.Load("Game");
-        Engine.Reset();
+        Reset();
         Engine.LoadScene(string.IsNullOrEmpty(scene) ? FirstScene : scene);
         Engine.Frame();
     }

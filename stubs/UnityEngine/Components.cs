@@ -127,7 +127,14 @@ namespace UnityEngine
 
     public static class LightmapSettings
     {
-        public static LightmapData[] lightmaps = new LightmapData[0];
+        private static LightmapData[] maps = new LightmapData[0];
+
+        /// <summary>A copy, as in Unity: an edited array takes effect when assigned back.</summary>
+        public static LightmapData[] lightmaps
+        {
+            get { return (LightmapData[])maps.Clone(); }
+            set { maps = (LightmapData[])value.Clone(); }
+        }
     }
 
     public class GUIContent

@@ -144,14 +144,14 @@ namespace UnityEngine
             foreach (GameObject go in AllObjects())
             {
                 if (!go.activeInHierarchy) continue;
-                foreach (Component c in go.components.ToArray()) if (c is MonoBehaviour && !c.destroyed) list.Add(c);
+                foreach (Component c in go.components.ToArray()) if (c is Behaviour && !c.destroyed) list.Add(c);
             }
             return list;
         }
 
         private static bool IsRunning(Component c)
         {
-            MonoBehaviour b = c as MonoBehaviour;
+            Behaviour b = c as Behaviour;
             return b != null && !b.destroyed && b.started && b.enabled && b.gameObject.activeInHierarchy;
         }
 
@@ -159,7 +159,7 @@ namespace UnityEngine
         {
             for (int pass = 0; pass < 20; pass++)
             {
-                List<Component> pending = LiveBehaviours().Where(c => c.awoken && !c.started && ((MonoBehaviour)c).enabled).ToList();
+                List<Component> pending = LiveBehaviours().Where(c => c.awoken && !c.started && ((Behaviour)c).enabled).ToList();
                 if (pending.Count == 0) return;
                 foreach (Component c in pending)
                 {
@@ -370,22 +370,31 @@ namespace UnityEngine
 
         // ---- Messages by name, found by reflection as Unity does ----
 
-        internal static MethodInfo FindMethod(Type type, string name)
+        internal static MethodInfo FindMethod(Type type, string name, int maxParameters)
         {
             for (Type t = type; t != null && t != typeof(object); t = t.BaseType)
             {
                 MethodInfo m = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
-                    .Where(x => x.Name == name && x.GetParameters().Length <= 1 && !x.IsGenericMethod)
+                    .Where(x => x.Name == name && x.GetParameters().Length <= maxParameters && !x.IsGenericMethod)
                     .OrderBy(x => x.GetParameters().Length).FirstOrDefault();
                 if (m != null) return m;
             }
             return null;
         }
 
-        /// <summary>Calls the named method if the component has it; tells whether it did.</summary>
+        /// <summary>Calls the named parameterless method (a frame message or an Invoke) if the component has it; tells whether it did.</summary>
         internal static bool CallMethod(Component c, string name, object arg)
         {
-            MethodInfo m = FindMethod(c.GetType(), name);
+            MethodInfo m = FindMethod(c.GetType(), name, 0);
+            if (m == null) return false;
+            Call(c, m, arg);
+            return true;
+        }
+
+        /// <summary>SendMessage: the named method with no parameter or one taking the value.</summary>
+        internal static bool SendTo(Component c, string name, object arg)
+        {
+            MethodInfo m = FindMethod(c.GetType(), name, 1);
             if (m == null) return false;
             Call(c, m, arg);
             return true;
@@ -393,7 +402,7 @@ namespace UnityEngine
 
         internal static object InvokeForResult(Component c, string name, object arg)
         {
-            MethodInfo m = FindMethod(c.GetType(), name);
+            MethodInfo m = FindMethod(c.GetType(), name, 1);
             return m == null ? null : Call(c, m, arg);
         }
 

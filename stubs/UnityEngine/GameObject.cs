@@ -177,9 +177,8 @@ namespace UnityEngine
             bool received = false;
             foreach (Component c in components.ToArray())
             {
-                Behaviour b = c as Behaviour;
                 if (c.destroyed) continue;
-                if (Engine.CallMethod(c, methodName, value)) received = true;
+                if (Engine.SendTo(c, methodName, value)) received = true;
             }
             if (!received && options == SendMessageOptions.RequireReceiver)
                 Debug.LogError("SendMessage " + methodName + " has no receiver on " + name);

@@ -76,6 +76,7 @@ namespace UnityEngine
         public readonly List<Description> children = new List<Description>();
         public readonly List<Description> roots = new List<Description>();
         public string asset;
+        public int lightmaps;
 
         /// <summary>Reads Resources/PATH.txt; null when there is none.</summary>
         public static Description Read(string path)
@@ -92,6 +93,7 @@ namespace UnityEngine
                 string word = parts[0];
                 string arg = parts.Length > 1 ? parts[1].Trim() : "";
                 if (word == "asset") { doc.asset = arg; continue; }
+                if (word == "lightmaps") { doc.lightmaps = int.Parse(arg); continue; }
                 if (word == "object" || root == null)
                 {
                     root = new Description { name = word == "object" ? arg : Path.GetFileName(path) };
@@ -141,7 +143,7 @@ namespace UnityEngine
             if (types.TryGetValue(name, out t)) return t;
             foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
             {
-                t = a.GetType(name, false);
+                t = a.GetType(name, false) ?? a.GetType("UnityEngine." + name, false);
                 if (t != null) break;
             }
             if (t == null) throw new TypeLoadException("No component type named " + name);
@@ -162,6 +164,9 @@ namespace UnityEngine
         {
             Description doc = Description.Read("Scene/" + name);
             if (doc == null) throw new FileNotFoundException("No scene description Resources/Scene/" + name + ".txt");
+            LightmapData[] maps = new LightmapData[doc.lightmaps];
+            for (int i = 0; i < maps.Length; i++) maps[i] = new LightmapData();
+            LightmapSettings.lightmaps = maps;
             List<GameObject> roots = doc.roots.Select(r => Build(r, null, r.name)).ToList();
             foreach (GameObject go in roots) Fill(go);
             foreach (GameObject go in roots) Awaken(go);
@@ -211,7 +216,12 @@ namespace UnityEngine
             FieldInfo f = c.GetType().GetField(member, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
             PropertyInfo p = f == null ? c.GetType().GetProperty(member, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic) : null;
             Type t = f != null ? f.FieldType : p.PropertyType;
-            object parsed = t.IsEnum ? Enum.Parse(t, value) : Convert.ChangeType(value, t, System.Globalization.CultureInfo.InvariantCulture);
+            object parsed;
+            float[] n = t == typeof(Color) || t == typeof(Vector3) ? value.Split(' ').Select(x => float.Parse(x, System.Globalization.CultureInfo.InvariantCulture)).ToArray() : null;
+            if (t == typeof(Color)) parsed = new Color(n[0], n[1], n[2], n.Length > 3 ? n[3] : 1f);
+            else if (t == typeof(Vector3)) parsed = new Vector3(n[0], n[1], n[2]);
+            else if (t.IsEnum) parsed = Enum.Parse(t, value);
+            else parsed = Convert.ChangeType(value, t, System.Globalization.CultureInfo.InvariantCulture);
             if (f != null) f.SetValue(c, parsed);
             else p.SetValue(c, parsed);
         }
@@ -288,13 +298,40 @@ namespace UnityEngine
                 }
                 else if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>) && Fillable(t.GetGenericArguments()[0]))
                 {
-                    f.SetValue(c, Activator.CreateInstance(t));
+                    int n;
+                    if (d == null || !d.arrays.TryGetValue(f.Name, out n)) n = 0;
+                    IList list = (IList)Activator.CreateInstance(t);
+                    for (int i = 0; i < n; i++) list.Add(Make(c.gameObject, f.Name + i, t.GetGenericArguments()[0], depth));
+                    f.SetValue(c, list);
                 }
                 else if (Fillable(t))
                 {
                     f.SetValue(c, Make(c.gameObject, f.Name, t, depth));
                 }
+                else if (typeof(Component).IsAssignableFrom(t))
+                {
+                    // Controllers, views and other own parts are only bound when the description names them.
+                    Transform named = FindDescendant(c.transform, f.Name);
+                    if (named != null) f.SetValue(c, named.gameObject.GetComponent(t));
+                }
             }
+        }
+
+        /// <summary>
+        /// A child of that name, else the nearest described object of that name (case aside) deeper below t,
+        /// breadth first, so a description may place or rename it; objects filled in for other fields don't count.
+        /// </summary>
+        private static Transform FindDescendant(Transform t, string name)
+        {
+            foreach (Transform c in t.children) if (c.gameObject.name == name) return c;
+            Queue<Transform> queue = new Queue<Transform>(t.children);
+            while (queue.Count > 0)
+            {
+                Transform c = queue.Dequeue();
+                if (c.gameObject.description != null && string.Equals(c.gameObject.name, name, StringComparison.OrdinalIgnoreCase)) return c;
+                foreach (Transform g in c.children) queue.Enqueue(g);
+            }
+            return null;
         }
 
         private static object Make(GameObject parent, string name, Type t, int depth)
@@ -305,7 +342,7 @@ namespace UnityEngine
                 blank.name = name;
                 return blank;
             }
-            Transform child = parent.transform.Find(name);
+            Transform child = FindDescendant(parent.transform, name);
             if (child == null)
             {
                 GameObject go = new GameObject(name);

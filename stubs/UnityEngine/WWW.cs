@@ -61,9 +61,18 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>
+        /// The player's frames run faster than real time, so the first look at a request waits for its answer
+        /// (the local server answers at once; a dead address fails fast or times out): the game sees the
+        /// answer in the frame after it asked, every run alike.
+        /// </summary>
         public bool isDone
         {
-            get { return task.IsCompleted; }
+            get
+            {
+                try { task.Wait(client.Timeout); } catch (AggregateException) { }
+                return task.IsCompleted;
+            }
         }
 
         public float progress

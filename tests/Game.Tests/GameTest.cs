@@ -17,7 +17,7 @@ public abstract class GameTest : IDisposable
         Directory.CreateDirectory(dir);
         Environment.SetEnvironmentVariable("GAME_DATA_PATH", dir);
         UnityEngine.Debug.enabled = false;
-        Engine.Reset();
+        Host.Reset();
     }
 
     public virtual void Dispose()
