@@ -860,6 +860,11 @@ public static class GameSettings
     /// <summary>
     /// The player asked not to see the mode's introduction again.
     /// </summary>
+    public static bool GetSkipModeIntroduce(int mode)
+    {
+        return 1 == PlayerPrefs.GetInt(KEY_SKIP_MODE_INTRODUCE + mode, 0);
+    }
+
     public static void SetSkipModeIntroduce(int mode, bool skip)
     {
         PlayerPrefs.SetInt(KEY_SKIP_MODE_INTRODUCE + mode, skip ? 1 : 0);

@@ -102,7 +102,15 @@ public class RaceUI_NGUI : RaceUIBase, SettingController.SettingChangedListener
         ResetRace();
 
         UMengConstant.CheckFirstIntoRaceBeforeAnim();
-        ShowModeInfo();
+        // Once the player has asked not to see the mode's introduction again, the race starts at once.
+        if (GameSettings.GetSkipModeIntroduce(RaceManager.levelConfig.mode))
+        {
+            BeginRace();
+        }
+        else
+        {
+            ShowModeInfo();
+        }
         // The guide level runs the newcomers' tutorial; another mode's first race teaches the mode.
         if (guide)
         {
@@ -417,6 +425,11 @@ public class RaceUI_NGUI : RaceUIBase, SettingController.SettingChangedListener
     {
         Destroy(modeInfo.gameObject);
         modeInfo = null;
+        BeginRace();
+    }
+
+    private void BeginRace()
+    {
         raceMgr.StartRace();
         UMengConstant.CheckFirstIntoRaceAfterAnim();
         UMengConstant.StartLevel(LevelInfoModel.GetSelected().SerialName);

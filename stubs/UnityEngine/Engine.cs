@@ -25,6 +25,8 @@ namespace UnityEngine
         private static readonly List<Object> destroyQueue = new List<Object>();
         private static string pendingScene;
         private static AsyncOperation pendingOperation;
+        /// <summary>Frames a requested scene still waits: an async load takes two more frames at progress 0.9 (in Unity it takes several).</summary>
+        private static int pendingFrames;
 
         /// <summary>Seconds of game time in one frame at time scale 1.</summary>
         public static float FrameStep = 1f / 30f;
@@ -114,7 +116,7 @@ namespace UnityEngine
             foreach (Component c in LiveBehaviours()) if (IsRunning(c)) CallMethod(c, "LateUpdate", null);
             StepCoroutines(true);
             FlushDestroys();
-            if (pendingScene != null)
+            if (pendingScene != null && pendingFrames-- <= 0)
             {
                 string scene = pendingScene;
                 AsyncOperation op = pendingOperation;
@@ -135,6 +137,7 @@ namespace UnityEngine
         {
             pendingScene = name;
             pendingOperation = op;
+            pendingFrames = op != null ? 2 : 0;
             if (op != null) op.progressValue = 0.9f;
         }
 
