@@ -111,4 +111,175 @@ public class RaceTests : GameTest
             Assert.Equal(RaceUIBase.FormatSeconds(-1, (int)((level.TimeLimit - 1f) * 100)), ui.labelRaceLeftTime.text);
         }
     }
+
+    /// <summary>
+    /// Each mode's end: the finish line (rank, drift over two laps), out of time (time attack by its
+    /// own clock, coin by the HUD's), the survival race's last life; then the result lists the racers.
+    /// </summary>
+    [Theory]
+    [InlineData(LevelInfoData.LEVEL_1, "finish")]
+    [InlineData(LevelInfoData.LEVEL_10, "finish")]
+    [InlineData(LevelInfoData.LEVEL_2, "time")]
+    [InlineData(LevelInfoData.LEVEL_4, "time")]
+    [InlineData(LevelInfoData.LEVEL_7, "lives")]
+    public void RaceEndsByTheModesRuleAndOpensTheResult(int levelId, string end)
+    {
+        RaceManager race = Race(levelId);
+        RaceRegister hero = race.racer.register;
+        if (end == "finish") race.racer.currentDistance = RaceManager.levelConfig.laps * RaceManager.LAP_LENGTH - 30f;
+        if (end == "time") RaceManager.levelConfig.timeLimitation = 2f;
+        if (end == "lives") hero.lifeCount = 1;
+
+        Assert.True(Engine.RunUntil(() => race.Status == RaceStatus.Finished, 20), end);
+        Assert.Equal(end == "finish", hero.arrived);
+        if (end == "lives") Assert.Equal(0, hero.lifeCount);
+        Assert.Null(Host.Find("ViewResult(Clone)"));
+        Host.Wait(2);
+        Assert.Equal(race.registers.Length, Host.Texts("ItemPlayerResult(Clone)/labelRank").Count);
+        Assert.Equal(Enumerable.Range(1, race.registers.Length), race.registers.Select(r => r.rank));
+    }
+
+    [Fact]
+    public void ImpactCountsTheCarsTheDashWrecksAndGoesOnPastThePassCount()
+    {
+        RaceManager race = Race(LevelInfoData.LEVEL_3);
+        RaceUI_NGUI ui = race.raceUI;
+        Host.Tap("itemSuper");
+        Host.Wait(WMCar.POWER_TIME);
+
+        int wrecked = race.racer.register.destoryCars;
+        Assert.True(wrecked > 0);
+        Assert.Equal(wrecked.ToString(), ui.labelPosition.text);
+        Assert.Equal(Color.red, ui.labelPosition.color);
+        race.racer.register.destoryCars = RaceManager.levelConfig.conditionPass;
+        Host.Wait(0.1f);
+        Assert.Equal(Color.yellow, ui.labelPosition.color);
+        Assert.Equal(RaceStatus.Racing, race.Status);
+    }
+
+    /// <summary>
+    /// A stocked prop runs once per tap while its item shows the run left; with none in stock the
+    /// tap offers to buy it; a prop box rolls a prop for the pickup slot.
+    /// </summary>
+    [Fact]
+    public void ItemsFireTheirStockShowTheRunLeftAndABoxRollsAProp()
+    {
+        RaceManager race = Race(LevelInfoData.LEVEL_1);
+        WMCar hero = race.racer;
+        RaceUI_NGUI ui = race.raceUI;
+        Host.Tap("itemMagnet");
+        Host.Tap("itemMagnet");
+        Assert.True(hero.stockMagnet.Running);
+        Assert.Equal(4, GameSettings.CountMagnet);
+        Host.Wait(1);
+        float left = ui.itemMagnet.ItemProgress;
+        Assert.InRange(left, 0.1f, 0.9f);
+        Host.Wait(1);
+        Assert.True(ui.itemMagnet.ItemProgress < left);
+        Host.Wait(WMCar.MAGNET_TIME + AssistantInfoModel.CurrentAssistantInfo.AdditionMagnet);
+        Assert.Equal(0f, ui.itemMagnet.ItemProgress);
+
+        GameSettings.CountDash = 0;
+        Host.Tap("itemSuper");
+        Assert.False(hero.stockPower.Running);
+        Assert.NotNull(Host.Find("DialogCommon(Clone)"));
+        Host.Tap("btnCancel");
+
+        Assert.Null(Host.Find("itemRandom"));
+        hero.currentDistance = PropPointManager.SPACING / 2f - 5f;
+        Host.Wait(0.3f);
+        Assert.NotNull(Host.Find("itemRandom"));
+        Host.Wait(1);
+        Assert.NotEqual(RaceConst.RandomProperty.NONE, hero.randomProperty);
+        Assert.Equal(RaceConst.spriteProps[(int)hero.randomProperty], ui.itemRandom.spriteItem.spriteName);
+    }
+
+    [Fact]
+    public void BoxPropIsChosenByTheLevelsWeights()
+    {
+        RaceConfig config = RaceConfig.GetLevelConfig(Select(LevelInfoData.LEVEL_1));
+        foreach (PropItemInfo row in PropItemInfoData.datas)
+        {
+            config.propId = row.Id;
+            RaceManager.StartLevel(config, null, 0);
+            int[] counts = new int[5];
+            for (int i = 0; i < 4000; i++) counts[(int)PropPointManager.QueryRandomProperty() + 1]++;
+            float[] weights = { row.RatioN2O + row.RatioDash + row.RatioMagnet + row.RatioCross == 0 ? 1 : 0, row.RatioN2O, row.RatioDash, row.RatioMagnet, row.RatioCross };
+            for (int k = 0; k < 5; k++) Assert.InRange(counts[k] / 4000f, weights[k] - 0.03f, weights[k] + 0.03f);
+        }
+    }
+
+    [Fact]
+    public void PauseHoldsTheRaceAndContinueResumesIt()
+    {
+        RaceManager race = Race(LevelInfoData.LEVEL_1);
+        Host.Wait(1);
+        Host.Tap("btnPause");
+        float distance = race.racer.currentDistance;
+        string left = Text("labelRaceLeftTime");
+        Host.Wait(2);
+        Assert.Equal(distance, race.racer.currentDistance);
+        Assert.Equal(left, Text("labelRaceLeftTime"));
+
+        Host.Tap("btnResume");
+        Host.Wait(1);
+        Assert.Null(Host.Find("ViewPause(Clone)"));
+        Assert.True(race.racer.currentDistance > distance);
+        Assert.NotEqual(left, Text("labelRaceLeftTime"));
+    }
+
+    [Fact]
+    public void PauseRestartStartsTheLevelAgain()
+    {
+        RaceManager race = Race(LevelInfoData.LEVEL_1);
+        Host.Tap("itemNitro");
+        Host.Wait(3);
+        Host.Tap("btnPause");
+        Host.Tap("btnRestart");
+
+        Assert.Null(Host.Find("ViewPause(Clone)"));
+        Assert.Equal(RaceStatus.Racing, race.Status);
+        Assert.False(race.racer.stockNitro.Running);
+        Assert.Equal(0, race.racer.register.countN2OUse);
+        Assert.Equal(RaceUIBase.FormatSeconds(1, 0), Text("labelLapTime"));
+        Host.Wait(1);
+        Assert.InRange(race.racer.currentDistance, 1f, 40f);
+    }
+
+    [Fact]
+    public void PauseSettingsOpenOverThePauseMenuAndGoBackToIt()
+    {
+        RaceManager race = Race(LevelInfoData.LEVEL_1);
+        Host.Tap("btnPause");
+        Host.Tap("btnSetting");
+        Assert.NotNull(Host.Find("ViewSetting(Clone)"));
+
+        Host.Tap("titleBar/btnBack");
+        Host.Wait(0.5f);
+        Assert.Null(Host.Find("ViewSetting(Clone)"));
+        Assert.NotNull(Host.Find("ViewPause(Clone)"));
+        Assert.True(race.Suspended);
+    }
+
+    /// <summary>Quitting loads the hub through the loading scene, which releases the race's cars and shows a tip and the progress.</summary>
+    [Fact]
+    public void PauseQuitLoadsTheHubThroughTheLoadingScreen()
+    {
+        Race(LevelInfoData.LEVEL_1);
+        Assert.True(CarFacotry.Count > 0 && MaterialFactory.Count > 0);
+        Host.Tap("btnPause");
+        Host.Tap("btnQuit");
+
+        Assert.Equal("LoadingScene", Application.loadedLevelName);
+        Assert.Equal(0, CarFacotry.Count);
+        Assert.Equal(0, MaterialFactory.Count);
+        Engine.Frame();
+        Assert.Contains(Text("labelTip"), TipInfoData.datas.Select(t => i18n.GetString(t.TipId)));
+        Assert.Equal("0%", Text("labelProgress"));
+        Engine.Frame();
+        Assert.Equal("90%", Text("labelProgress"));
+        Host.Wait(1);
+        Assert.Equal("CommonScene", Application.loadedLevelName);
+        Assert.NotNull(Host.Find("btnOffline"));
+    }
 }
