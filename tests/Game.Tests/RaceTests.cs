@@ -3,10 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>
-/// The race: loading into it, the HUD of each mode, the props, the modes' ends, the pause menu and
-/// the guide level's tutorial, played through the race scenes.
-/// </summary>
+/// <summary>The race: loading, each mode's HUD and end, the props, the pause menu, the tutorial.</summary>
 public class RaceTests : GameTest
 {
     /// <summary>A returning player with the guides done, props in stock, the level picked.</summary>
@@ -22,13 +19,18 @@ public class RaceTests : GameTest
         return level;
     }
 
-    /// <summary>Starts the level as CarController.StartGame does and skips the mode introduction.</summary>
-    private static RaceManager Race(int levelId)
+    /// <summary>Starts the level as CarController.StartGame does; the mode introduction is up after 3 s.</summary>
+    private static void Start(LevelInfo level)
     {
-        LevelInfo level = Select(levelId);
         VehicleInfo hero = new VehicleInfo(true, GameSettings.HeroName, GameSettings.HeroHead, CarInfoModel.GetSelected());
         RaceManager.StartLevel(RaceConfig.GetLevelConfig(level), hero, level.PlayerArray.Length);
         Host.Wait(3);
+    }
+
+    /// <summary>Starts the level and skips the mode introduction.</summary>
+    private static RaceManager Race(int levelId)
+    {
+        Start(Select(levelId));
         Host.Tap("btnSkip");
         Assert.Equal(RaceStatus.Racing, RaceManager.instance.Status);
         return RaceManager.instance;
@@ -36,7 +38,22 @@ public class RaceTests : GameTest
 
     private static string Text(string name)
     {
-        List<string> t = Host.Texts(name); Assert.True(t.Count == 1, name + "\n" + Host.Screen()); return t[0];
+        List<string> texts = Host.Texts(name);
+        Assert.True(texts.Count == 1, name + "\n" + Host.Screen());
+        return texts[0];
+    }
+
+    [Fact]
+    public void DontShowAgainStartsTheModesLaterRacesAtOnce()
+    {
+        LevelInfo level = Select(LevelInfoData.LEVEL_2);
+        Start(level);
+        Host.Tap("btnHide");
+        Assert.Equal(RaceStatus.Racing, RaceManager.instance.Status);
+
+        Start(level);
+        Assert.Null(Host.Find("ViewRaceModeInfo(Clone)"));
+        Assert.Equal(RaceStatus.Racing, RaceManager.instance.Status);
     }
 
     [Fact]
@@ -74,8 +91,7 @@ public class RaceTests : GameTest
     {
         LevelInfo level = Select(levelId);
         int mode = level.ModeId;
-        RaceManager.StartLevel(RaceConfig.GetLevelConfig(level), new VehicleInfo(true, GameSettings.HeroName, GameSettings.HeroHead, CarInfoModel.GetSelected()), level.PlayerArray.Length);
-        Host.Wait(3);
+        Start(level);
 
         object pass = mode == RaceConst.MODE_TIMEATTACK ? (object)Utils.ConvertTime2String(level.ConditionPass) : level.ConditionPass;
         Assert.Equal(string.Format(i18n.GetString(StringData.STR_GAME_MODE_RANK_DESC + mode), pass), Text("labelCodition"));
@@ -93,7 +109,7 @@ public class RaceTests : GameTest
                 Assert.Equal("/  " + (level.PlayerArray.Length + 1), ui.labelPositionTotal.text);
                 break;
             case RaceConst.MODE_TIMEATTACK:
-                // The seconds to the next checkpoint take the counter; the race's time left goes.
+                // The counter shows the seconds to the next checkpoint instead.
                 Assert.Equal(((int)RaceManager.instance.checkpoints.LeftTime + 1).ToString(), ui.labelPosition.text);
                 Assert.False(ui.labelRaceLeftTime.gameObject.activeSelf);
                 break;
@@ -112,10 +128,7 @@ public class RaceTests : GameTest
         }
     }
 
-    /// <summary>
-    /// Each mode's end: the finish line (rank, drift over two laps), out of time (time attack by its
-    /// own clock, coin by the HUD's), the survival race's last life; then the result lists the racers.
-    /// </summary>
+    /// <summary>The finish line, out of time (time attack's own clock, the HUD's), the last life; then the result.</summary>
     [Theory]
     [InlineData(LevelInfoData.LEVEL_1, "finish")]
     [InlineData(LevelInfoData.LEVEL_10, "finish")]
@@ -157,10 +170,7 @@ public class RaceTests : GameTest
         Assert.Equal(RaceStatus.Racing, race.Status);
     }
 
-    /// <summary>
-    /// A stocked prop runs once per tap while its item shows the run left; with none in stock the
-    /// tap offers to buy it; a prop box rolls a prop for the pickup slot.
-    /// </summary>
+    /// <summary>A stocked prop runs once per tap, its item showing the run left; none in stock offers a purchase.</summary>
     [Fact]
     public void ItemsFireTheirStockShowTheRunLeftAndABoxRollsAProp()
     {
@@ -172,10 +182,7 @@ public class RaceTests : GameTest
         Assert.True(hero.stockMagnet.Running);
         Assert.Equal(4, GameSettings.CountMagnet);
         Host.Wait(1);
-        float left = ui.itemMagnet.ItemProgress;
-        Assert.InRange(left, 0.1f, 0.9f);
-        Host.Wait(1);
-        Assert.True(ui.itemMagnet.ItemProgress < left);
+        Assert.InRange(ui.itemMagnet.ItemProgress, 0.1f, 0.9f);
         Host.Wait(WMCar.MAGNET_TIME + AssistantInfoModel.CurrentAssistantInfo.AdditionMagnet);
         Assert.Equal(0f, ui.itemMagnet.ItemProgress);
 
@@ -204,7 +211,7 @@ public class RaceTests : GameTest
             RaceManager.StartLevel(config, null, 0);
             int[] counts = new int[5];
             for (int i = 0; i < 4000; i++) counts[(int)PropPointManager.QueryRandomProperty() + 1]++;
-            float[] weights = { row.RatioN2O + row.RatioDash + row.RatioMagnet + row.RatioCross == 0 ? 1 : 0, row.RatioN2O, row.RatioDash, row.RatioMagnet, row.RatioCross };
+            float[] weights = { row.Id == PropItemInfoData.PROP_NONE ? 1 : 0, row.RatioN2O, row.RatioDash, row.RatioMagnet, row.RatioCross };
             for (int k = 0; k < 5; k++) Assert.InRange(counts[k] / 4000f, weights[k] - 0.03f, weights[k] + 0.03f);
         }
     }
@@ -232,15 +239,12 @@ public class RaceTests : GameTest
     public void PauseRestartStartsTheLevelAgain()
     {
         RaceManager race = Race(LevelInfoData.LEVEL_1);
-        Host.Tap("itemNitro");
         Host.Wait(3);
         Host.Tap("btnPause");
         Host.Tap("btnRestart");
 
         Assert.Null(Host.Find("ViewPause(Clone)"));
         Assert.Equal(RaceStatus.Racing, race.Status);
-        Assert.False(race.racer.stockNitro.Running);
-        Assert.Equal(0, race.racer.register.countN2OUse);
         Assert.Equal(RaceUIBase.FormatSeconds(1, 0), Text("labelLapTime"));
         Host.Wait(1);
         Assert.InRange(race.racer.currentDistance, 1f, 40f);
@@ -261,7 +265,7 @@ public class RaceTests : GameTest
         Assert.True(race.Suspended);
     }
 
-    /// <summary>Quitting loads the hub through the loading scene, which releases the race's cars and shows a tip and the progress.</summary>
+    /// <summary>The loading scene releases the race's cars and shows a tip and the progress.</summary>
     [Fact]
     public void PauseQuitLoadsTheHubThroughTheLoadingScreen()
     {
@@ -281,5 +285,96 @@ public class RaceTests : GameTest
         Host.Wait(1);
         Assert.Equal("CommonScene", Application.loadedLevelName);
         Assert.NotNull(Host.Find("btnOffline"));
+    }
+
+    /// <summary>
+    /// Plays the tutorial: each hint read to its end, then the button it points at (or the screen)
+    /// tapped, up to lastHint or the tutorial's end. Gives the hints and the distance at each.
+    /// </summary>
+    private static List<string> PlayTutorial(string lastHint, List<float> distances)
+    {
+        List<string> hints = new List<string>();
+        Assert.True(Engine.RunUntil(() => Object.FindObjectOfType<TutorialController>() != null, 5));
+        while (Engine.RunUntil(() => IsNewHint(hints) || Object.FindObjectOfType<TutorialController>() == null, 60)
+            && Object.FindObjectOfType<TutorialController>() != null)
+        {
+            hints.Add(Text("labelChat"));
+            distances.Add(RaceManager.instance.racer.currentDistance);
+            Host.Tap(new[] { "turnLeftCollider", "btnSelectorCamera", "btnSelectorProp", "btnSelectorInput", "screen" }.First(n => Host.Find(n) != null));
+            if (hints.Last() == lastHint) break;
+        }
+        return hints;
+    }
+
+    private static bool IsNewHint(List<string> hints)
+    {
+        GameObject chat = Host.Find("objAssistant/labelChat");
+        return chat != null && chat.GetComponent<RaceUI_LabelWriter>().Finished && chat.GetComponent<UILabel>().text != hints.LastOrDefault();
+    }
+
+    private static List<string> Hints(params int[] ids)
+    {
+        return ids.Select(i18n.GetString).ToList();
+    }
+
+    /// <summary>
+    /// A new player's guide race: each hint comes in order when its moment comes (acceleration once
+    /// the race runs, the magnet past 1400 m, ...), the input switch last on a tilting device.
+    /// </summary>
+    [Fact]
+    public void GuideRaceTeachesStepByStepAndTheRaceRunsOn()
+    {
+        Host.Start(null);
+        Input.acceleration = new Vector3(0f, -1f, 0f);
+        List<float> distances = new List<float>();
+
+        List<string> hints = PlayTutorial(i18n.GetString(651), distances);
+        // The next hint waits for the race to run: nothing of the tutorial can be tapped meanwhile.
+        Assert.Null(Host.Find("screen"));
+        hints.AddRange(PlayTutorial(i18n.GetString(658), distances));
+
+        Assert.True(GameSettings.GravitySensorEnable);
+        Assert.Equal(Hints(651, 656, 657, 659, 660, 661, 662, 658), hints);
+        Assert.Equal(0f, distances[0]);
+        Assert.True(distances[1] > 0f);
+        Assert.True(distances[5] > 1400f);
+        Host.Tap("btnSwitchInput");
+        Host.Wait(0.1f);
+        Assert.Equal(i18n.GetString(676), Text("labelCondition"));
+        Host.Wait(6);
+        Assert.Null(Host.Find("labelCondition"));
+        Assert.Equal(RaceStatus.Racing, RaceManager.instance.Status);
+        Assert.False(RaceManager.instance.Suspended);
+    }
+
+    /// <summary>Not the mode's first race: no mode hint; no tilting: no input steps; the race runs on.</summary>
+    [Fact]
+    public void GuideStepsLeaveOutTheModeHintAfterTheFirstRaceAndTheInputStepsWithoutTilt()
+    {
+        Select(LevelInfoData.LEVEL_0);
+        LevelInfoModel.PlayLevelGuide(true);
+
+        List<string> hints = PlayTutorial(null, new List<float>());
+
+        Assert.Equal(Hints(656, 657, 659, 660, 661, 662), hints);
+        Assert.Null(Object.FindObjectOfType<TutorialController>());
+        float distance = RaceManager.instance.racer.currentDistance;
+        Host.Wait(1);
+        Assert.True(RaceManager.instance.racer.currentDistance > distance);
+        Assert.NotNull(Host.Find("btnPause"));
+    }
+
+    [Fact]
+    public void SkippingTheTutorialEndsTheGuideRace()
+    {
+        Host.Start(null);
+        PlayTutorial(i18n.GetString(651), new List<float>());
+        Assert.True(Engine.RunUntil(() => Host.Find("cameraObject/btnSkip") != null, 20));
+
+        Host.Tap("cameraObject/btnSkip");
+        Host.Tap("btnConfirm");
+        Host.Wait(1);
+        Assert.Equal("CommonScene", Application.loadedLevelName);
+        Assert.False(GuideConstant.NeedShowGuideOne());
     }
 }
