@@ -1,0 +1,114 @@
+using System;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// The hub (CommonScene screen 0), the daily sign-in, level select and detail, the garage, the
+/// equipment panel and the assistant upgrade, played through the CommonScene's screens.
+/// </summary>
+public class HubTests : GameTest
+{
+    private const int SCREEN_HUB = 0;
+    private const int SCREEN_LEVEL = 10;
+    private const int SCREEN_GARAGE = 20;
+
+    private readonly string serverUrl = Environment.GetEnvironmentVariable("GAME_SERVER_URL");
+
+    public override void Dispose()
+    {
+        Environment.SetEnvironmentVariable("GAME_SERVER_URL", serverUrl);
+        GameSettings.NoticeContent = null;
+        base.Dispose();
+    }
+
+    /// <summary>
+    /// Loads the CommonScene on the screen as a returning player would see it: the guides done,
+    /// today's sign-in taken, no level picked. The hub is loaded a second time so that its
+    /// once-per-launch popups (first-pay gift) are behind it whichever test ran first.
+    /// </summary>
+    private static void StartCommon(int screen, Action setup = null)
+    {
+        GameSettings.LoadData();
+        GuideConstant.FinishGuideOne();
+        GuideConstant.FinishGuideSimple();
+        GameSettings.SignInDataTime = new TimeSpan(DateTime.Now.Ticks).TotalSeconds.ToString();
+        LevelInfoModel.AppointedLevel = null;
+        if (setup != null) setup();
+        for (int i = 0; i < (screen == SCREEN_HUB ? 2 : 1); i++)
+        {
+            SceneConstant.sceneIndex = screen;
+            Engine.LoadScene("CommonScene");
+            Engine.Frame();
+        }
+        Host.Wait(1);
+    }
+
+    private static string DialogText()
+    {
+        return Host.Texts("DialogCommon(Clone)/labelContent").LastOrDefault();
+    }
+
+    /// <summary>
+    /// The gift each gift button offers, by the button's name.
+    /// </summary>
+    private static GiftInfo GiftOf(string button)
+    {
+        switch (button)
+        {
+            case "btnCharge": return GiftInfoModel.GetFirstPayGiftInfo();
+            case "btnGiftSuperPack": return GiftInfoModel.GetSuperGiftInfo();
+            case "btnGiftRichPack": return GiftInfoModel.GetRichPackGiftInfo();
+            case "btnGiftItemPack": return GiftInfoModel.GetGiftInfoById(0);
+            case "btnGiftBeginer": return GiftInfoModel.GetNewerGiftInfo();
+            case "btnGiftAdvanced": return GiftInfoModel.GetAdvancedGiftInfo();
+            default: return GiftInfoModel.GetDriftGiftInfo();
+        }
+    }
+
+    [Theory]
+    [InlineData("btnCarSelect", "ViewCar(Clone)")]
+    [InlineData("btnOffline", "ViewLevel(Clone)")]
+    [InlineData("btnLicenseExam", "ViewTask(Clone)")]
+    [InlineData("btnLoginAward", "ViewSignIn(Clone)")]
+    [InlineData("btnService", "ViewService(Clone)")]
+    [InlineData("btnAssistant", "ViewAssistantUpgrade(Clone)")]
+    [InlineData("btnCharge", "ViewGift(Clone)")]
+    [InlineData("btnGiftSuperPack", "ViewGift(Clone)")]
+    [InlineData("btnGiftRichPack", "ViewGift(Clone)")]
+    [InlineData("btnGiftItemPack", "ViewGift(Clone)")]
+    [InlineData("btnGiftBeginer", "ViewGift(Clone)")]
+    [InlineData("btnGiftAdvanced", "ViewGift(Clone)")]
+    [InlineData("btnGiftDrift", "ViewGift(Clone)")]
+    [InlineData("btnNotice", "DialogCommon(Clone)")]
+    [InlineData("btnOnline", "DialogCommon(Clone)")]
+    public void HubButtonOpensItsScreenOrDialog(string button, string screen)
+    {
+        // No game server listens on the discard port: the online button must report the failure.
+        Environment.SetEnvironmentVariable("GAME_SERVER_URL", "http://127.0.0.1:9");
+        StartCommon(SCREEN_HUB, () => GameSettings.NoticeContent = "notice text");
+        Assert.Null(Host.Find(screen));
+        Assert.Null(Host.Find("btnComment"));
+
+        Host.Tap(button);
+        Host.Wait(2);
+
+        Assert.NotNull(Host.Find(screen));
+        if (screen == "ViewGift(Clone)") Assert.Equal(GiftOf(button).Name, Host.Texts("ViewGift(Clone)/labelName").Single());
+        if (button == "btnNotice") Assert.Equal("notice text", DialogText());
+        if (button == "btnOnline") Assert.Equal(i18n.GetString(747), DialogText());
+    }
+
+    [Fact]
+    public void HubBackAsksToQuitAndConfirmQuits()
+    {
+        StartCommon(SCREEN_HUB);
+
+        Host.Back();
+        Assert.Equal(i18n.GetString(553), DialogText());
+        Host.Tap("btnConfirm");
+        Host.Wait(1);
+
+        Assert.True(Engine.QuitRequested);
+    }
+}
