@@ -111,4 +111,81 @@ public class HubTests : GameTest
 
         Assert.True(Engine.QuitRequested);
     }
+
+    /// <summary>
+    /// Sets the last sign-in daysAgo calendar days back, minutes earlier in that day (later when
+    /// that would leave the day), with the cycle day and streak it gave.
+    /// </summary>
+    private static void SetLastSignIn(int daysAgo, int minutes, int count, int streak)
+    {
+        DateTime day = DateTime.Now.AddDays(-daysAgo);
+        DateTime last = day.AddMinutes(-minutes);
+        if (last.Date != day.Date) last = day.AddMinutes(minutes);
+        GameSettings.SignInDataTime = new TimeSpan(last.Ticks).TotalSeconds.ToString();
+        GameSettings.CountSignIn = count;
+        GameSettings.CountSigninContinue = streak;
+    }
+
+    [Fact]
+    public void LoginAwardGivesTheDaysRewardOnceAndAdvancesCycleAndStreak()
+    {
+        DailyInfo day3 = DailyInfoData.datas[2];
+        Assert.Equal("coin", day3.AwardType);
+        StartCommon(SCREEN_HUB, () => SetLastSignIn(1, 60, 1, 4));
+        int coins = GameSettings.CountCoin;
+
+        Host.Tap("btnLoginAward");
+        Assert.Equal(string.Format(i18n.GetString(1), 5), Host.Texts("labelContinue").Single());
+        Host.Tap("btnSignIn");
+        Host.Wait(1);
+
+        Assert.Null(Host.Find("ViewSignIn(Clone)"));
+        Assert.Equal(coins + day3.AwardCount, GameSettings.CountCoin);
+        Assert.Equal(2, GameSettings.CountSignIn);
+        Assert.Equal(5, GameSettings.CountSigninContinue);
+
+        Host.Tap("btnLoginAward");
+        Assert.NotNull(Host.Find("ViewSignIn(Clone)"));
+        Assert.Null(Host.Find("btnSignIn"));
+        Assert.Equal(coins + day3.AwardCount, GameSettings.CountCoin);
+    }
+
+    /// <summary>
+    /// The hub's login award and the main menu's CheckShowSignIn agree on what is due: the next
+    /// cycle day the next calendar day (after day 7 day 1 again) unless it is within 5 minutes of
+    /// the last one's time of day; after a day missed cycle and streak start again; nothing the
+    /// same day. expectedCount -1: nothing due.
+    /// </summary>
+    [Theory]
+    [InlineData(1, 60, 6, 9, 0, 10)]
+    [InlineData(1, 60, 2, 3, 3, 4)]
+    [InlineData(1, 2, 2, 3, -1, 3)]
+    [InlineData(3, 60, 4, 5, 0, 1)]
+    [InlineData(0, 60, 4, 5, -1, 5)]
+    public void SignInDueFollowsTheDaysSinceTheLastOne(int daysAgo, int minutes, int count, int streak, int expectedCount, int expectedStreak)
+    {
+        foreach (bool fromMainMenu in new[] { false, true })
+        {
+            Host.Reset();
+            StartCommon(SCREEN_HUB, () => SetLastSignIn(daysAgo, minutes, count, streak));
+            if (fromMainMenu)
+            {
+                Engine.LoadScene("MainScene");
+                Engine.Frame();
+                foreach (SignInController shown in UnityEngine.Object.FindObjectsOfType(typeof(SignInController))) shown.Remove();
+                Engine.Frame();
+                UnityEngine.Object.FindObjectOfType<MainController>().CheckShowSignIn();
+            }
+            else
+            {
+                Host.Tap("btnLoginAward");
+            }
+            Engine.Frame();
+
+            Assert.Equal(expectedCount >= 0, Host.Find("btnSignIn") != null);
+            if (expectedCount >= 0) Host.Tap("btnSignIn");
+            Assert.Equal(expectedCount >= 0 ? expectedCount : count, GameSettings.CountSignIn);
+            Assert.Equal(expectedStreak, GameSettings.CountSigninContinue);
+        }
+    }
 }
