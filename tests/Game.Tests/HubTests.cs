@@ -29,11 +29,10 @@ public class HubTests : GameTest
     /// </summary>
     private static void StartCommon(int screen, Action setup = null)
     {
-        GameSettings.LoadData();
+        LoadFreshSave();
         GuideConstant.FinishGuideOne();
         GuideConstant.FinishGuideSimple();
         GameSettings.SignInDataTime = new TimeSpan(DateTime.Now.Ticks).TotalSeconds.ToString();
-        LevelInfoModel.AppointedLevel = null;
         if (setup != null) setup();
         for (int i = 0; i < (screen == SCREEN_HUB ? 2 : 1); i++)
         {
@@ -42,6 +41,27 @@ public class HubTests : GameTest
             Engine.Frame();
         }
         Host.Wait(1);
+    }
+
+    /// <summary>
+    /// The save of this test's fresh PlayerPrefs; the chapter table keeps its lock from when it was
+    /// built, so it is read again too.
+    /// </summary>
+    private static void LoadFreshSave()
+    {
+        GameSettings.LoadData();
+        foreach (ChapterInfo chapter in ChapterInfoData.datas) chapter.Locked = GameSettings.GetChapterLocked(chapter);
+        LevelInfoModel.AppointedLevel = null;
+    }
+
+    private static LevelInfo Level(int id)
+    {
+        return LevelInfoModel.GetLevelInfoById(id);
+    }
+
+    private static int LitStars(string path)
+    {
+        return Host.Find(path).GetComponent<ItemStarListWidget>().imgStarArray.Count(s => s.spriteName == "star_on");
     }
 
     private static string DialogText()
@@ -187,5 +207,109 @@ public class HubTests : GameTest
             Assert.Equal(expectedCount >= 0 ? expectedCount : count, GameSettings.CountSignIn);
             Assert.Equal(expectedStreak, GameSettings.CountSigninContinue);
         }
+    }
+
+    [Fact]
+    public void LevelSelectPagesMoveByButtonsAndSwipeLockedLevelsStayShutAndALevelOpensItsDetail()
+    {
+        StartCommon(SCREEN_LEVEL);
+        string pages = "/" + LevelInfoModel.GetLevelPageCount();
+        Assert.Equal("1" + pages, Host.Texts("labelPage").Single());
+
+        Host.Tap("btnNext");
+        Host.Wait(1);
+        Assert.Equal("2" + pages, Host.Texts("labelPage").Single());
+        Assert.Equal(i18n.GetString(189), Host.Texts("itemChapter1/labelLockTitle").Single());
+        Host.Tap("itemChapter1/panLevel/itemLevel0");
+        Host.Swipe(200, 700);
+        Host.Wait(1);
+        Assert.Equal("1" + pages, Host.Texts("labelPage").Single());
+        Host.Swipe(700, 200);
+        Host.Wait(1);
+        Assert.Equal("2" + pages, Host.Texts("labelPage").Single());
+        Host.Tap("btnPrev");
+        Host.Wait(1);
+        Assert.Equal("1" + pages, Host.Texts("labelPage").Single());
+        Assert.Null(Host.Find("ViewLevelDetail(Clone)"));
+
+        Host.Tap("itemChapter0/panLevel/itemLevel1");
+        Assert.Null(Host.Find("ViewLevelDetail(Clone)"));
+        Host.Tap("itemChapter0/panLevel/itemLevel0");
+        Host.Wait(1);
+        Assert.NotNull(Host.Find("ViewLevelDetail(Clone)"));
+        Assert.Same(Level(LevelInfoData.LEVEL_1), LevelInfoModel.AppointedLevel);
+    }
+
+    [Fact]
+    public void ANewChapterIsAnnouncedOnceAndThenOpen()
+    {
+        StartCommon(SCREEN_LEVEL, () => GameSettings.UnlockLevel(Level(LevelInfoData.LEVEL_10)));
+        string announce = string.Format(i18n.GetString(550), i18n.GetString(Level(LevelInfoData.LEVEL_10).ChapterId));
+        Assert.Equal(announce, DialogText());
+        Host.Tap("btnConfirm");
+
+        Engine.LoadScene("CommonScene");
+        Host.Wait(1);
+        Assert.Null(DialogText());
+        Host.Tap("btnNext");
+        Host.Wait(1);
+        Assert.Empty(Host.Texts("itemChapter1/labelLockTitle"));
+        Host.Tap("itemChapter1/panLevel/itemLevel0");
+        Assert.Same(Level(LevelInfoData.LEVEL_10), LevelInfoModel.AppointedLevel);
+    }
+
+    /// <summary>
+    /// A first pass opens the next racing level; an open special level (it needs a given car) does
+    /// not hold up the level after it; the first level of a chapter opens the chapter; the last
+    /// level opens nothing.
+    /// </summary>
+    [Fact]
+    public void PassingALevelUnlocksTheNextRacingLevelAndWithItItsChapter()
+    {
+        LoadFreshSave();
+        Func<int, bool> locked = id => Level(id).LockedLevel;
+        LevelInfoModel.GetLevelPageCount();
+        Assert.Equal(new[] { false, true, true }, new[] { locked(LevelInfoData.LEVEL_1), locked(LevelInfoData.LEVEL_2), locked(LevelInfoData.LEVEL_10) });
+        Assert.True(ChapterInfoData.datas[ChapterInfoData.CHAPTER_2].Locked);
+
+        LevelInfoModel.AppointedLevel = Level(LevelInfoData.LEVEL_7);
+        LevelInfoModel.UnlockNextLevel();
+        Assert.Equal(new[] { false, false, true }, new[] { locked(LevelInfoData.LEVEL_8), locked(LevelInfoData.LEVEL_9), locked(LevelInfoData.LEVEL_10) });
+        Assert.True(ChapterInfoData.datas[ChapterInfoData.CHAPTER_2].Locked);
+        Assert.Empty(GameSettings.ChapterNew);
+
+        LevelInfoModel.AppointedLevel = Level(LevelInfoData.LEVEL_9);
+        LevelInfoModel.UnlockNextLevel();
+        Assert.Equal(new[] { false, true }, new[] { locked(LevelInfoData.LEVEL_10), locked(LevelInfoData.LEVEL_11) });
+        Assert.False(ChapterInfoData.datas[ChapterInfoData.CHAPTER_2].Locked);
+        Assert.Equal(Level(LevelInfoData.LEVEL_10).ChapterId.ToString(), GameSettings.ChapterNew);
+
+        LevelInfoModel.AppointedLevel = Level(LevelInfoData.LEVEL_60);
+        LevelInfoModel.UnlockNextLevel();
+        Assert.True(ChapterInfoData.datas[ChapterInfoData.CHAPTER_3].Locked);
+    }
+
+    /// <summary>
+    /// A level keeps its best medal count, the player's medal total grows by the gain only, and
+    /// level select shows the best; a level has no record before its first pass.
+    /// </summary>
+    [Fact]
+    public void ALevelKeepsItsBestMedalsAndLevelSelectShowsThem()
+    {
+        LoadFreshSave();
+        LevelInfo level = Level(LevelInfoData.LEVEL_1);
+        int medals = GameSettings.CountMedal;
+        Assert.True(GameSettings.GetLevelRecord(level.Id) < 0);
+
+        GameSettings.SetLevelMedal(level, 2);
+        GameSettings.SetLevelMedal(level, 1);
+        Assert.Equal(2, GameSettings.GetLevelMedal(level.Id));
+        Assert.Equal(medals + 2, GameSettings.CountMedal);
+        GameSettings.SetLevelMedal(level, 3);
+        Assert.Equal(medals + 3, GameSettings.CountMedal);
+
+        StartCommon(SCREEN_LEVEL);
+        Assert.Equal(3, LitStars("itemChapter0/panLevel/itemLevel0/itemMedal"));
+        Assert.True(Level(LevelInfoData.LEVEL_1).IsPass);
     }
 }
