@@ -312,4 +312,28 @@ public class HubTests : GameTest
         Assert.Equal(3, LitStars("itemChapter0/panLevel/itemLevel0/itemMedal"));
         Assert.True(Level(LevelInfoData.LEVEL_1).IsPass);
     }
+
+    [Fact]
+    public void LevelDetailShowsModeConditionsRivalsStarsAndAwardsAndStartGoesToTheGarage()
+    {
+        StartCommon(SCREEN_LEVEL, () => GameSettings.UnlockLevel(Level(LevelInfoData.LEVEL_2)));
+        LevelInfo level = Level(LevelInfoData.LEVEL_2);
+        Host.Tap("itemChapter0/panLevel/itemLevel1");
+        Host.Wait(1);
+
+        Assert.Equal(i18n.GetString(level.ModeInfo.NameId), Host.Texts("labelMode").Single());
+        Assert.Contains(level.GetConditionPassShow(), Host.Texts("labelModeDesc").Single());
+        Assert.Equal(level.PlayerArray.Select(p => p.Name),
+            Enumerable.Range(1, level.PlayerArray.Length).Select(i => Host.Texts("itemPlayer" + i + "/labelName").Single()));
+        Assert.Equal(level.Difficulty, LitStars("ViewLevelDetail(Clone)/itemStarList"));
+        Assert.Equal(Enumerable.Range(0, 3).Select(i => level.GetConditionShowByIndex(i)),
+            Enumerable.Range(0, 3).Select(i => Host.Texts("labelConditionArray" + i).Single()));
+        Assert.EndsWith(level.AwardInfo.GetAward2Result(0).ToString(), Host.Texts("labelCoinArray0").Single());
+
+        Host.Tap("btnChoose");
+        Host.Wait(1);
+        Assert.Null(Host.Find("ViewLevel(Clone)"));
+        Assert.NotNull(Host.Find("ViewCar(Clone)"));
+        Assert.Same(level, LevelInfoModel.GetSelected());
+    }
 }
