@@ -198,17 +198,21 @@ public class CarView : AbstractView
     }
 
     /// <summary>
-    /// The car can be changed only with no panel open and a level that leaves the car free. A
-    /// locked car is bought, not raced, unless the level gives it.
+    /// The car can be changed only with no panel open and a level that leaves the car free, and
+    /// not past the first car of the lowest class or the last car of the highest. A locked car is
+    /// bought, not raced, unless the level gives it.
     /// </summary>
     private void UpdateButtons()
     {
         CarInfo carInfo = CarInfoModel.GetSelected();
         bool isCarLimit = LevelInfoModel.GetSelected().IsCarLimit;
         bool isBrowse = !isPaintView && !isUpgradeView && !isEquipView;
+        bool isFirstCar = 0 == GameSettings.IndexCarClass && 0 == GameSettings.IndexCarItem;
+        bool isLastCar = CarInfoData.datas.Length - 1 == GameSettings.IndexCarClass
+            && CarInfoModel.GetClassSubCount(GameSettings.IndexCarClass) - 1 == GameSettings.IndexCarItem;
 
-        SetActive(btnPrev, isBrowse && !isCarLimit);
-        SetActive(btnNext, isBrowse && !isCarLimit);
+        SetActive(btnPrev, isBrowse && !isCarLimit && !isFirstCar);
+        SetActive(btnNext, isBrowse && !isCarLimit && !isLastCar);
         SetActive(btnBuyCarPackage, isBrowse);
         SetActive(btnTestDirve, isBrowse && !isCarLimit && CarInfoModel.NeedShowTestCar());
         SetActive(btnSuperGift, isBrowse && !GiftInfoModel.GetSuperGiftInfo().IsGot);

@@ -336,4 +336,109 @@ public class HubTests : GameTest
         Assert.NotNull(Host.Find("ViewCar(Clone)"));
         Assert.Same(level, LevelInfoModel.GetSelected());
     }
+
+    private static CarInfo Car(int id)
+    {
+        return CarInfoModel.GetCarInfo(id);
+    }
+
+    [Fact]
+    public void GarageBrowsesAcrossClassesAndStopsAtTheFirstAndLastCar()
+    {
+        StartCommon(SCREEN_GARAGE);
+        Assert.Equal(i18n.GetString(Car(CarInfoData.CAR_WRANGLER).NameId), Host.Texts("labelCarName").Single());
+        Assert.Null(Host.Find("btnPrev"));
+
+        for (int i = 0; i < CarInfoData.datas[0].Length; i++) Host.Tap("btnNext");
+        Assert.Same(CarInfoData.datas[1][0], CarInfoModel.GetMainCarInfo());
+        Host.Tap("btnPrev");
+        Assert.Same(CarInfoData.datas[0][CarInfoData.datas[0].Length - 1], CarInfoModel.GetMainCarInfo());
+        Assert.Equal(i18n.GetString(CarInfoModel.GetMainCarInfo().NameId), Host.Texts("labelCarName").Single());
+
+        int taps = 0;
+        while (Host.Find("btnNext") != null && taps++ < 20) Host.Tap("btnNext");
+        CarInfo[] lastClass = CarInfoData.datas[CarInfoData.datas.Length - 1];
+        Assert.Same(lastClass[lastClass.Length - 1], CarInfoModel.GetMainCarInfo());
+        Assert.NotNull(Host.Find("btnPrev"));
+    }
+
+    /// <summary>
+    /// With the price in diamonds the car is unlocked and the price taken; one diamond short, the
+    /// game offers diamonds instead (paid with money, which the device's billing refuses) and the
+    /// car stays locked.
+    /// </summary>
+    [Theory]
+    [InlineData(0)]
+    [InlineData(1)]
+    public void GarageBuysACarWithEnoughDiamondsElseOffersDiamonds(int diamondsShort)
+    {
+        CarInfo ae86 = Car(CarInfoData.CAR_AE86);
+        int price = (int)BuyInfoModel.GetInfo(ae86.BuyId).Currency;
+        StartCommon(SCREEN_GARAGE, () => GameSettings.CountDiamond = price - diamondsShort);
+        Host.Tap("btnNext");
+        Assert.Equal(price.ToString(), Host.Texts("labelPrice").Single());
+
+        Host.Tap("btnBuy");
+        Host.Tap("btnConfirm");
+        Host.Wait(1);
+
+        if (diamondsShort == 0)
+        {
+            Assert.False(ae86.Locked);
+            Assert.Equal(0, GameSettings.CountDiamond);
+            Assert.Null(Host.Find("btnBuy"));
+            return;
+        }
+        ShopInfo offer = ShopInfoModel.GetSuitedShopInfo(ShopInfo.TypeEnum.diamond.ToString(), diamondsShort);
+        Assert.Contains(i18n.GetString(offer.NameId), DialogText());
+        Host.Tap("btnConfirm");
+        Host.Wait(1);
+        Assert.True(ae86.Locked);
+        Assert.Equal(price - diamondsShort, GameSettings.CountDiamond);
+    }
+
+    [Fact]
+    public void GaragePaintIsBoughtPutOnTheCarAndSaved()
+    {
+        CarInfo wrangler = Car(CarInfoData.CAR_WRANGLER);
+        PaintInfo[] paints = PaintInfoModel.GetPaintList(wrangler.Id);
+        int bought = Array.FindIndex(paints, p => p.BuyId >= 0);
+        int price = (int)BuyInfoModel.GetInfo(paints[bought].BuyId).Currency;
+        StartCommon(SCREEN_GARAGE, () => { GameSettings.CountCoin = price; GameSettings.CountDiamond = price; });
+
+        Host.Tap("btnPaint");
+        Host.Wait(1);
+        Host.Tap("btnPaintArray" + bought);
+        Host.Tap("btnConfirm");
+
+        Assert.Equal(price, GameSettings.CountCoin + GameSettings.CountDiamond);
+        LoadFreshSave();
+        Assert.Same(paints[bought], wrangler.PaintCurrent);
+        Host.Tap("btnPaintArray1");
+        Assert.Same(paints[1], wrangler.PaintCurrent);
+        Host.Tap("btnPaintArray" + bought);
+        Assert.Same(paints[bought], wrangler.PaintCurrent);
+        Assert.Equal(price, GameSettings.CountCoin + GameSettings.CountDiamond);
+    }
+
+    [Fact]
+    public void GarageUpgradeRaisesThePerformanceAtItsCost()
+    {
+        CarInfo wrangler = Car(CarInfoData.CAR_WRANGLER);
+        int cost = (int)BuyInfoModel.GetInfo(wrangler.BuyIdMaxspeed).Currency;
+        float maxSpeed = wrangler.MaxSpeed;
+        int performance = wrangler.Performance;
+        StartCommon(SCREEN_GARAGE, () => GameSettings.CountCoin = cost);
+
+        Host.Tap("btnUpgrade");
+        Host.Wait(1);
+        Assert.Equal(cost.ToString(), Host.Texts("itemMaxspeed/labelCost").Single());
+        Host.Tap("itemMaxspeed/btnUpgrade");
+
+        Assert.Equal(0, GameSettings.CountCoin);
+        Assert.Equal(1, wrangler.LevelMaxspeed);
+        Assert.True(wrangler.MaxSpeed > maxSpeed);
+        Assert.True(wrangler.Performance > performance);
+        Assert.Equal(string.Format(i18n.GetString(276), wrangler.Performance, wrangler.PerformanceMax), Host.Texts("labelPerformance").Single());
+    }
 }
