@@ -441,4 +441,49 @@ public class HubTests : GameTest
         Assert.True(wrangler.Performance > performance);
         Assert.Equal(string.Format(i18n.GetString(276), wrangler.Performance, wrangler.PerformanceMax), Host.Texts("labelPerformance").Single());
     }
+
+    [Fact]
+    public void EquipmentBuysItemsAndTheItemPackOpensTheAssistantAndStartsTheLevelsRace()
+    {
+        StartCommon(SCREEN_GARAGE, () =>
+        {
+            GameSettings.CountCoin = 100000;
+            GameSettings.CountDiamond = 1000;
+            LevelInfoModel.AppointedLevel = Level(LevelInfoData.LEVEL_2);
+        });
+        Host.Tap("btnContinue");
+        Host.Wait(1);
+        Assert.NotNull(Host.Find("ViewCarEquip(Clone)"));
+        Assert.NotNull(Host.Find("ViewGift(Clone)"));
+        Host.Tap("btnClose");
+        Host.Wait(1);
+        Assert.Null(Host.Find("ViewGift(Clone)"));
+        int[] counts = EquipInfoData.datas.Select(e => e.Count).ToArray();
+
+        Host.Tap("itemEquipment0/btnBuy");
+        Host.Tap("btnConfirm");
+        Assert.True(EquipInfoData.datas[0].Count > counts[0]);
+        Assert.Equal(i18n.GetString(563) + EquipInfoData.datas[0].Count, Host.Texts("itemEquipment0/labelCount").Single());
+
+        Host.Tap("btnItempack");
+        Host.Wait(1);
+        Assert.Equal(GiftInfoModel.GetGiftInfoById(0).Name, Host.Texts("ViewGift(Clone)/labelName").Single());
+        Host.Tap("btnGet");
+        Host.Tap("btnConfirm");
+        Host.Wait(1);
+        Assert.All(EquipInfoData.datas.Skip(1), e => Assert.True(e.Count > counts[Array.IndexOf(EquipInfoData.datas, e)]));
+
+        Host.Tap("ViewCarEquip(Clone)/btnUpgrade");
+        Host.Wait(1);
+        Assert.NotNull(Host.Find("ViewAssistantUpgrade(Clone)"));
+        Host.Back();
+        Host.Wait(1);
+        Assert.Null(Host.Find("ViewAssistantUpgrade(Clone)"));
+
+        Host.Tap("btnStart");
+        Host.Wait(1);
+        Assert.Equal(LevelInfoData.LEVEL_2, RaceManager.levelConfig.levelId);
+        Assert.Equal(Level(LevelInfoData.LEVEL_2).MapId, RaceManager.levelConfig.sceneName);
+        Assert.NotEqual("CommonScene", Application.loadedLevelName);
+    }
 }
