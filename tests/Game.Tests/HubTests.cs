@@ -486,4 +486,43 @@ public class HubTests : GameTest
         Assert.Equal(Level(LevelInfoData.LEVEL_2).MapId, RaceManager.levelConfig.sceneName);
         Assert.NotEqual("CommonScene", Application.loadedLevelName);
     }
+
+    /// <summary>
+    /// Continue, close the item pack offered for the missing props, start, and go on past the
+    /// advice to buy props where it comes.
+    /// </summary>
+    private static void StartRaceFromGarage()
+    {
+        Host.Tap("btnContinue");
+        Host.Wait(1);
+        if (Host.Find("ViewGift(Clone)") != null) Host.Tap("btnClose");
+        Host.Wait(1);
+        Host.Tap("btnStart");
+        if (Host.Find("btnCancel") != null) Host.Tap("btnCancel");
+        Host.Wait(1);
+    }
+
+    [Fact]
+    public void GarageTestDriveRacesTheTestCarOnceAndThenOffersItsGift()
+    {
+        CarInfo testCar = Car(CarInfoData.CAR_X6);
+        StartCommon(SCREEN_GARAGE, () => { GameSettings.HasTestChance = 1; GameSettings.TestCarId = testCar.Id; });
+
+        Host.Tap("btnTestDirve");
+        Host.Wait(1);
+        LevelInfo testLevel = LevelInfoModel.GetSelected();
+        Assert.True(testLevel.IsTestLevel);
+        Assert.Equal(i18n.GetString(testCar.NameId), Host.Texts("labelCarName").Single());
+        Assert.Null(Host.Find("btnNext"));
+        StartRaceFromGarage();
+        Assert.Equal(testLevel.Id, RaceManager.levelConfig.levelId);
+        Assert.Equal(0, GameSettings.HasTestChance);
+        Assert.True(testCar.Locked);
+
+        Host.Reset();
+        StartCommon(SCREEN_GARAGE);
+        Host.Tap("btnTestDirve");
+        Host.Wait(1);
+        Assert.Equal(GiftInfoModel.GetGiftInfoByCarId(testCar.Id).Name, Host.Texts("ViewGift(Clone)/labelName").Single());
+    }
 }
