@@ -14,9 +14,16 @@ public class HubTests : GameTest
     private const int SCREEN_GARAGE = 20;
 
     private readonly string serverUrl = Environment.GetEnvironmentVariable("GAME_SERVER_URL");
+    /// <summary>
+    /// The assistant's upgrade writes the new level's bonuses into the table row it read first;
+    /// the rows are put back for the tests after this one.
+    /// </summary>
+    private readonly AssistantInfo[] assistantRows = AssistantInfoData.datas
+        .Select(a => new AssistantInfo(a.Level, a.AdditionN2O, a.AdditionDash, a.AdditionMagnet, a.AdditionCoin, null)).ToArray();
 
     public override void Dispose()
     {
+        for (int i = 0; i < assistantRows.Length; i++) AssistantInfoData.datas[i].Upgrade(assistantRows[i]);
         Environment.SetEnvironmentVariable("GAME_SERVER_URL", serverUrl);
         GameSettings.NoticeContent = null;
         base.Dispose();
@@ -524,5 +531,92 @@ public class HubTests : GameTest
         Host.Tap("btnTestDirve");
         Host.Wait(1);
         Assert.Equal(GiftInfoModel.GetGiftInfoByCarId(testCar.Id).Name, Host.Texts("ViewGift(Clone)/labelName").Single());
+    }
+
+    private static void OpenAssistantUpgrade()
+    {
+        Host.Tap("btnAssistant");
+        Host.Wait(1);
+    }
+
+    [Fact]
+    public void AssistantUpgradeCostsCoinsRaisesTheBonusesAndOffersCoinsWhenShort()
+    {
+        AssistantInfo next = null;
+        StartCommon(SCREEN_HUB, () =>
+        {
+            next = AssistantInfoModel.NextAssistantInfo();
+            GameSettings.CountCoin = (int)next.BuyInfo.Currency;
+        });
+        int level = GameSettings.AssistantLevel;
+        OpenAssistantUpgrade();
+        Assert.Equal(((int)next.BuyInfo.Currency).ToString(), Host.Texts("ViewAssistantUpgrade(Clone)/labelCost").Single());
+
+        Host.Tap("ViewAssistantUpgrade(Clone)/btnUpgrade");
+        Assert.Equal(0, GameSettings.CountCoin);
+        Assert.Equal(level + 1, GameSettings.AssistantLevel);
+        Assert.Equal("Lv." + (level + 1), Host.Texts("labelLevelCurrent").Single());
+        AssistantInfo before = assistantRows[level - 1];
+        AssistantInfo after = assistantRows[level];
+        Assert.True(after.AdditionN2O + after.AdditionCoin > before.AdditionN2O + before.AdditionCoin);
+        Assert.Equal(after.AdditionCoin, AssistantInfoModel.CurrentAssistantInfo.AdditionCoin);
+        Assert.Equal(string.Format("+{0:F1}%", after.AdditionCoin * 100), Host.Texts("progressCoin/labelValue").Single());
+
+        int price = (int)AssistantInfoModel.NextAssistantInfo().BuyInfo.Currency;
+        Host.Tap("ViewAssistantUpgrade(Clone)/btnUpgrade");
+        ShopInfo offer = ShopInfoModel.GetSuitedShopInfo(ShopInfo.TypeEnum.exchange.ToString(), price);
+        Assert.Contains(i18n.GetString(offer.NameId), DialogText());
+        Assert.Equal(level + 1, GameSettings.AssistantLevel);
+    }
+
+    /// <summary>
+    /// Each level of a performance costs at least the one before; the last level has no price and
+    /// no button; buying all levels left costs their coins in diamonds and fills the car. The
+    /// assistant stops at its top level.
+    /// </summary>
+    [Fact]
+    public void UpgradesCostMoreEachLevelAndStopAtTheLastOne()
+    {
+        CarInfo wrangler = Car(CarInfoData.CAR_WRANGLER);
+        StartCommon(SCREEN_GARAGE, () => { GameSettings.CountCoin = 10000000; GameSettings.CountDiamond = 10000; });
+        int remainBefore = (int)wrangler.RemainUpgradeBuyInfo.Currency;
+        Host.Tap("btnUpgrade");
+        Host.Wait(1);
+
+        int spent = 0;
+        int lastCost = 0;
+        for (int i = 1; i < wrangler.MaxspeedLevelCount; i++)
+        {
+            int cost = int.Parse(Host.Texts("itemMaxspeed/labelCost").Single());
+            Assert.True(cost >= lastCost);
+            int coins = GameSettings.CountCoin;
+            Host.Tap("itemMaxspeed/btnUpgrade");
+            Assert.Equal(coins - cost, GameSettings.CountCoin);
+            spent += cost;
+            lastCost = cost;
+        }
+        Assert.Equal(wrangler.MaxspeedLevelCount - 1, wrangler.LevelMaxspeed);
+        Assert.Equal(i18n.GetString(310), Host.Texts("itemMaxspeed/labelCost").Single());
+        int coinsAtTop = GameSettings.CountCoin;
+        Host.Tap("itemMaxspeed/btnUpgrade");
+        Assert.Equal(coinsAtTop, GameSettings.CountCoin);
+        Assert.Equal(remainBefore - spent / 1000, (int)wrangler.RemainUpgradeBuyInfo.Currency);
+
+        int diamonds = GameSettings.CountDiamond;
+        int remain = (int)wrangler.RemainUpgradeBuyInfo.Currency;
+        Host.Tap("btnUpgradeAll");
+        Host.Tap("btnConfirm");
+        Assert.Equal(diamonds - remain, GameSettings.CountDiamond);
+        Assert.True(wrangler.IsAllFull);
+        Assert.Null(Host.Find("btnUpgradeAll"));
+
+        Host.Reset();
+        StartCommon(SCREEN_HUB, () => { GameSettings.AssistantLevel = AssistantInfoModel.MaxLevel - 1; GameSettings.CountCoin = 10000000; });
+        OpenAssistantUpgrade();
+        Host.Tap("ViewAssistantUpgrade(Clone)/btnUpgrade");
+        Host.Wait(1);
+        Assert.Equal(AssistantInfoModel.MaxLevel, GameSettings.AssistantLevel);
+        Assert.Null(Host.Find("ViewAssistantUpgrade(Clone)/btnUpgrade"));
+        Assert.Null(AssistantInfoModel.NextAssistantInfo());
     }
 }
