@@ -71,45 +71,33 @@ public class HubTests : GameTest
         return Host.Find(path).GetComponent<ItemStarListWidget>().imgStarArray.Count(s => s.spriteName == "star_on");
     }
 
+    private static string Page()
+    {
+        return Host.Texts("labelPage").Single();
+    }
+
     private static string DialogText()
     {
         return Host.Texts("DialogCommon(Clone)/labelContent").LastOrDefault();
     }
 
-    /// <summary>
-    /// The gift each gift button offers, by the button's name.
-    /// </summary>
-    private static GiftInfo GiftOf(string button)
-    {
-        switch (button)
-        {
-            case "btnCharge": return GiftInfoModel.GetFirstPayGiftInfo();
-            case "btnGiftSuperPack": return GiftInfoModel.GetSuperGiftInfo();
-            case "btnGiftRichPack": return GiftInfoModel.GetRichPackGiftInfo();
-            case "btnGiftItemPack": return GiftInfoModel.GetGiftInfoById(0);
-            case "btnGiftBeginer": return GiftInfoModel.GetNewerGiftInfo();
-            case "btnGiftAdvanced": return GiftInfoModel.GetAdvancedGiftInfo();
-            default: return GiftInfoModel.GetDriftGiftInfo();
-        }
-    }
-
     [Theory]
-    [InlineData("btnCarSelect", "ViewCar(Clone)")]
-    [InlineData("btnOffline", "ViewLevel(Clone)")]
-    [InlineData("btnLicenseExam", "ViewTask(Clone)")]
-    [InlineData("btnLoginAward", "ViewSignIn(Clone)")]
-    [InlineData("btnService", "ViewService(Clone)")]
-    [InlineData("btnAssistant", "ViewAssistantUpgrade(Clone)")]
-    [InlineData("btnCharge", "ViewGift(Clone)")]
-    [InlineData("btnGiftSuperPack", "ViewGift(Clone)")]
-    [InlineData("btnGiftRichPack", "ViewGift(Clone)")]
-    [InlineData("btnGiftItemPack", "ViewGift(Clone)")]
-    [InlineData("btnGiftBeginer", "ViewGift(Clone)")]
-    [InlineData("btnGiftAdvanced", "ViewGift(Clone)")]
-    [InlineData("btnGiftDrift", "ViewGift(Clone)")]
-    [InlineData("btnNotice", "DialogCommon(Clone)")]
-    [InlineData("btnOnline", "DialogCommon(Clone)")]
-    public void HubButtonOpensItsScreenOrDialog(string button, string screen)
+    [InlineData("btnCarSelect", "ViewCar(Clone)", -1)]
+    [InlineData("btnOffline", "ViewLevel(Clone)", -1)]
+    [InlineData("btnLicenseExam", "ViewTask(Clone)", -1)]
+    [InlineData("btnLoginAward", "ViewSignIn(Clone)", -1)]
+    [InlineData("btnService", "ViewService(Clone)", -1)]
+    [InlineData("btnAssistant", "ViewAssistantUpgrade(Clone)", -1)]
+    [InlineData("btnCharge", "ViewGift(Clone)", GiftInfoData.GIFT_SPECIALPACK1)]
+    [InlineData("btnGiftSuperPack", "ViewGift(Clone)", GiftInfoData.GIFT_SUPERPACK)]
+    [InlineData("btnGiftRichPack", "ViewGift(Clone)", GiftInfoData.GIFT_RICHPACK)]
+    [InlineData("btnGiftItemPack", "ViewGift(Clone)", 0)]
+    [InlineData("btnGiftBeginer", "ViewGift(Clone)", GiftInfoData.GIFT_BEGINNER)]
+    [InlineData("btnGiftAdvanced", "ViewGift(Clone)", GiftInfoData.GIFT_ADVANCED)]
+    [InlineData("btnGiftDrift", "ViewGift(Clone)", GiftInfoData.GIFT_DRIFT2)]
+    [InlineData("btnNotice", "DialogCommon(Clone)", -1)]
+    [InlineData("btnOnline", "DialogCommon(Clone)", -1)]
+    public void HubButtonOpensItsScreenOrDialog(string button, string screen, int gift)
     {
         // No game server listens on the discard port: the online button must report the failure.
         Environment.SetEnvironmentVariable("GAME_SERVER_URL", "http://127.0.0.1:9");
@@ -121,7 +109,7 @@ public class HubTests : GameTest
         Host.Wait(2);
 
         Assert.NotNull(Host.Find(screen));
-        if (screen == "ViewGift(Clone)") Assert.Equal(GiftOf(button).Name, Host.Texts("ViewGift(Clone)/labelName").Single());
+        if (gift >= 0) Assert.Equal(GiftInfoData.datas[gift].Name, Host.Texts("ViewGift(Clone)/labelName").Single());
         if (button == "btnNotice") Assert.Equal("notice text", DialogText());
         if (button == "btnOnline") Assert.Equal(i18n.GetString(747), DialogText());
     }
@@ -221,22 +209,22 @@ public class HubTests : GameTest
     {
         StartCommon(SCREEN_LEVEL);
         string pages = "/" + LevelInfoModel.GetLevelPageCount();
-        Assert.Equal("1" + pages, Host.Texts("labelPage").Single());
+        Assert.Equal("1" + pages, Page());
 
         Host.Tap("btnNext");
         Host.Wait(1);
-        Assert.Equal("2" + pages, Host.Texts("labelPage").Single());
+        Assert.Equal("2" + pages, Page());
         Assert.Equal(i18n.GetString(189), Host.Texts("itemChapter1/labelLockTitle").Single());
         Host.Tap("itemChapter1/panLevel/itemLevel0");
         Host.Swipe(200, 700);
         Host.Wait(1);
-        Assert.Equal("1" + pages, Host.Texts("labelPage").Single());
+        Assert.Equal("1" + pages, Page());
         Host.Swipe(700, 200);
         Host.Wait(1);
-        Assert.Equal("2" + pages, Host.Texts("labelPage").Single());
+        Assert.Equal("2" + pages, Page());
         Host.Tap("btnPrev");
         Host.Wait(1);
-        Assert.Equal("1" + pages, Host.Texts("labelPage").Single());
+        Assert.Equal("1" + pages, Page());
         Assert.Null(Host.Find("ViewLevelDetail(Clone)"));
 
         Host.Tap("itemChapter0/panLevel/itemLevel1");
@@ -428,26 +416,6 @@ public class HubTests : GameTest
         Assert.Equal(price, GameSettings.CountCoin + GameSettings.CountDiamond);
     }
 
-    [Fact]
-    public void GarageUpgradeRaisesThePerformanceAtItsCost()
-    {
-        CarInfo wrangler = Car(CarInfoData.CAR_WRANGLER);
-        int cost = (int)BuyInfoModel.GetInfo(wrangler.BuyIdMaxspeed).Currency;
-        float maxSpeed = wrangler.MaxSpeed;
-        int performance = wrangler.Performance;
-        StartCommon(SCREEN_GARAGE, () => GameSettings.CountCoin = cost);
-
-        Host.Tap("btnUpgrade");
-        Host.Wait(1);
-        Assert.Equal(cost.ToString(), Host.Texts("itemMaxspeed/labelCost").Single());
-        Host.Tap("itemMaxspeed/btnUpgrade");
-
-        Assert.Equal(0, GameSettings.CountCoin);
-        Assert.Equal(1, wrangler.LevelMaxspeed);
-        Assert.True(wrangler.MaxSpeed > maxSpeed);
-        Assert.True(wrangler.Performance > performance);
-        Assert.Equal(string.Format(i18n.GetString(276), wrangler.Performance, wrangler.PerformanceMax), Host.Texts("labelPerformance").Single());
-    }
 
     [Fact]
     public void EquipmentBuysItemsAndTheItemPackOpensTheAssistantAndStartsTheLevelsRace()
@@ -570,12 +538,12 @@ public class HubTests : GameTest
     }
 
     /// <summary>
-    /// Each level of a performance costs at least the one before; the last level has no price and
-    /// no button; buying all levels left costs their coins in diamonds and fills the car. The
-    /// assistant stops at its top level.
+    /// Each car upgrade raises the performance at its price, never cheaper than the one before, up
+    /// to the last level, which has no price; buying all levels left costs their coins in diamonds
+    /// and fills the car. The assistant stops at its top level.
     /// </summary>
     [Fact]
-    public void UpgradesCostMoreEachLevelAndStopAtTheLastOne()
+    public void UpgradesRaiseThePerformanceAtRisingCostsAndStopAtTheLastLevel()
     {
         CarInfo wrangler = Car(CarInfoData.CAR_WRANGLER);
         StartCommon(SCREEN_GARAGE, () => { GameSettings.CountCoin = 10000000; GameSettings.CountDiamond = 10000; });
@@ -590,8 +558,12 @@ public class HubTests : GameTest
             int cost = int.Parse(Host.Texts("itemMaxspeed/labelCost").Single());
             Assert.True(cost >= lastCost);
             int coins = GameSettings.CountCoin;
+            int performance = wrangler.Performance;
             Host.Tap("itemMaxspeed/btnUpgrade");
             Assert.Equal(coins - cost, GameSettings.CountCoin);
+            Assert.Equal(i, wrangler.LevelMaxspeed);
+            Assert.True(wrangler.Performance > performance);
+            Assert.Equal(string.Format(i18n.GetString(276), wrangler.Performance, wrangler.PerformanceMax), Host.Texts("labelPerformance").Single());
             spent += cost;
             lastCost = cost;
         }
