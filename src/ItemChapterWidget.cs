@@ -93,11 +93,14 @@ public class ItemChapterWidget : AbstractWidget
         }
     }
 
+    /// <summary>
+    /// The tapped object is the level's item, or the level guide's hand lying on it.
+    /// </summary>
     private void SelectLevel(GameObject button)
     {
         for (int i = 0; i < itemLevelList.Count; i++)
         {
-            if (itemLevelList[i].gameObject == button)
+            if (button.transform.IsChildOf(itemLevelList[i].transform))
             {
                 levelView.ShowLevelDetail(levelArray[i]);
                 break;
