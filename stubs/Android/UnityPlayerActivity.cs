@@ -28,6 +28,9 @@ namespace com.unity3d.player
         /// <summary>The last text the game copied to the device's clipboard.</summary>
         public static string Clipboard;
 
+        /// <summary>How often the game opened the device's feedback page.</summary>
+        public static int FeedbackShown;
+
         public string getModel()
         {
             return "Android";
@@ -124,6 +127,7 @@ namespace com.unity3d.player
 
         public void callUMengFB()
         {
+            FeedbackShown++;
             Debug.Log("[device] feedback page");
         }
 

@@ -71,6 +71,16 @@ public static class Host
         Engine.Frame();
     }
 
+    /// <summary>Types the text into the active input field with that name and confirms it, then runs one frame.</summary>
+    public static void Type(string name, string text)
+    {
+        GameObject go = Find(name);
+        UIInput input = go == null ? null : go.GetComponent<UIInput>();
+        if (input == null) throw new ArgumentException("no active input field named " + name);
+        input.Submit(text);
+        Engine.Frame();
+    }
+
     /// <summary>The device Back key, held for one frame.</summary>
     public static void Back()
     {
@@ -109,7 +119,7 @@ public static class Host
         return ActiveObjects().Select(g => g.GetComponent<UILabel>()).Where(l => l != null).Select(l => l.text).ToList();
     }
 
-    /// <summary>The screen as the player prints it: each active label's path and text, then the tappable names.</summary>
+    /// <summary>The screen as the player prints it: each active label's and input field's path and text, then the tappable names.</summary>
     public static string Screen()
     {
         StringBuilder sb = new StringBuilder();
@@ -120,6 +130,8 @@ public static class Host
             UILabel label = go.GetComponent<UILabel>();
             if (label != null && !string.IsNullOrEmpty(label.text))
                 sb.AppendLine(go.transform.Path() + ": " + label.text.Replace("\n", "\\n"));
+            UIInput input = go.GetComponent<UIInput>();
+            if (input != null) sb.AppendLine(go.transform.Path() + " (input): " + input.value);
         }
         sb.AppendLine("tap: " + string.Join(" ", active.Where(Tappable).Select(g => g.name).Distinct()));
         return sb.ToString();

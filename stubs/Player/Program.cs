@@ -1,5 +1,5 @@
 // Stand-in for the Unity player: `dotnet run --project stubs/Player -- [SceneName]`, then typed lines
-// `tap NAME`, `wait SECONDS`, `back`, `swipe X1 X2`, `quit`; the screen is printed after each line.
+// `tap NAME`, `type NAME TEXT`, `wait SECONDS`, `back`, `swipe X1 X2`, `quit`; the screen is printed after each line.
 using System;
 using System.Globalization;
 using UnityEngine;
@@ -22,6 +22,10 @@ public static class Program
                 switch (parts[0])
                 {
                     case "tap": Host.Tap(arg); break;
+                    case "type":
+                        string[] field = arg.Split(new[] { ' ' }, 2);
+                        Host.Type(field[0], field.Length > 1 ? field[1] : "");
+                        break;
                     case "wait": Host.Wait(float.Parse(arg, CultureInfo.InvariantCulture)); break;
                     case "back": Host.Back(); break;
                     case "swipe":
