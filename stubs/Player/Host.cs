@@ -51,7 +51,8 @@ public static class Host
 
     private static bool Matches(GameObject go, string name)
     {
-        return go.name == name || go.transform.Path().EndsWith("/" + name);
+        string path = go.transform.Path();
+        return go.name == name || path == name || path.EndsWith("/" + name);
     }
 
     /// <summary>The latest active object with that name or path ending, or null.</summary>
