@@ -166,10 +166,10 @@ public class HubTests : GameTest
     }
 
     /// <summary>
-    /// The hub's login award and the main menu's CheckShowSignIn agree on what is due: the next
-    /// cycle day the next calendar day (after day 7 day 1 again) unless it is within 5 minutes of
-    /// the last one's time of day; after a day missed cycle and streak start again; nothing the
-    /// same day. expectedCount -1: nothing due.
+    /// The sign-in taken from the login award gives the cycle day and streak that
+    /// MainController.CheckShowSignIn computes (MenuTests checks that rule on the main menu): the
+    /// next calendar day the next day of the cycle, day 1 after day 7, nothing within 5 minutes of
+    /// the last one's time of day or on the same day; after a day missed both start again.
     /// </summary>
     [Theory]
     [InlineData(1, 60, 6, 9, 0, 10)]
@@ -179,29 +179,13 @@ public class HubTests : GameTest
     [InlineData(0, 60, 4, 5, -1, 5)]
     public void SignInDueFollowsTheDaysSinceTheLastOne(int daysAgo, int minutes, int count, int streak, int expectedCount, int expectedStreak)
     {
-        foreach (bool fromMainMenu in new[] { false, true })
-        {
-            Host.Reset();
-            StartCommon(SCREEN_HUB, () => SetLastSignIn(daysAgo, minutes, count, streak));
-            if (fromMainMenu)
-            {
-                Engine.LoadScene("MainScene");
-                Engine.Frame();
-                foreach (SignInController shown in UnityEngine.Object.FindObjectsOfType(typeof(SignInController))) shown.Remove();
-                Engine.Frame();
-                UnityEngine.Object.FindObjectOfType<MainController>().CheckShowSignIn();
-            }
-            else
-            {
-                Host.Tap("btnLoginAward");
-            }
-            Engine.Frame();
+        StartCommon(SCREEN_HUB, () => SetLastSignIn(daysAgo, minutes, count, streak));
+        Host.Tap("btnLoginAward");
 
-            Assert.Equal(expectedCount >= 0, Host.Find("btnSignIn") != null);
-            if (expectedCount >= 0) Host.Tap("btnSignIn");
-            Assert.Equal(expectedCount >= 0 ? expectedCount : count, GameSettings.CountSignIn);
-            Assert.Equal(expectedStreak, GameSettings.CountSigninContinue);
-        }
+        Assert.Equal(expectedCount >= 0, Host.Find("btnSignIn") != null);
+        if (expectedCount >= 0) Host.Tap("btnSignIn");
+        Assert.Equal(expectedCount >= 0 ? expectedCount : count, GameSettings.CountSignIn);
+        Assert.Equal(expectedStreak, GameSettings.CountSigninContinue);
     }
 
     [Fact]
