@@ -400,7 +400,6 @@ public class HubTests : GameTest
         Assert.Equal(price, GameSettings.CountCoin + GameSettings.CountDiamond);
     }
 
-
     [Fact]
     public void EquipmentBuysItemsAndTheItemPackOpensTheAssistantAndStartsTheLevelsRace()
     {
@@ -446,21 +445,6 @@ public class HubTests : GameTest
         Assert.NotEqual("CommonScene", Application.loadedLevelName);
     }
 
-    /// <summary>
-    /// Continue, close the item pack offered for the missing props, start, and go on past the
-    /// advice to buy props where it comes.
-    /// </summary>
-    private static void StartRaceFromGarage()
-    {
-        Host.Tap("btnContinue");
-        Host.Wait(1);
-        if (Host.Find("ViewGift(Clone)") != null) Host.Tap("btnClose");
-        Host.Wait(1);
-        Host.Tap("btnStart");
-        if (Host.Find("btnCancel") != null) Host.Tap("btnCancel");
-        Host.Wait(1);
-    }
-
     [Fact]
     public void GarageTestDriveRacesTheTestCarOnceAndThenOffersItsGift()
     {
@@ -473,7 +457,12 @@ public class HubTests : GameTest
         Assert.True(testLevel.IsTestLevel);
         Assert.Equal(i18n.GetString(testCar.NameId), Host.Texts("labelCarName").Single());
         Assert.Null(Host.Find("btnNext"));
-        StartRaceFromGarage();
+        Host.Tap("btnContinue");
+        Host.Wait(1);
+        Host.Tap("btnClose");
+        Host.Tap("btnStart");
+        if (Host.Find("btnCancel") != null) Host.Tap("btnCancel");
+        Host.Wait(1);
         Assert.Equal(testLevel.Id, RaceManager.levelConfig.levelId);
         Assert.Equal(0, GameSettings.HasTestChance);
         Assert.True(testCar.Locked);
