@@ -103,6 +103,7 @@ public abstract class NetworkTest : GameTest
         GameSettings.NoticeContent = null;
         GameSettings.BattleInfo = null;
         LevelInfoModel.AppointedLevel = null;
+        SceneConstant.sceneIndex = (int)AbstractController.SceneEnum.Primary;
         base.Dispose();
     }
 
@@ -119,7 +120,7 @@ public abstract class NetworkTest : GameTest
         GuideConstant.FinishGuideSimple();
         GameSettings.SignInDataTime = new TimeSpan(DateTime.Now.Ticks).TotalSeconds.ToString();
         GameSettings.NoticeContent = null;
-        SceneConstant.sceneIndex = 0;
+        SceneConstant.sceneIndex = (int)AbstractController.SceneEnum.Primary;
         Engine.LoadScene("CommonScene");
         Engine.Frame();
         Host.Wait(1);
