@@ -241,7 +241,7 @@ public class NetworkRankTests : NetworkTest, IClassFixture<GameServerFixture>
     {
         OpenRanks();
 
-        Host.Tap("ItemOptionTabCommon(Clone)");
+        Host.Tap("ItemOptionTabCommon(Clone)"); // the last tab: the rules
         Host.Wait(1);
 
         Assert.Equal(GameSettings.BattleInfo.raceList.Select(r => r.AwardName), Texts("ItemBattleRuleDetailTable(Clone)/labelTitle"));
