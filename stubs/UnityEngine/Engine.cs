@@ -268,8 +268,9 @@ namespace UnityEngine
                 CallMethod(c, "OnDestroy", null);
             }
             c.destroyed = true;
-            timed.RemoveAll(t => t.owner == c);
-            foreach (Coroutine co in coroutines.Where(x => x.owner == c)) co.stopped = true;
+            // By reference: once c is destroyed, == would also match ownerless scheduled actions (Destroy with a delay).
+            timed.RemoveAll(t => ReferenceEquals(t.owner, c));
+            foreach (Coroutine co in coroutines.Where(x => ReferenceEquals(x.owner, c))) co.stopped = true;
         }
 
         // ---- Invoke and scheduled actions, on the scaled clock ----

@@ -90,6 +90,9 @@ public class StoreTests : GameTest
         Assert.Equal(90, GameSettings.CountDiamond);
         Assert.Equal(10000, GameSettings.CountCoin);
         Assert.Equal("10000", Host.Texts("ViewStore(Clone)/titleBar/labelCoin").Single());
+        Assert.Equal(string.Format(i18n.GetString(559), i18n.GetString(5), 10000), Host.Texts("Toast(Clone)/label").Single());
+        Host.Wait(2);
+        Assert.Empty(Host.Texts("Toast(Clone)/label"));
     }
 
     [Fact]
