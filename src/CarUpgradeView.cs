@@ -119,6 +119,7 @@ public class CarUpgradeView : AbstractView
         }
 
         UMengConstant.CheckFirstCarUpOK();
+        CompleteTaskUpgrade(carInfo);
         UpdateInfo();
         delUpdatePerformance(carInfo);
         delShowEffect(indexUpgrade);
@@ -143,7 +144,20 @@ public class CarUpgradeView : AbstractView
         ToastWidget.Toast(i18n.GetString(544));
 
         UMengConstant.CheckFirstCarUpOK();
+        CompleteTaskUpgrade(carInfo);
         UpdateInfo();
         delUpdatePerformance(carInfo);
+    }
+
+    /// <summary>
+    /// The upgrade task (any car upgraded to the full) is completed once this car has every level.
+    /// </summary>
+    private void CompleteTaskUpgrade(CarInfo carInfo)
+    {
+        if (carInfo.IsAllFull)
+        {
+            TaskInfoModel.CompleteTask(TaskInfo.ScopeEnum.overall.ToString(), TaskInfo.ConditionEnum.equal.ToString(),
+                TaskInfo.TypeEnum.car_upgrade.ToString(), null);
+        }
     }
 }

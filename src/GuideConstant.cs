@@ -81,9 +81,14 @@ public class GuideConstant
         return !IsFinished(KEY_GUIDE_SIMPLE_RESULT_WIN, false);
     }
 
+    /// <summary>
+    /// The first guide is the base guide: finishing it completes the guide task.
+    /// </summary>
     public static void FinishGuideOne()
     {
         Finish(KEY_GUIDE_ONE);
+        TaskInfoModel.CompleteTask(TaskInfo.ScopeEnum.overall.ToString(), TaskInfo.ConditionEnum.equal.ToString(),
+            TaskInfo.TypeEnum.guide_base.ToString(), null);
     }
 
     public static void FinishGuideTwo()

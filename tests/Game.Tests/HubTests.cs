@@ -503,11 +503,13 @@ public class HubTests : GameTest
         Assert.Equal(remain, (int)wrangler.RemainUpgradeBuyInfo.Currency);
 
         int diamonds = GameSettings.CountDiamond;
+        Assert.False(TaskInfoModel.GetTaskInfoById(TaskInfoData.MISSION_18).IsCompleted);
         Host.Tap("btnUpgradeAll");
         Host.Tap("btnConfirm");
         Assert.Equal(diamonds - remain, GameSettings.CountDiamond);
         Assert.True(wrangler.IsAllFull);
         Assert.Null(Host.Find("btnUpgradeAll"));
+        Assert.True(TaskInfoModel.GetTaskInfoById(TaskInfoData.MISSION_18).IsCompleted);
 
         Host.Reset();
         StartCommon(HUB, () => { GameSettings.AssistantLevel = AssistantInfoModel.MaxLevel - 1; GameSettings.CountCoin = 10000000; });

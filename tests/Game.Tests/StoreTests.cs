@@ -404,11 +404,12 @@ public class StoreTests : GameTest
         TaskInfoModel.CompleteTask("inning", "equal", "medal_amount", 3);
         TaskInfoModel.CompleteTask("overall", "more", "medal_amount", 30);
         TaskInfoModel.CompleteTask("overall", "equal", "car_upgrade", null);
+        GuideConstant.FinishGuideOne();
 
-        Assert.Equal(new[] { TaskInfoData.MISSION_2, TaskInfoData.MISSION_17, TaskInfoData.MISSION_18 },
+        Assert.Equal(new[] { TaskInfoData.MISSION_1, TaskInfoData.MISSION_2, TaskInfoData.MISSION_17, TaskInfoData.MISSION_18 },
             TaskInfoData.datas.Where(t => t.IsCompleted).Select(t => t.Id));
-        Assert.Equal(3, TaskInfoModel.GetCountWaitToGet());
+        Assert.Equal(4, TaskInfoModel.GetCountWaitToGet());
         GameSettings.GotTask(TaskInfoModel.GetTaskInfoById(TaskInfoData.MISSION_2));
-        Assert.Equal(2, TaskInfoModel.GetCountWaitToGet());
+        Assert.Equal(3, TaskInfoModel.GetCountWaitToGet());
     }
 }
