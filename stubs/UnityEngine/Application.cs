@@ -18,11 +18,6 @@ namespace UnityEngine
             get { return RuntimePlatform.Android; }
         }
 
-        public static bool isEditor
-        {
-            get { return false; }
-        }
-
         /// <summary>Where PlayerPrefs are kept: GAME_DATA_PATH if set, else a folder under the user's local data.</summary>
         public static string persistentDataPath
         {
@@ -71,11 +66,6 @@ namespace UnityEngine
             if (enabled) Console.WriteLine(message);
         }
 
-        public static void LogWarning(object message)
-        {
-            if (enabled) Console.WriteLine("Warning: " + message);
-        }
-
         public static void LogError(object message)
         {
             if (enabled) Console.Error.WriteLine("Error: " + message);
@@ -89,11 +79,6 @@ namespace UnityEngine
         public static void SetQualityLevel(int index)
         {
             level = index;
-        }
-
-        public static int GetQualityLevel()
-        {
-            return level;
         }
     }
 }

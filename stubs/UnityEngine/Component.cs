@@ -117,10 +117,5 @@ namespace UnityEngine
                     Engine.CallMethod(this, value ? "OnEnable" : "OnDisable", null);
             }
         }
-
-        public bool isActiveAndEnabled
-        {
-            get { return enabledFlag && owner != null && owner.activeInHierarchy; }
-        }
     }
 }

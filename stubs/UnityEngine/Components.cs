@@ -7,7 +7,6 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         public float fieldOfView = 60f;
-        public float orthographicSize = 1f;
         public float depth;
 
         public static Camera main
@@ -17,11 +16,6 @@ namespace UnityEngine
 
         /// <summary>No projection: the point keeps its x and y.</summary>
         public Vector3 WorldToScreenPoint(Vector3 position)
-        {
-            return position;
-        }
-
-        public Vector3 ScreenToWorldPoint(Vector3 position)
         {
             return position;
         }
@@ -42,8 +36,6 @@ namespace UnityEngine
     {
         public AudioClip clip;
         public float volume = 1f;
-        public float pitch = 1f;
-        public bool mute;
         public bool loop;
         public bool playOnAwake = true;
 
@@ -122,7 +114,6 @@ namespace UnityEngine
     public sealed class LightmapData
     {
         public Texture2D lightmapFar;
-        public Texture2D lightmapNear;
     }
 
     public static class LightmapSettings
@@ -157,10 +148,6 @@ namespace UnityEngine
         public GUIContent content = new GUIContent();
 
         public void OnFocus()
-        {
-        }
-
-        public void SelectAll()
         {
         }
 

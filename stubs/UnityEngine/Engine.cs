@@ -87,7 +87,6 @@ namespace UnityEngine
             {
                 if (condition()) return true;
                 Frame();
-                if (i % 10 == 9) System.Threading.Thread.Sleep(1);
             }
             return condition();
         }
@@ -321,11 +320,6 @@ namespace UnityEngine
             coroutines.Add(co);
             Advance(co);
             return co;
-        }
-
-        internal static void StopCoroutines(MonoBehaviour owner, IEnumerator routine)
-        {
-            foreach (Coroutine co in coroutines.Where(c => c.owner == owner && (routine == null || c.routine == routine))) co.stopped = true;
         }
 
         private static void Advance(Coroutine co)

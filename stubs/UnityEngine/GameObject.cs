@@ -203,11 +203,6 @@ namespace UnityEngine
         {
             return Engine.AllObjects().Where(go => go.activeInHierarchy && go.tag == tag).ToArray();
         }
-
-        public static GameObject FindWithTag(string tag)
-        {
-            return FindGameObjectWithTag(tag);
-        }
     }
 
     public enum SendMessageOptions

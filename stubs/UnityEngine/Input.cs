@@ -32,7 +32,6 @@ namespace UnityEngine
         private static bool mouseNext;
         private static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode>();
         private static readonly HashSet<KeyCode> keysQueued = new HashSet<KeyCode>();
-        private static readonly HashSet<KeyCode> keysUp = new HashSet<KeyCode>();
 
         public static Vector3 mousePosition { get; private set; }
         public static Vector3 acceleration { get; set; }
@@ -47,8 +46,6 @@ namespace UnityEngine
         public static bool GetMouseButtonDown(int button) { return button == 0 && mouseDown && !mouseWasDown; }
         public static bool GetMouseButtonUp(int button) { return button == 0 && !mouseDown && mouseWasDown; }
         public static bool GetKeyDown(KeyCode key) { return keysDown.Contains(key); }
-        public static bool GetKeyUp(KeyCode key) { return keysUp.Contains(key); }
-        public static bool GetKey(KeyCode key) { return keysDown.Contains(key); }
 
         /// <summary>Host: moves the pointer and presses or lifts the (left) button from the next frame on.</summary>
         public static void SetPointer(Vector3 position, bool down)
@@ -58,7 +55,7 @@ namespace UnityEngine
             mouseQueued = true;
         }
 
-        /// <summary>Host: the key goes down in the next frame and up in the one after (the device Back key is Escape).</summary>
+        /// <summary>Host: the key is down in the next frame (the device Back key is Escape).</summary>
         public static void PressKey(KeyCode key)
         {
             keysQueued.Add(key);
@@ -68,8 +65,6 @@ namespace UnityEngine
         {
             mouseWasDown = mouseDown;
             if (mouseQueued) { mouseDown = mouseNext; mouseQueued = false; }
-            keysUp.Clear();
-            keysUp.UnionWith(keysDown);
             keysDown.Clear();
             keysDown.UnionWith(keysQueued);
             keysQueued.Clear();
@@ -82,7 +77,6 @@ namespace UnityEngine
             acceleration = Vector3.zero;
             keysDown.Clear();
             keysQueued.Clear();
-            keysUp.Clear();
         }
     }
 

@@ -70,14 +70,6 @@ namespace UnityEngine
             return Values.TryGetValue(key, out v) && v[0] == 's' ? v.Substring(1) : defaultValue;
         }
 
-        public static bool HasKey(string key) { return Values.ContainsKey(key); }
-
-        public static void DeleteKey(string key)
-        {
-            Values.Remove(key);
-            Save();
-        }
-
         public static void DeleteAll()
         {
             Values.Clear();

@@ -7,7 +7,6 @@ namespace UnityEngine
 
         public static float time { get; private set; }
         public static float deltaTime { get; private set; }
-        public static float unscaledDeltaTime { get { return Engine.FrameStep; } }
         public static float realtimeSinceStartup { get; private set; }
         public static int frameCount { get; private set; }
 

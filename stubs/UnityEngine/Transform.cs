@@ -61,12 +61,6 @@ namespace UnityEngine
             set { localEulerAngles = parentTransform == null ? value : value - parentTransform.eulerAngles; }
         }
 
-        public Quaternion localRotation
-        {
-            get { return Quaternion.Euler(localEulerAngles); }
-            set { localEulerAngles = value.eulerAngles; }
-        }
-
         public Quaternion rotation
         {
             get { return Quaternion.Euler(eulerAngles); }
@@ -88,11 +82,6 @@ namespace UnityEngine
             Rotate(new Vector3(x, y, z));
         }
 
-        public void Translate(Vector3 translation)
-        {
-            localPosition += translation;
-        }
-
         /// <summary>Finds a child by name, or by a path of names separated by '/'.</summary>
         public Transform Find(string name)
         {
@@ -110,20 +99,10 @@ namespace UnityEngine
             return current;
         }
 
-        public Transform FindChild(string name)
-        {
-            return Find(name);
-        }
-
         public bool IsChildOf(Transform other)
         {
             for (Transform t = this; t != null; t = t.parentTransform) if (t == other) return true;
             return false;
-        }
-
-        public void DetachChildren()
-        {
-            foreach (Transform c in children.ToArray()) c.parent = null;
         }
 
         public IEnumerator GetEnumerator()
