@@ -256,7 +256,7 @@ public class GiftController : AbstractController
     /// A null giftInfo returns null and creates nothing. parentController must be non-null, because
     /// the new controller is pushed onto it.
     /// </summary>
-    public static GiftController Create(CommonController commonController, AbstractController parentController, GameObject parentPanel, GiftInfo giftInfo, GiftInfo giftInfo2Replace, int minDepth, UIEventListener.VoidDelegate delConfirm, UIEventListener.VoidDelegate delCancel, Vector3? posInit, GameObject parentPanel4Toast = null)
+    public static GiftController Create(CommonController commonController, AbstractController parentController, GameObject parentPanel, GiftInfo giftInfo, GiftInfo giftInfo2Replace, int minDepth, UIEventListener.VoidDelegate delConfirm, UIEventListener.VoidDelegate delCancel, Vector3? offset, GameObject parentPanel4Toast = null)
     {
         if (null != giftInfo)
         {
@@ -275,7 +275,7 @@ public class GiftController : AbstractController
             giftObj.transform.localEulerAngles = parentPanel.transform.localEulerAngles;
 
             GiftController giftController = giftObj.GetComponent<GiftController>();
-            giftController.Init(commonController, parentController, giftInfo, giftInfo2Replace, minDepth, delConfirm, delCancel, posInit, parentPanel4Toast);
+            giftController.Init(commonController, parentController, giftInfo, giftInfo2Replace, minDepth, delConfirm, delCancel, offset, parentPanel4Toast);
             GiftController giftController1 = giftObj.GetComponent<GiftController>();
             parentController.PushView(giftController1);
             return giftController1;

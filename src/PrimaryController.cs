@@ -260,12 +260,12 @@ public class PrimaryController : AbstractController {
 
     private void GiftSuperPack(GameObject button)
     {
-        GiftController.Create(commonController, this, null, GiftInfoModel.GetSuperGiftInfo(), null, 0, primaryView.UpdateBtnGift, null, posInit: primaryView.btnGiftSuperPack.transform.localPosition + primaryView.btnGiftSuperPack.transform.parent.transform.localPosition);
+        GiftController.Create(commonController, this, null, GiftInfoModel.GetSuperGiftInfo(), null, 0, primaryView.UpdateBtnGift, null, offset: primaryView.btnGiftSuperPack.transform.localPosition + primaryView.btnGiftSuperPack.transform.parent.transform.localPosition);
     }
 
     private void GiftItemPack(GameObject button)
     {
-        GiftController.Create(commonController, this, null, GiftInfoModel.GetGiftInfoById(0), null, 0, null, null, posInit: primaryView.btnGiftItemPack.transform.localPosition + primaryView.btnGiftItemPack.transform.parent.transform.localPosition);
+        GiftController.Create(commonController, this, null, GiftInfoModel.GetGiftInfoById(0), null, 0, null, null, offset: primaryView.btnGiftItemPack.transform.localPosition + primaryView.btnGiftItemPack.transform.parent.transform.localPosition);
     }
 
     private void GiftRichPack(GameObject button)
@@ -282,17 +282,17 @@ public class PrimaryController : AbstractController {
     {
         // This, the advanced pack and the drift pack all use btnGiftSuperPack's position as the
         // popup offset, not the position of their own buttons.
-        GiftController.Create(commonController, this, null, GiftInfoModel.GetNewerGiftInfo(), null, 0, primaryView.UpdateBtnGift, null, posInit: primaryView.btnGiftSuperPack.transform.localPosition + primaryView.btnGiftSuperPack.transform.parent.transform.localPosition);
+        GiftController.Create(commonController, this, null, GiftInfoModel.GetNewerGiftInfo(), null, 0, primaryView.UpdateBtnGift, null, offset: primaryView.btnGiftSuperPack.transform.localPosition + primaryView.btnGiftSuperPack.transform.parent.transform.localPosition);
     }
 
     private void GiftAdvancedPack(GameObject button)
     {
-        GiftController.Create(commonController, this, null, GiftInfoModel.GetAdvancedGiftInfo(), null, 0, primaryView.UpdateBtnGift, null, posInit: primaryView.btnGiftSuperPack.transform.localPosition + primaryView.btnGiftSuperPack.transform.parent.transform.localPosition);
+        GiftController.Create(commonController, this, null, GiftInfoModel.GetAdvancedGiftInfo(), null, 0, primaryView.UpdateBtnGift, null, offset: primaryView.btnGiftSuperPack.transform.localPosition + primaryView.btnGiftSuperPack.transform.parent.transform.localPosition);
     }
 
     private void GiftDriftPack(GameObject button)
     {
-        GiftController.Create(commonController, this, null, GiftInfoModel.GetDriftGiftInfo(), null, 0, primaryView.UpdateBtnGift, null, posInit: primaryView.btnGiftSuperPack.transform.localPosition + primaryView.btnGiftSuperPack.transform.parent.transform.localPosition);
+        GiftController.Create(commonController, this, null, GiftInfoModel.GetDriftGiftInfo(), null, 0, primaryView.UpdateBtnGift, null, offset: primaryView.btnGiftSuperPack.transform.localPosition + primaryView.btnGiftSuperPack.transform.parent.transform.localPosition);
     }
 
     private void Notice(GameObject button)
