@@ -1,5 +1,5 @@
-// Stand-in for NGUI's NGUITools helpers: the interface sound volume (kept in PlayerPrefs, as NGUI keeps it), adding a
-// sprite child and switching an object on or off.
+// Stand-in for NGUI's NGUITools helpers: the interface sound volume (kept in PlayerPrefs, as NGUI keeps it) and adding a
+// sprite child.
 using UnityEngine;
 
 public static class NGUITools
@@ -22,17 +22,11 @@ public static class NGUITools
             if (w.depth + 1 > depth) depth = w.depth + 1;
         }
         GameObject go = new GameObject("Sprite");
-        go.layer = parent.layer;
         go.transform.parent = parent.transform;
         UISprite sprite = go.AddComponent<UISprite>();
         sprite.atlas = atlas;
         sprite.spriteName = spriteName;
         sprite.depth = depth;
         return sprite;
-    }
-
-    public static void SetActive(GameObject go, bool state)
-    {
-        if (go != null) go.SetActive(state);
     }
 }

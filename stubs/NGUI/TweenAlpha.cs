@@ -1,4 +1,4 @@
-// Stand-in for NGUI's TweenAlpha: fades the alpha of the UIPanel, or else the UIWidget, on the same object from one value to another.
+// Stand-in for NGUI's TweenAlpha: fades the alpha of the UIWidget on the same object from one value to another.
 using UnityEngine;
 
 public class TweenAlpha : UITweener
@@ -8,14 +8,7 @@ public class TweenAlpha : UITweener
 
     protected override void Apply(float progress)
     {
-        float a = from + (to - from) * progress;
-        UIPanel panel = GetComponent<UIPanel>();
-        if (panel != null)
-        {
-            panel.alpha = a;
-            return;
-        }
         UIWidget widget = GetComponent<UIWidget>();
-        if (widget != null) widget.alpha = a;
+        if (widget != null) widget.alpha = from + (to - from) * progress;
     }
 }

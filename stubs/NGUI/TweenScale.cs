@@ -1,13 +1,6 @@
-// Stand-in for NGUI's TweenScale: scales the object's transform (localScale) from one size to another.
+// Stand-in for NGUI's TweenScale (scales an object over time): present so the game can name it; nothing is scaled.
 using UnityEngine;
 
-public class TweenScale : UITweener
+public class TweenScale : MonoBehaviour
 {
-    public Vector3 from = Vector3.one;
-    public Vector3 to = Vector3.one;
-
-    protected override void Apply(float progress)
-    {
-        transform.localScale = from + (to - from) * progress;
-    }
 }

@@ -3,7 +3,4 @@ using UnityEngine;
 
 public class UIAtlas : Object
 {
-    public UIAtlas()
-    {
-    }
 }

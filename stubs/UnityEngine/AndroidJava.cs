@@ -6,19 +6,13 @@ using System.Reflection;
 
 namespace UnityEngine
 {
-    public class AndroidJavaObject : IDisposable
+    public class AndroidJavaObject
     {
         internal object instance;
         internal Type type;
 
         internal AndroidJavaObject()
         {
-        }
-
-        public AndroidJavaObject(string className, params object[] args)
-        {
-            type = FindClass(className);
-            instance = Activator.CreateInstance(type, args);
         }
 
         internal static AndroidJavaObject Wrap(object o)
@@ -96,10 +90,6 @@ namespace UnityEngine
             PropertyInfo p = type.GetProperty(name, flags);
             if (p != null) return p.GetValue(target);
             throw new Exception("java.lang.NoSuchFieldError: " + type.FullName + "." + name);
-        }
-
-        public void Dispose()
-        {
         }
     }
 

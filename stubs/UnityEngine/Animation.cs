@@ -1,11 +1,9 @@
-// Stand-in for UnityEngine.Animation: plays one clip of a given length and, at its end, sends the clip's
+// Stand-in for UnityEngine.Animation: plays one clip of a given length from Start and, at its end, sends the clip's
 // animation event (a method name) to the object, as Unity's animation events do. Nothing moves.
 namespace UnityEngine
 {
     public class Animation : Behaviour
     {
-        public bool playAutomatically = true;
-
         /// <summary>The clip's length in seconds.</summary>
         public float length = 1f;
 
@@ -13,30 +11,18 @@ namespace UnityEngine
         public string endEvent;
 
         private float startTime;
-
-        public bool isPlaying { get; private set; }
+        private bool playing;
 
         private void Start()
         {
-            if (playAutomatically) Play();
-        }
-
-        public bool Play()
-        {
             startTime = Time.time;
-            isPlaying = true;
-            return true;
-        }
-
-        public void Stop()
-        {
-            isPlaying = false;
+            playing = true;
         }
 
         private void Update()
         {
-            if (!isPlaying || Time.time - startTime < length) return;
-            isPlaying = false;
+            if (!playing || Time.time - startTime < length) return;
+            playing = false;
             if (!string.IsNullOrEmpty(endEvent)) SendMessage(endEvent, null, SendMessageOptions.DontRequireReceiver);
         }
     }

@@ -4,19 +4,9 @@ using System.IO;
 
 namespace UnityEngine
 {
-    public enum RuntimePlatform
-    {
-        Android = 11
-    }
-
     public static class Application
     {
         public static string loadedLevelName { get; internal set; }
-
-        public static RuntimePlatform platform
-        {
-            get { return RuntimePlatform.Android; }
-        }
 
         /// <summary>Where PlayerPrefs are kept: GAME_DATA_PATH if set, else a folder under the user's local data.</summary>
         public static string persistentDataPath

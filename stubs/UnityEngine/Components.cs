@@ -7,12 +7,6 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         public float fieldOfView = 60f;
-        public float depth;
-
-        public static Camera main
-        {
-            get { return FindObjectOfType<Camera>(); }
-        }
 
         /// <summary>No projection: the point keeps its x and y.</summary>
         public Vector3 WorldToScreenPoint(Vector3 position)
@@ -23,20 +17,16 @@ namespace UnityEngine
 
     public class AudioListener : Behaviour
     {
-        public static float volume = 1f;
-        public static bool pause;
     }
 
     public class AudioClip : Object
     {
-        public float length;
     }
 
     public class AudioSource : Behaviour
     {
         public AudioClip clip;
         public float volume = 1f;
-        public bool loop;
         public bool playOnAwake = true;
 
         public bool isPlaying { get; private set; }
@@ -50,53 +40,25 @@ namespace UnityEngine
         {
             isPlaying = false;
         }
-
-        public void Pause()
-        {
-            isPlaying = false;
-        }
-
-        public void PlayOneShot(AudioClip clip)
-        {
-        }
-
-        public void PlayOneShot(AudioClip clip, float volumeScale)
-        {
-        }
     }
 
     public class Texture : Object
     {
-        public int width = 1;
-        public int height = 1;
     }
 
     public class Texture2D : Texture
     {
-        public Texture2D()
-        {
-        }
-
-        public Texture2D(int width, int height)
-        {
-            this.width = width;
-            this.height = height;
-        }
     }
 
     public class Material : Object
     {
-        public Texture mainTexture;
-        public Color color = Color.white;
     }
 
     public class ParticleSystem : Component
     {
         public bool enableEmission = true;
-        public bool isPlaying { get; private set; }
 
-        public void Play() { isPlaying = true; }
-        public void Stop() { isPlaying = false; }
+        public void Play() { }
         public void Simulate(float t) { }
     }
 
@@ -160,18 +122,11 @@ namespace UnityEngine
     public enum FontStyle
     {
         Normal,
-        Bold,
-        Italic,
-        BoldAndItalic
+        Italic
     }
 
     [AttributeUsage(AttributeTargets.Field)]
     public sealed class HideInInspector : Attribute
-    {
-    }
-
-    [AttributeUsage(AttributeTargets.Field)]
-    public sealed class SerializeField : Attribute
     {
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for the Unity player loop: the host's control surface (Reset, LoadScene, Frame, Run) and the
-// frame order the game's code relies on: Start, Update, coroutines and Invoke, LateUpdate, end of frame, destroys, scene loads.
+// frame order the game's code relies on: Start, Update, Invoke, coroutines, LateUpdate, end of frame, destroys, scene loads.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -338,10 +338,7 @@ namespace UnityEngine
             }
             if (more)
             {
-                object y = co.routine.Current;
-                if (y is WaitForSeconds) co.waitingFor = Time.time + ((WaitForSeconds)y).seconds;
-                else if (y is IEnumerator) co.waitingFor = StartCoroutine(co.owner, (IEnumerator)y);
-                else co.waitingFor = y;
+                co.waitingFor = co.routine.Current;
             }
             else co.finished = true;
         }
@@ -356,10 +353,8 @@ namespace UnityEngine
                 bool ready;
                 if (w is WaitForEndOfFrame) ready = endOfFrame;
                 else if (endOfFrame) ready = false;
-                else if (w is float) ready = Time.time >= (float)w;
                 else if (w is AsyncOperation) ready = ((AsyncOperation)w).isDone;
                 else if (w is WWW) ready = ((WWW)w).isDone;
-                else if (w is Coroutine) ready = ((Coroutine)w).finished;
                 else ready = true;
                 if (ready) Advance(co);
             }
@@ -398,25 +393,18 @@ namespace UnityEngine
             return true;
         }
 
-        internal static object InvokeForResult(Component c, string name, object arg)
-        {
-            MethodInfo m = FindMethod(c.GetType(), name, 1);
-            return m == null ? null : Call(c, m, arg);
-        }
-
-        private static object Call(Component c, MethodInfo m, object arg)
+        private static void Call(Component c, MethodInfo m, object arg)
         {
             object[] args = m.GetParameters().Length == 0 ? null : new[] { arg };
             try
             {
-                return m.Invoke(c, args);
+                m.Invoke(c, args);
             }
             catch (TargetInvocationException e)
             {
                 // As in Unity, an exception in a message is logged and the frame goes on.
                 Errors.Add(e.InnerException);
                 Debug.LogError(e.InnerException);
-                return null;
             }
         }
     }

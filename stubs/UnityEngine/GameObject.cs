@@ -17,19 +17,9 @@ namespace UnityEngine
         private Transform transformComponent;
 
         public string tag = "Untagged";
-        public int layer;
-
-        public GameObject() : this("New Game Object")
-        {
-        }
 
         public GameObject(string name) : this(name, false)
         {
-        }
-
-        public GameObject(string name, params Type[] components) : this(name, false)
-        {
-            foreach (Type t in components) AddComponent(t);
         }
 
         internal GameObject(string name, bool asset)
@@ -45,11 +35,6 @@ namespace UnityEngine
         public Transform transform
         {
             get { return transformComponent; }
-        }
-
-        public GameObject gameObject
-        {
-            get { return this; }
         }
 
         public bool activeSelf
@@ -81,16 +66,6 @@ namespace UnityEngine
             get { return GetComponent<AudioSource>(); }
         }
 
-        public Camera camera
-        {
-            get { return GetComponent<Camera>(); }
-        }
-
-        public bool CompareTag(string t)
-        {
-            return tag == t;
-        }
-
         internal void Attach(Component c)
         {
             c.owner = this;
@@ -119,11 +94,6 @@ namespace UnityEngine
         public Component GetComponent(Type type)
         {
             return components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c));
-        }
-
-        public Component GetComponent(string type)
-        {
-            return components.FirstOrDefault(c => !c.destroyed && c.GetType().Name == type);
         }
 
         public T[] GetComponents<T>()
@@ -160,11 +130,6 @@ namespace UnityEngine
                 if (c != null) return c;
             }
             return default(T);
-        }
-
-        public void SendMessage(string methodName)
-        {
-            SendMessage(methodName, null, SendMessageOptions.RequireReceiver);
         }
 
         public void SendMessage(string methodName, object value)

@@ -7,7 +7,6 @@ namespace UnityEngine
     {
         Began,
         Moved,
-        Stationary,
         Ended,
         Canceled
     }
@@ -21,9 +20,7 @@ namespace UnityEngine
 
     public enum KeyCode
     {
-        None = 0,
-        Escape = 27,
-        Menu = 319
+        Escape = 27
     }
 
     public static class Input

@@ -25,11 +25,6 @@ namespace UnityEngine
             Engine.CancelInvoke(this, methodName);
         }
 
-        public bool IsInvoking()
-        {
-            return Engine.IsInvoking(this, null);
-        }
-
         public bool IsInvoking(string methodName)
         {
             return Engine.IsInvoking(this, methodName);
@@ -38,17 +33,6 @@ namespace UnityEngine
         public Coroutine StartCoroutine(IEnumerator routine)
         {
             return Engine.StartCoroutine(this, routine);
-        }
-
-        public Coroutine StartCoroutine(string methodName)
-        {
-            return StartCoroutine(methodName, null);
-        }
-
-        public Coroutine StartCoroutine(string methodName, object value)
-        {
-            IEnumerator routine = Engine.InvokeForResult(this, methodName, value) as IEnumerator;
-            return routine == null ? null : StartCoroutine(routine);
         }
     }
 
@@ -63,16 +47,6 @@ namespace UnityEngine
 
     public class YieldInstruction
     {
-    }
-
-    public sealed class WaitForSeconds : YieldInstruction
-    {
-        internal readonly float seconds;
-
-        public WaitForSeconds(float seconds)
-        {
-            this.seconds = seconds;
-        }
     }
 
     public sealed class WaitForEndOfFrame : YieldInstruction

@@ -60,14 +60,6 @@ namespace UnityEngine
             return original;
         }
 
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-        {
-            Object o = Instantiate(original);
-            GameObject go = o as GameObject;
-            if (go != null) go.transform.position = position;
-            return o;
-        }
-
         public static void Destroy(Object obj)
         {
             Destroy(obj, 0f);

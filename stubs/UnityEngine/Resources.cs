@@ -13,15 +13,8 @@ namespace UnityEngine
     {
         private static readonly Dictionary<string, Object> loaded = new Dictionary<string, Object>();
 
-        /// <summary>The folder holding the descriptions: RESOURCES_PATH if set, else Resources/ beside the program.</summary>
-        public static string Root
-        {
-            get
-            {
-                string path = Environment.GetEnvironmentVariable("RESOURCES_PATH");
-                return string.IsNullOrEmpty(path) ? Path.Combine(AppContext.BaseDirectory, "Resources") : path;
-            }
-        }
+        /// <summary>The folder holding the descriptions: Resources/ beside the program.</summary>
+        internal static readonly string Root = Path.Combine(AppContext.BaseDirectory, "Resources");
 
         public static Object Load(string path)
         {

@@ -16,22 +16,15 @@ namespace UnityEngine
         public Transform parent
         {
             get { return parentTransform; }
-            set { SetParent(value); }
-        }
-
-        public void SetParent(Transform value)
-        {
-            if (parentTransform == value) return;
-            bool was = gameObject.activeInHierarchy;
-            if (parentTransform != null) parentTransform.children.Remove(this);
-            parentTransform = value;
-            if (value != null) value.children.Add(this);
-            Engine.ParentChanged(gameObject, was);
-        }
-
-        public void SetParent(Transform value, bool worldPositionStays)
-        {
-            SetParent(value);
+            set
+            {
+                if (parentTransform == value) return;
+                bool was = gameObject.activeInHierarchy;
+                if (parentTransform != null) parentTransform.children.Remove(this);
+                parentTransform = value;
+                if (value != null) value.children.Add(this);
+                Engine.ParentChanged(gameObject, was);
+            }
         }
 
         public Transform root
@@ -53,23 +46,6 @@ namespace UnityEngine
         {
             get { return parentTransform == null ? localPosition : parentTransform.position + localPosition; }
             set { localPosition = parentTransform == null ? value : value - parentTransform.position; }
-        }
-
-        public Vector3 eulerAngles
-        {
-            get { return parentTransform == null ? localEulerAngles : parentTransform.eulerAngles + localEulerAngles; }
-            set { localEulerAngles = parentTransform == null ? value : value - parentTransform.eulerAngles; }
-        }
-
-        public Quaternion rotation
-        {
-            get { return Quaternion.Euler(eulerAngles); }
-            set { eulerAngles = value.eulerAngles; }
-        }
-
-        public Vector3 lossyScale
-        {
-            get { return parentTransform == null ? localScale : Vector3.Scale(parentTransform.lossyScale, localScale); }
         }
 
         public void Rotate(Vector3 eulerAngles)

@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 
 namespace UnityEngine
 {
-    public class WWW : YieldInstruction, IDisposable
+    public class WWW : YieldInstruction
     {
         private static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
         private readonly Task task;
@@ -17,10 +17,6 @@ namespace UnityEngine
         public string url { get; private set; }
 
         public WWW(string url) : this(url, null, null)
-        {
-        }
-
-        public WWW(string url, byte[] postData) : this(url, postData, null)
         {
         }
 
@@ -75,29 +71,15 @@ namespace UnityEngine
             }
         }
 
-        public float progress
-        {
-            get { return isDone ? 1f : 0f; }
-        }
-
         /// <summary>Null on success, as in Unity.</summary>
         public string error
         {
             get { return isDone ? errorText : null; }
         }
 
-        public byte[] bytes
-        {
-            get { return isDone ? body : new byte[0]; }
-        }
-
         public string text
         {
             get { return isDone ? Encoding.UTF8.GetString(body) : ""; }
-        }
-
-        public void Dispose()
-        {
         }
     }
 }

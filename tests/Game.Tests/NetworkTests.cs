@@ -165,7 +165,8 @@ public class NetworkStartTests : NetworkTest, IClassFixture<GameServerFixture>
         Host.Wait(1);
 
         Assert.Equal("CommonScene", Application.loadedLevelName);
-        Assert.Equal(up ? "Notice of the test server" : "", PlayerPrefs.GetString("notice_content"));
+        GameSettings.LoadData();
+        Assert.Equal(up ? "Notice of the test server" : "", GameSettings.NoticeContent);
     }
 
     [Fact]
