@@ -11,19 +11,16 @@ namespace com.unity3d.player
     public class UnityPlayerActivity
     {
         /// <summary>Payment.PayWayEnum.ANDROID_MM: carrier billing through China Mobile MM.</summary>
-        public const int PAY_WAY_MM = 11;
+        private const int PAY_WAY_MM = 11;
 
-        /// <summary>MM's "user cancelled" result code.</summary>
-        public const string MM_CODE_USER_CANCEL = "401";
+        /// <summary>MM's "user cancelled" result code, the answer of every unpaid bill.</summary>
+        private const string MM_CODE_USER_CANCEL = "401";
 
         /// <summary>
         /// Test switch: while true every billing call answers paid. Nothing in the game or the player sets it; only a
         /// test's own code may, and that test should set it back.
         /// </summary>
         public static bool AnswerPaid = false;
-
-        /// <summary>The result code an unpaid answer carries; MM's user cancel unless a test sets another.</summary>
-        public static string FailCode = MM_CODE_USER_CANCEL;
 
         /// <summary>The last text the game copied to the device's clipboard.</summary>
         public static string Clipboard;
@@ -168,11 +165,11 @@ namespace com.unity3d.player
 
         /// <summary>
         /// The billing result goes to the game's ObjPay object as onPayResult, on a later frame: "success" when a
-        /// test has switched AnswerPaid on, else "failed#" and the fail code.
+        /// test has switched AnswerPaid on, else "failed#" and MM's user cancel code.
         /// </summary>
         private static void AnswerBilling(string carrier, string payPoint)
         {
-            string result = AnswerPaid ? "success" : "failed#" + FailCode;
+            string result = AnswerPaid ? "success" : "failed#" + MM_CODE_USER_CANCEL;
             Debug.Log(string.Format(CultureInfo.InvariantCulture, "[device] billing {0} {1}: {2}", carrier, payPoint, result));
             UnityPlayer.UnitySendMessage("ObjPay", "onPayResult", result);
         }

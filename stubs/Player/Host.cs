@@ -114,12 +114,6 @@ public static class Host
             .Where(l => l != null).Select(l => l.text).ToList();
     }
 
-    /// <summary>All active label texts.</summary>
-    public static List<string> AllTexts()
-    {
-        return ActiveObjects().Select(g => g.GetComponent<UILabel>()).Where(l => l != null).Select(l => l.text).ToList();
-    }
-
     /// <summary>The screen as the player prints it: each active label's and input field's path and text, then the tappable names.</summary>
     public static string Screen()
     {

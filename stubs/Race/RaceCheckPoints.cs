@@ -6,8 +6,6 @@ public class RaceCheckPoints
     public float segmentTime;
 
     private float leftTime;
-    private int passed;
-    private bool nextShown = true;
 
     public RaceCheckPoints(RaceConfig config)
     {
@@ -21,27 +19,14 @@ public class RaceCheckPoints
         get { return leftTime; }
     }
 
-    public int Passed
-    {
-        get { return passed; }
-    }
-
-    /// <summary>Whether the gate of the next checkpoint is up.</summary>
-    public bool NextShown
-    {
-        get { return nextShown; }
-    }
-
     public void NextCheckPoint(bool newLap)
     {
-        passed++;
         leftTime += segmentTime;
-        nextShown = false;
     }
 
+    /// <summary>The next checkpoint's gate goes up; nothing is drawn.</summary>
     public void NextCheckPointShow()
     {
-        nextShown = true;
     }
 
     public void Update(float deltaTime)

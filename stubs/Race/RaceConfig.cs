@@ -3,7 +3,6 @@ using UnityEngine;
 
 public class RaceConfig
 {
-    public int levelId;
     /// <summary>RaceConst.MODE_*, the same numbers as LevelInfo.ModeId.</summary>
     public int mode;
     /// <summary>The level's pass goal: a rank, a time, or a count of cars, coins, lives or drift.</summary>
@@ -24,7 +23,6 @@ public class RaceConfig
     public static RaceConfig GetLevelConfig(LevelInfo level)
     {
         RaceConfig config = new RaceConfig();
-        config.levelId = level.Id;
         config.mode = level.ModeId;
         config.conditionPass = level.ConditionPass;
         config.timeLimitation = level.TimeLimit * level.RatioTime;

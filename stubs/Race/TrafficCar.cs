@@ -3,9 +3,8 @@ using UnityEngine;
 
 public class TrafficCar
 {
-    public const int KIND_BALANCED = 0;
+    /// <summary>Kinds by PropCarInfo column: balanced 0, general 1, fast 2, violent 3, rich 4.</summary>
     public const int KIND_GENERAL = 1;
-    public const int KIND_FAST = 2;
     public const int KIND_VIOLENT = 3;
     public const int KIND_RICH = 4;
 

@@ -31,11 +31,6 @@ public class TrafficManager
         }
     }
 
-    public int Count
-    {
-        get { return cars.Count; }
-    }
-
     /// <summary>A kind by the row's weights (balanced, general, fast, violent, rich).</summary>
     private static int ChooseKind(PropCarInfo info)
     {

@@ -48,17 +48,14 @@ namespace UnityEngine
 
     public static class Debug
     {
-        /// <summary>Set to false to keep the log quiet (tests).</summary>
-        public static bool enabled = true;
-
         public static void Log(object message)
         {
-            if (enabled) Console.WriteLine(message);
+            Console.WriteLine(message);
         }
 
         public static void LogError(object message)
         {
-            if (enabled) Console.Error.WriteLine("Error: " + message);
+            Console.Error.WriteLine("Error: " + message);
         }
     }
 

@@ -79,18 +79,6 @@ namespace UnityEngine
             for (int i = 0; i < frames && !QuitRequested; i++) Frame();
         }
 
-        /// <summary>Runs frames until the condition holds or the seconds run out; tells whether it held.</summary>
-        public static bool RunUntil(Func<bool> condition, float seconds)
-        {
-            int frames = Math.Max(1, (int)Math.Round(seconds / FrameStep));
-            for (int i = 0; i < frames && !QuitRequested; i++)
-            {
-                if (condition()) return true;
-                Frame();
-            }
-            return condition();
-        }
-
         /// <summary>The root objects of the scene, in creation order.</summary>
         public static IEnumerable<GameObject> RootObjects()
         {

@@ -10,11 +10,6 @@ using Xunit;
 /// </summary>
 public class HubTests : GameTest
 {
-    private const int HUB = 0;
-    private const int LEVELS = 10;
-    private const int GARAGE = 20;
-
-    private readonly string serverUrl = Environment.GetEnvironmentVariable("GAME_SERVER_URL");
     /// <summary>The assistant's upgrade writes into the table row it read first: put back after.</summary>
     private readonly AssistantInfo[] assistantRows = AssistantInfoData.datas
         .Select(a => new AssistantInfo(a.Level, a.AdditionN2O, a.AdditionDash, a.AdditionMagnet, a.AdditionCoin, null)).ToArray();
@@ -22,10 +17,6 @@ public class HubTests : GameTest
     public override void Dispose()
     {
         for (int i = 0; i < assistantRows.Length; i++) AssistantInfoData.datas[i].Upgrade(assistantRows[i]);
-        Environment.SetEnvironmentVariable("GAME_SERVER_URL", serverUrl);
-        GameSettings.NoticeContent = null;
-        SceneConstant.sceneIndex = HUB;
-        LevelInfoModel.AppointedLevel = null;
         base.Dispose();
     }
 
@@ -41,39 +32,22 @@ public class HubTests : GameTest
     }
 
     /// <summary>
-    /// The CommonScene on that screen for a returning player: guides done, today's sign-in taken.
-    /// The hub is loaded twice, so its once-a-launch popups are behind it whatever ran before.
+    /// The CommonScene on that screen for a returning player. The hub is loaded twice, so its
+    /// once-a-launch popups are behind it whatever ran before.
     /// </summary>
     private static void StartCommon(int screen, Action setup = null)
     {
         LoadSave();
-        GuideConstant.FinishGuideOne();
-        GuideConstant.FinishGuideSimple();
-        GameSettings.SignInDataTime = new TimeSpan(DateTime.Now.Ticks).TotalSeconds.ToString();
+        ReturningPlayer();
         if (setup != null) setup();
-        for (int i = 0; i < (screen == HUB ? 2 : 1); i++)
-        {
-            SceneConstant.sceneIndex = screen;
-            Engine.LoadScene("CommonScene");
-            Engine.Frame();
-        }
-        Host.Wait(1);
+        if (screen == HUB) OpenCommonScene(HUB);
+        OpenCommonScene(screen);
     }
 
     private static void TapWait(string name)
     {
         Host.Tap(name);
         Host.Wait(1);
-    }
-
-    private static string Text(string name)
-    {
-        return Host.Texts(name).Single();
-    }
-
-    private static string DialogText()
-    {
-        return Host.Texts("DialogCommon(Clone)/labelContent").LastOrDefault();
     }
 
     private static LevelInfo Level(int id)
@@ -106,11 +80,9 @@ public class HubTests : GameTest
     [InlineData("btnGiftAdvanced", "ViewGift(Clone)", GiftInfoData.GIFT_ADVANCED)]
     [InlineData("btnGiftDrift", "ViewGift(Clone)", GiftInfoData.GIFT_DRIFT2)]
     [InlineData("btnNotice", "DialogCommon(Clone)", -1)]
-    [InlineData("btnOnline", "DialogCommon(Clone)", -1)]
     public void HubButtonOpensItsScreenOrDialog(string button, string screen, int gift)
     {
-        // No game server listens on the discard port: the online button reports the failure.
-        Environment.SetEnvironmentVariable("GAME_SERVER_URL", "http://127.0.0.1:9");
+        // Online, with and without the game's server, is NetworkTests'.
         StartCommon(HUB, () => GameSettings.NoticeContent = "notice text");
         Assert.Null(Host.Find(screen));
         Assert.Null(Host.Find("btnComment"));
@@ -121,7 +93,6 @@ public class HubTests : GameTest
         Assert.NotNull(Host.Find(screen));
         if (gift >= 0) Assert.Equal(GiftInfoData.datas[gift].Name, Text("ViewGift(Clone)/labelName"));
         if (button == "btnNotice") Assert.Equal("notice text", DialogText());
-        if (button == "btnOnline") Assert.Equal(i18n.GetString(747), DialogText());
     }
 
     [Fact]
@@ -143,7 +114,7 @@ public class HubTests : GameTest
         DateTime day = DateTime.Now.AddDays(-daysAgo);
         DateTime last = day.AddMinutes(-minutes);
         if (last.Date != day.Date) last = day.AddMinutes(minutes);
-        GameSettings.SignInDataTime = new TimeSpan(last.Ticks).TotalSeconds.ToString();
+        GameSettings.SignInDataTime = SignInTime(last);
         GameSettings.CountSignIn = count;
         GameSettings.CountSigninContinue = streak;
     }
@@ -161,6 +132,7 @@ public class HubTests : GameTest
         TapWait("btnSignIn");
         Assert.Null(Host.Find("ViewSignIn(Clone)"));
         Assert.Equal(coins + day3.AwardCount, GameSettings.CountCoin);
+        Assert.Equal(new[] { 2, 5 }, new[] { GameSettings.CountSignIn, GameSettings.CountSigninContinue });
 
         Host.Tap("btnLoginAward");
         Assert.NotNull(Host.Find("ViewSignIn(Clone)"));
@@ -170,13 +142,12 @@ public class HubTests : GameTest
 
     /// <summary>
     /// The login award's sign-in gives the cycle day and streak MainController.CheckShowSignIn
-    /// computes (MenuTests checks it on the main menu): the next calendar day the next cycle day,
-    /// day 1 after day 7, nothing within 5 minutes of the last one's time of day or the same day,
-    /// both anew after a day missed. expectedCount -1: nothing due.
+    /// computes (MenuTests checks it on the main menu; the login award test the next cycle day): day 1
+    /// after day 7, nothing within 5 minutes of the last one's time of day or the same day, both anew
+    /// after a day missed. expectedCount -1: nothing due.
     /// </summary>
     [Theory]
     [InlineData(1, 60, 6, 9, 0, 10)]
-    [InlineData(1, 60, 2, 3, 3, 4)]
     [InlineData(1, 2, 2, 3, -1, 3)]
     [InlineData(3, 60, 4, 5, 0, 1)]
     [InlineData(0, 60, 4, 5, -1, 5)]
@@ -395,7 +366,7 @@ public class HubTests : GameTest
         Host.Tap("btnStart");
         if (Host.Find("btnCancel") != null) Host.Tap("btnCancel");
         Host.Wait(1);
-        Assert.Equal(testLevel.Id, RaceManager.levelConfig.levelId);
+        Assert.Equal(testLevel.MapId, Application.loadedLevelName);
         Assert.Equal(0, GameSettings.HasTestChance);
         Assert.True(testCar.Locked);
 
@@ -439,7 +410,7 @@ public class HubTests : GameTest
         Assert.Null(Host.Find("ViewAssistantUpgrade(Clone)"));
 
         TapWait("btnStart");
-        Assert.Equal(LevelInfoData.LEVEL_2, RaceManager.levelConfig.levelId);
+        Assert.Same(Level(LevelInfoData.LEVEL_2), LevelInfoModel.GetSelected());
         Assert.Equal(Level(LevelInfoData.LEVEL_2).MapId, RaceManager.levelConfig.sceneName);
         Assert.NotEqual("CommonScene", Application.loadedLevelName);
     }

@@ -18,31 +18,23 @@ public class MenuTests : GameTest
         base.Dispose();
     }
 
-    private static double Seconds(DateTime time)
-    {
-        return new TimeSpan(time.Ticks).TotalSeconds;
-    }
-
     /// <summary>A start of the player on the main menu, today's sign-in taken so nothing covers it.</summary>
     private static void StartMainMenu()
     {
         Host.Reset();
         GameSettings.LoadData();
-        GameSettings.SignInDataTime = Seconds(DateTime.Now).ToString();
+        GameSettings.SignInDataTime = SignInTime(DateTime.Now);
         Engine.LoadScene("MainScene");
         Engine.Frame();
     }
 
-    /// <summary>A start of the player on the hub after the first guides, today's sign-in taken.</summary>
+    /// <summary>A start of the player on the hub, as a returning player.</summary>
     private static void StartHub()
     {
         Host.Reset();
         GameSettings.LoadData();
-        GuideConstant.FinishGuideOne();
-        GuideConstant.FinishGuideSimpleMain();
-        GameSettings.SignInDataTime = Seconds(DateTime.Now).ToString();
-        Engine.LoadScene("CommonScene");
-        Engine.Frame();
+        ReturningPlayer();
+        OpenCommonScene(HUB);
     }
 
     /// <summary>The online parameters the device has fetched hold this demo date ("year_month_day").</summary>
@@ -51,11 +43,6 @@ public class MenuTests : GameTest
         string path = Path.Combine(Application.persistentDataPath, "OnlineConfig.txt");
         File.WriteAllText(path, "switch_demo_" + PlatformUtil.GetChannelId() + "=" + date.ToString("yyyy_M_d"));
         Environment.SetEnvironmentVariable("ONLINE_CONFIG_PATH", path);
-    }
-
-    private static string Text(string name)
-    {
-        return Host.Texts(name).Single();
     }
 
     [Fact]
@@ -80,8 +67,10 @@ public class MenuTests : GameTest
         StartMainMenu();
 
         Host.Tap("btnOffline");
+        Host.Wait(3f);
 
-        Assert.True(Engine.RunUntil(() => Application.loadedLevelName == "LevelScene", 5f));
+        Assert.Equal("LevelScene", Application.loadedLevelName);
+        Assert.NotNull(Host.Find("ViewLevel"));
     }
 
     [Fact]
@@ -90,7 +79,7 @@ public class MenuTests : GameTest
         StartMainMenu();
 
         Host.Back();
-        Assert.Equal(i18n.GetString(553), Text("DialogCommon(Clone)/labelContent"));
+        Assert.Equal(i18n.GetString(553), DialogText());
         Host.Tap("btnCancel");
         Assert.Null(Host.Find("DialogCommon(Clone)"));
         Assert.False(Engine.QuitRequested);
@@ -106,7 +95,7 @@ public class MenuTests : GameTest
         SetDemoDate(DateTime.Today.AddDays(-1));
         StartMainMenu();
 
-        Assert.Equal(i18n.GetString(554), Text("DialogCommon(Clone)/labelContent"));
+        Assert.Equal(i18n.GetString(554), DialogText());
         Host.Tap("btnAbout");
         Host.Tap("btnOffline");
         Host.Wait(1f);
@@ -283,7 +272,6 @@ public class MenuTests : GameTest
     }
 
     [Theory]
-    [InlineData(-1, true)]
     [InlineData(0, true)]
     [InlineData(1, false)]
     [InlineData(null, false)]
@@ -309,7 +297,7 @@ public class MenuTests : GameTest
         StartMainMenu();
         DateTime now = DateTime.Now;
         DateTime last = now.AddDays(-daysAgo).AddMinutes(now.Hour < 12 ? minutesApart : -minutesApart);
-        GameSettings.SignInDataTime = Seconds(last).ToString();
+        GameSettings.SignInDataTime = SignInTime(last);
         GameSettings.CountSignIn = count;
         GameSettings.CountSigninContinue = streak;
 

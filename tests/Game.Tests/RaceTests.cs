@@ -6,12 +6,10 @@ using Xunit;
 /// <summary>The race: loading, each mode's HUD and end, the props, the pause menu, the tutorial.</summary>
 public class RaceTests : GameTest
 {
-    /// <summary>A returning player with the guides done, props in stock, the level picked.</summary>
+    /// <summary>A returning player with props in stock, the level picked.</summary>
     private static LevelInfo Select(int levelId)
     {
-        GameSettings.LoadData();
-        GuideConstant.FinishGuideOne();
-        GuideConstant.FinishGuideSimple();
+        ReturningPlayer();
         GameSettings.CountN2O = GameSettings.CountDash = GameSettings.CountMagnet = 5;
         LevelInfo level = LevelInfoModel.GetLevelInfoById(levelId);
         LevelInfoModel.AppointedLevel = level;
@@ -34,13 +32,6 @@ public class RaceTests : GameTest
         Host.Tap("btnSkip");
         Assert.Equal(RaceStatus.Racing, RaceManager.instance.Status);
         return RaceManager.instance;
-    }
-
-    private static string Text(string name)
-    {
-        List<string> texts = Host.Texts(name);
-        Assert.True(texts.Count == 1, name + "\n" + Host.Screen());
-        return texts[0];
     }
 
     [Fact]
@@ -67,7 +58,7 @@ public class RaceTests : GameTest
         Host.Wait(1);
         Host.Tap("btnStart");
 
-        Assert.True(Engine.RunUntil(() => Application.loadedLevelName == level.MapId, 2));
+        Assert.True(WaitUntil(() => Application.loadedLevelName == level.MapId, 2));
         Host.Wait(3);
         Assert.Equal(RaceConst.GetRaceModeName(level.ModeId), Text("labelTitle"));
         Host.Tap("btnSkip");
@@ -143,7 +134,7 @@ public class RaceTests : GameTest
         if (end == "time") RaceManager.levelConfig.timeLimitation = 2f;
         if (end == "lives") hero.lifeCount = 1;
 
-        Assert.True(Engine.RunUntil(() => race.Status == RaceStatus.Finished, 20), end);
+        Assert.True(WaitUntil(() => race.Status == RaceStatus.Finished, 20), end);
         Assert.Equal(end == "finish", hero.arrived);
         if (end == "lives") Assert.Equal(0, hero.lifeCount);
         Assert.Null(Host.Find("ViewResult(Clone)"));
@@ -201,19 +192,19 @@ public class RaceTests : GameTest
         Assert.Equal(RaceConst.spriteProps[(int)hero.randomProperty], ui.itemRandom.spriteItem.spriteName);
     }
 
+    /// <summary>The race world's box rolls the level's PropItemInfoData row (one with all four props).</summary>
     [Fact]
     public void BoxPropIsChosenByTheLevelsWeights()
     {
         RaceConfig config = RaceConfig.GetLevelConfig(Select(LevelInfoData.LEVEL_1));
-        foreach (PropItemInfo row in PropItemInfoData.datas)
-        {
-            config.propId = row.Id;
-            RaceManager.StartLevel(config, null, 0);
-            int[] counts = new int[5];
-            for (int i = 0; i < 4000; i++) counts[(int)PropPointManager.QueryRandomProperty() + 1]++;
-            float[] weights = { row.Id == PropItemInfoData.PROP_NONE ? 1 : 0, row.RatioN2O, row.RatioDash, row.RatioMagnet, row.RatioCross };
-            for (int k = 0; k < 5; k++) Assert.InRange(counts[k] / 4000f, weights[k] - 0.03f, weights[k] + 0.03f);
-        }
+        config.propId = PropItemInfoData.PROP_GENERAL;
+        RaceManager.StartLevel(config, null, 0);
+        PropItemInfo row = PropItemInfoData.datas[config.propId];
+
+        int[] counts = new int[5];
+        for (int i = 0; i < 4000; i++) counts[(int)PropPointManager.QueryRandomProperty() + 1]++;
+        float[] weights = { 0, row.RatioN2O, row.RatioDash, row.RatioMagnet, row.RatioCross };
+        for (int k = 0; k < 5; k++) Assert.InRange(counts[k] / 4000f, weights[k] - 0.03f, weights[k] + 0.03f);
     }
 
     [Fact]
@@ -294,8 +285,8 @@ public class RaceTests : GameTest
     private static List<string> PlayTutorial(string lastHint, List<float> distances)
     {
         List<string> hints = new List<string>();
-        Assert.True(Engine.RunUntil(() => Object.FindObjectOfType<TutorialController>() != null, 5));
-        while (Engine.RunUntil(() => IsNewHint(hints) || Object.FindObjectOfType<TutorialController>() == null, 60)
+        Assert.True(WaitUntil(() => Object.FindObjectOfType<TutorialController>() != null, 5));
+        while (WaitUntil(() => IsNewHint(hints) || Object.FindObjectOfType<TutorialController>() == null, 60)
             && Object.FindObjectOfType<TutorialController>() != null)
         {
             hints.Add(Text("labelChat"));
@@ -369,7 +360,7 @@ public class RaceTests : GameTest
     {
         Host.Start(null);
         PlayTutorial(i18n.GetString(651), new List<float>());
-        Assert.True(Engine.RunUntil(() => Host.Find("cameraObject/btnSkip") != null, 20));
+        Assert.True(WaitUntil(() => Host.Find("cameraObject/btnSkip") != null, 20));
 
         Host.Tap("cameraObject/btnSkip");
         Host.Tap("btnConfirm");

@@ -308,6 +308,24 @@ public class ResultTests : GameTest
     }
 
     [Fact]
+    public void TreasureIsChosenByCumulativeWeightOfTheRoll()
+    {
+        AwardInfo award = new AwardInfo(1, 500, 100, "T_1", "T_1", 0);
+        TreasureInfo[] group = award.NormalTreasureArray;
+
+        for (int seed = 0; seed < 50; seed++)
+        {
+            Random.seed = seed;
+            int roll = Random.Range(1, 100);
+            int expected = 0;
+            for (int sum = group[0].Ratio; roll > sum; sum += group[expected].Ratio) expected++;
+
+            Random.seed = seed;
+            Assert.Same(group[expected], award.RandomNormalTreasure);
+        }
+    }
+
+    [Fact]
     public void NewPlayerStartsWithTheTutorialAndSimpleGuidesToShowAndTheOldMainGuidesDone()
     {
         Assert.True(GuideConstant.NeedShowGuideOne() && GuideConstant.NeedShowGuideSimpleMain() && GuideConstant.NeedShowGuideSimpleResultWin());

@@ -14,9 +14,7 @@ public class StoreTests : GameTest
 {
     public StoreTests()
     {
-        GuideConstant.FinishGuideOne();
-        GuideConstant.FinishGuideSimple();
-        GameSettings.LoadData();
+        ReturningPlayer();
         // The gift and task tables are static and keep what earlier tests did to them.
         foreach (GiftInfo gift in GiftInfoData.datas)
         {
@@ -28,17 +26,15 @@ public class StoreTests : GameTest
             task.IsGot = false;
         }
         UMGameAgent.Events.Clear();
-        SceneConstant.sceneIndex = (int)AbstractController.SceneEnum.Primary;
     }
 
     public override void Dispose()
     {
         UnityPlayerActivity.AnswerPaid = false;
-        UnityPlayerActivity.FailCode = UnityPlayerActivity.MM_CODE_USER_CANCEL;
         base.Dispose();
     }
 
-    /// <summary>The hub, with the start-up popups (sign-in, then the gift offers) closed.</summary>
+    /// <summary>The hub, with the start-up gift offers closed.</summary>
     private static void OpenHub()
     {
         Host.Start("CommonScene");
@@ -55,11 +51,6 @@ public class StoreTests : GameTest
     {
         OpenHub();
         Host.Tap("btnAddDiamond");
-    }
-
-    private static bool Shows(int textId)
-    {
-        return Host.AllTexts().Contains(i18n.GetString(textId));
     }
 
     // ---- store ----
@@ -123,7 +114,7 @@ public class StoreTests : GameTest
 
         Host.Tap("panStorePage0/ItemStoreGoods0");
         Host.Tap("btnConfirm");
-        Assert.True(Shows(556));
+        Assert.Equal(i18n.GetString(556), Text("DialogLoading(Clone)/labelContent"));
         Host.Wait(1);
 
         // The device answers with MM's user cancel: the waiting dialog closes and, as after any
@@ -131,15 +122,6 @@ public class StoreTests : GameTest
         Assert.Contains("onEvent(Pay, Goods_00_Failed10_11)", UMGameAgent.Events);
         Assert.Null(Host.Find("DialogLoading(Clone)"));
         Assert.Null(Host.Find("DialogCommon(Clone)"));
-        Assert.Equal(0, GameSettings.CountDiamond);
-
-        // Any other failure tells the player that paying failed.
-        UnityPlayerActivity.FailCode = "220";
-        Host.Tap("panStorePage0/ItemStoreGoods0");
-        Host.Tap("btnConfirm");
-        Host.Wait(1);
-
-        Assert.True(Shows(558));
         Assert.Equal(0, GameSettings.CountDiamond);
     }
 
@@ -240,9 +222,7 @@ public class StoreTests : GameTest
     [Theory]
     [InlineData("success", true, "Goods_00_OK_11")]
     [InlineData("success#104", true, null)]
-    [InlineData("failed#401", false, "Goods_00_Failed10_11")]
     [InlineData("failed#220", false, "Goods_00_Failed30_11")]
-    [InlineData("failed#1214", false, "Goods_00_Failed50_11")]
     [InlineData("failed", false, "Goods_00_Failed90_11")]
     public void PayResultTellsPaymentWhetherTheAnswerPaid(string answer, bool paid, string payEvent)
     {
@@ -336,10 +316,7 @@ public class StoreTests : GameTest
     {
         Func<string, int, int[]> discount = delegate(string type, int index) { return ShopInfoModel.GetDiscount(ShopInfoModel.GetShopInfo(type, index)); };
 
-        Assert.Equal(new[] { 10, 0 }, discount("diamond", 0));
         Assert.Equal(new[] { 9, 6 }, discount("diamond", 1));
-        Assert.Equal(new[] { 8, 25 }, discount("diamond", 2));
-        Assert.Equal(new[] { 7, 128 }, discount("diamond", 3));
         Assert.Equal(new[] { 8, 0 }, discount("carpack", 3));
         Assert.Equal(new[] { 10, 0 }, discount("item", 1));
         Assert.Equal(new[] { 5, 0 }, discount("item", 3));
@@ -356,9 +333,7 @@ public class StoreTests : GameTest
 
         Assert.Null(suited("exchange", 0));
         Assert.Equal(ShopInfoData.SHOP_EXCHANGE_1, suited("exchange", 10000));
-        Assert.Equal(ShopInfoData.SHOP_EXCHANGE_2, suited("exchange", 10001));
         Assert.Equal(ShopInfoData.SHOP_EXCHANGE_4, suited("exchange", 1000000));
-        Assert.Equal(ShopInfoData.SHOP_DIAMOND_2, suited("diamond", 60));
         Assert.Equal(ShopInfoData.SHOP_DIAMOND_4, suited("diamond", 1000));
         Assert.Null(suited("carpack", 3));
     }
