@@ -56,6 +56,13 @@ public abstract class GameTest : IDisposable
         Host.Wait(1);
     }
 
+    /// <summary>The hub, loaded twice so that its once-a-launch offers are behind it whatever ran before.</summary>
+    protected static void OpenHub()
+    {
+        OpenCommonScene(HUB);
+        OpenCommonScene(HUB);
+    }
+
     /// <summary>Runs frames until the condition holds, for at most the given seconds; tells whether it held.</summary>
     protected static bool WaitUntil(Func<bool> condition, float seconds)
     {

@@ -31,17 +31,14 @@ public class HubTests : GameTest
         LevelInfoModel.AppointedLevel = null;
     }
 
-    /// <summary>
-    /// The CommonScene on that screen for a returning player. The hub is loaded twice, so its
-    /// once-a-launch popups are behind it whatever ran before.
-    /// </summary>
+    /// <summary>The CommonScene on that screen for a returning player.</summary>
     private static void StartCommon(int screen, Action setup = null)
     {
         LoadSave();
         ReturningPlayer();
         if (setup != null) setup();
-        if (screen == HUB) OpenCommonScene(HUB);
-        OpenCommonScene(screen);
+        if (screen == HUB) OpenHub();
+        else OpenCommonScene(screen);
     }
 
     private static void TapWait(string name)

@@ -34,7 +34,7 @@ public class MenuTests : GameTest
         Host.Reset();
         GameSettings.LoadData();
         ReturningPlayer();
-        OpenCommonScene(HUB);
+        OpenHub();
     }
 
     /// <summary>The online parameters the device has fetched hold this demo date ("year_month_day").</summary>

@@ -85,7 +85,7 @@ public class NetworkTests : GameTest
     private static void StartOnline()
     {
         ReturningPlayer();
-        OpenCommonScene(HUB);
+        OpenHub();
         Host.Tap("btnOnline");
         Host.Wait(1);
     }

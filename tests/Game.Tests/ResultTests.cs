@@ -58,7 +58,6 @@ public class ResultTests : GameTest
     private static void MainMenu()
     {
         GuideConstant.FinishGuideOne();
-        SceneConstant.sceneIndex = 0;
         Host.Start(null);
         Host.Wait(3f);
         if (Host.Find("ViewSignIn(Clone)") != null) Host.Tap("btnClose");

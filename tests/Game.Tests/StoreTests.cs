@@ -34,19 +34,6 @@ public class StoreTests : GameTest
         base.Dispose();
     }
 
-    /// <summary>The hub, with the start-up gift offers closed.</summary>
-    private static void OpenHub()
-    {
-        Host.Start("CommonScene");
-        Host.Wait(1);
-        for (int i = 0; i < 3 && Host.Find("btnClose") != null; i++)
-        {
-            Host.Tap("btnClose");
-            Host.Wait(1);
-        }
-        Assert.Null(Host.Find("ViewGift(Clone)"));
-    }
-
     private static void OpenStore()
     {
         OpenHub();
