@@ -101,8 +101,6 @@ public class WMCar
         stockMagnet.EndProp();
         stockCross.EndProp();
         randomProperty = RaceConst.RandomProperty.NONE;
-        eqStandingPlane.SetActive(false);
-        eqStandingPlane.UpdateStanding(0);
     }
 
     /// <summary>
