@@ -1,5 +1,4 @@
 // Stand-in for NGUI's TweenAlpha: fades the alpha of the UIWidget on the same object from one value to another.
-using UnityEngine;
 
 public class TweenAlpha : UITweener
 {

@@ -59,13 +59,11 @@ namespace UnityEngine
         }
     }
 
+    /// <summary>Nothing is drawn, so a quality level changes nothing.</summary>
     public static class QualitySettings
     {
-        private static int level = 3;
-
         public static void SetQualityLevel(int index)
         {
-            level = index;
         }
     }
 }
