@@ -28,15 +28,6 @@ public class MenuTests : GameTest
         Engine.Frame();
     }
 
-    /// <summary>A start of the player on the hub, as a returning player.</summary>
-    private static void StartHub()
-    {
-        Host.Reset();
-        GameSettings.LoadData();
-        ReturningPlayer();
-        OpenHub();
-    }
-
     /// <summary>The online parameters the device has fetched hold this demo date ("year_month_day").</summary>
     private static void SetDemoDate(DateTime date)
     {
@@ -145,7 +136,8 @@ public class MenuTests : GameTest
         Assert.Equal(questions, Host.Texts("labelQuestion"));
         Assert.Equal(answers, Host.Texts("labelAnswer"));
 
-        StartHub();
+        ReturningPlayer();
+        OpenHub();
         Host.Tap("titleBar/btnSetting");
         Host.Tap("tabArray2");
         Assert.Equal(questions, Host.Texts("ItemHelp(Clone)/itemGrid/ItemQA(Clone)/labelQuestion"));
@@ -179,7 +171,8 @@ public class MenuTests : GameTest
     [Fact]
     public void OptionsShowTheSettingsProfileAndAboutTabs()
     {
-        StartHub();
+        ReturningPlayer();
+        OpenHub();
         Host.Tap("titleBar/btnSetting");
         Host.Tap("ItemSetting(Clone)/btnMusic");
         Assert.Equal(0, GameSettings.MusicSwitch);
