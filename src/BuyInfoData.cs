@@ -135,7 +135,6 @@ public class BuyInfoData
     public const int BUY_EXCHANGE_2 = 110;
     public const int BUY_EXCHANGE_3 = 111;
     public const int BUY_EXCHANGE_4 = 112;
-    public const int _ID_MAX = 113;
     #endregion
 
     /// <summary>

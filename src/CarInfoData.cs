@@ -23,15 +23,6 @@ public class CarInfoData
     /// </summary>
     public const int _ID_MAX = 12;
 
-    public const int CLASS_C = 0;
-    public const int CLASS_B = 1;
-    public const int CLASS_A = 2;
-    public const int CLASS_S = 3;
-    /// <summary>
-    /// Count of classes, equal to datas.Length.
-    /// </summary>
-    public const int _CLASS_MAX = 4;
-
     /// <summary>
     /// Arguments: id, alias, name text id, buy id, locked until bought, maxspeed, acceleration,
     /// control, crash. The classes are those of the store's car packs (X6 B and HX C, Mustang A and

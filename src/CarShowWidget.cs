@@ -1,9 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// The car on show behind the CommonScene's screens: which car is on the platform, whether it is
-/// seen, whether it follows touches, and the camera setting of the operate, background or upgrade
-/// view. Nothing is drawn.
+/// The car on show behind the CommonScene's screens: whether it is seen, whether it turns with
+/// drags (RotateWithMouse), and the camera setting of the operate, background or upgrade view.
+/// Nothing is drawn.
 /// </summary>
 public class CarShowWidget : AbstractWidget
 {
@@ -28,14 +28,6 @@ public class CarShowWidget : AbstractWidget
     public GameObject carView;
     public Camera carCamera;
 
-    private CarInfo carInfo;
-    private bool isEnabled = true;
-
-    public override void Start()
-    {
-        base.Start();
-    }
-
     /// <summary>
     /// Only the car is shown or hidden; the object carrying this widget also carries the
     /// CommonController and stays active.
@@ -55,7 +47,7 @@ public class CarShowWidget : AbstractWidget
     /// </summary>
     public void Enabled()
     {
-        isEnabled = true;
+        carView.GetComponent<RotateWithMouse>().enabled = true;
     }
 
     /// <summary>
@@ -63,7 +55,7 @@ public class CarShowWidget : AbstractWidget
     /// </summary>
     public void Disabled()
     {
-        isEnabled = false;
+        carView.GetComponent<RotateWithMouse>().enabled = false;
     }
 
     public void OutView()
@@ -76,9 +68,11 @@ public class CarShowWidget : AbstractWidget
         carView.transform.localPosition = POS_CAR_IN;
     }
 
+    /// <summary>
+    /// Nothing is drawn, so there is no car model to swap.
+    /// </summary>
     public void ShowCar(CarInfo info)
     {
-        carInfo = info;
     }
 
     public void ResetCarView4OperateView()
@@ -112,14 +106,14 @@ public class CarShowWidget : AbstractWidget
         carCamera.fieldOfView = FIELD_OF_VIEW_BACKGROUND;
         if (null != delMask)
         {
-            isEnabled = false;
+            Disabled();
             Invoke("ShowBackgroundViewInvoke", delMask(MASK_ALPHA_INIT));
         }
     }
 
     protected void ShowBackgroundViewInvoke()
     {
-        isEnabled = true;
+        Enabled();
     }
 
     public void ShowUpgradeView()

@@ -1,11 +1,10 @@
 using UnityEngine;
 
 /// <summary>
-/// The frame of a dialog: its background and title.
+/// The frame of a dialog and its title.
 /// </summary>
 public class DialogBaseWidget : AbstractWidget
 {
-    public UISprite background;
     public UILabel labelTitle;
 
     public void SetTitle(string title)

@@ -45,21 +45,6 @@ public class EquipInfo
         }
     }
 
-    public int Id
-    {
-        get { return id; }
-        set { id = value; }
-    }
-
-    /// <summary>
-    /// An ItemTypeEnum name: n2o, dash or magnet.
-    /// </summary>
-    public string Type
-    {
-        get { return type; }
-        set { type = value; }
-    }
-
     public int NameId
     {
         get { return nameId; }

@@ -9,10 +9,6 @@ public class EquipInfoData
     public const int EQUIP_N2O = 0;
     public const int EQUIP_DASH = 1;
     public const int EQUIP_MAGNET = 2;
-    /// <summary>
-    /// Count of ids, equal to datas.Length.
-    /// </summary>
-    public const int _ID_MAX = 3;
 
     /// <summary>
     /// Arguments: id, item type, name text id, description text id, icon, buy id (the store's

@@ -24,7 +24,6 @@ public class LevelView : AbstractView
     private const float PAGE_MOVE_TIME = 0.3f;
 
     private CommonController commonController;
-    private AbstractController parentController;
 
     public TitleBarInfoWidget titleBar;
     public GameObject panMain;
@@ -87,7 +86,6 @@ public class LevelView : AbstractView
     /// </summary>
     public void SetNeededController(AbstractController controller, CommonController commonController)
     {
-        this.parentController = controller;
         this.commonController = commonController;
         titleBar.SetNeededController(controller, commonController);
 

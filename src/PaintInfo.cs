@@ -62,30 +62,6 @@ public class PaintInfo
         set { colorName = value; }
     }
 
-    public string GlassName
-    {
-        get { return glassName; }
-        set { glassName = value; }
-    }
-
-    public string MapName
-    {
-        get { return mapName; }
-        set { mapName = value; }
-    }
-
-    public int ColorMain
-    {
-        get { return colorMain; }
-        set { colorMain = value; }
-    }
-
-    public int ColorSub
-    {
-        get { return colorSub; }
-        set { colorSub = value; }
-    }
-
     public int NameId
     {
         get { return nameId; }

@@ -45,15 +45,6 @@ public class PlayerInfo
         set { levelId = value; }
     }
 
-    /// <summary>
-    /// 1-based place in the level's list of opponents.
-    /// </summary>
-    public int Index
-    {
-        get { return index; }
-        set { index = value; }
-    }
-
     public string Name
     {
         get { return name; }

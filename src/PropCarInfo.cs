@@ -23,12 +23,6 @@ public class PropCarInfo
         this.cross = cross;
     }
 
-    public int Id
-    {
-        get { return id; }
-        set { id = value; }
-    }
-
     public float Balanced
     {
         get { return balanced; }

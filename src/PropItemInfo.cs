@@ -18,12 +18,6 @@ public class PropItemInfo
         this.ratioCross = ratioCross;
     }
 
-    public int Id
-    {
-        get { return id; }
-        set { id = value; }
-    }
-
     public float RatioN2O
     {
         get { return ratioN2O; }

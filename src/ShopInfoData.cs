@@ -24,7 +24,6 @@ public class ShopInfoData
     public const int SHOP_DASH = 13;
     public const int SHOP_MAGNET = 14;
     public const int SHOP_ITEMPACK = 15;
-    public const int _ID_MAX = 16;
     #endregion
 
     /// <summary>

@@ -205,13 +205,14 @@ public class RaceTests : GameTest
     public void BoxPropIsChosenByTheLevelsWeights()
     {
         RaceConfig config = RaceConfig.GetLevelConfig(Select(LevelInfoData.LEVEL_1));
-        foreach (PropItemInfo row in PropItemInfoData.datas)
+        for (int id = 0; id < PropItemInfoData.datas.Length; id++)
         {
-            config.propId = row.Id;
+            PropItemInfo row = PropItemInfoData.datas[id];
+            config.propId = id;
             RaceManager.StartLevel(config, null, 0);
             int[] counts = new int[5];
             for (int i = 0; i < 4000; i++) counts[(int)PropPointManager.QueryRandomProperty() + 1]++;
-            float[] weights = { row.Id == PropItemInfoData.PROP_NONE ? 1 : 0, row.RatioN2O, row.RatioDash, row.RatioMagnet, row.RatioCross };
+            float[] weights = { id == PropItemInfoData.PROP_NONE ? 1 : 0, row.RatioN2O, row.RatioDash, row.RatioMagnet, row.RatioCross };
             for (int k = 0; k < 5; k++) Assert.InRange(counts[k] / 4000f, weights[k] - 0.03f, weights[k] + 0.03f);
         }
     }
