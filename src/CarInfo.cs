@@ -265,7 +265,7 @@ public class CarInfo
     }
 
     /// <summary>
-    /// Score of the whole car: maxspeed + 10 × acceleration + 3 × control + 10 × crash, rounded.
+    /// Score of the whole car: maxspeed + 10 * acceleration + 3 * control + 10 * crash, rounded.
     /// The Wrangler (210, 16, 55, 2) scores 555, and 570 after two acceleration and two control
     /// levels, as the upgrade guide says.
     /// </summary>

@@ -9,7 +9,7 @@ public class EntityRaceInfo
     public int matchType;
 
     /// <summary>
-    /// Title of the race's award table, such as "时间赛奖项：".
+    /// Title of the race's award table: text 772 with the mode's short name.
     /// </summary>
     public string AwardName
     {

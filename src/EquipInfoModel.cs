@@ -29,8 +29,7 @@ public class EquipInfoModel
     /// <summary>
     /// Null when the level's mode recommends no prop or the player has enough of it. Otherwise the
     /// arguments of text 547 and the prop: mode name, prop name, COUNT_LACK, the count one
-    /// purchase gives, then the EquipInfo. Example: a coin level with 1 magnet gives
-    /// {"百万金币", "磁铁", 3, 10, magnet}.
+    /// purchase gives, then the EquipInfo.
     /// </summary>
     public static object[] CheckEquipLackInfo(LevelInfo levelInfo)
     {
