@@ -2,7 +2,7 @@
 /// One way of paying real money; Payment picks the plugin for the device's pay way. Pay starts the
 /// billing of a pay point, whose answer comes back to PayResult.onPayResult, which asks the plugin
 /// what the answer's code means. The Show/Auto switches say how BuyInfoModel leads the player
-/// through a purchase; every plugin keeps these defaults.
+/// through a purchase, the same for every plugin.
 /// </summary>
 public abstract class AbstractPayPlugin
 {
@@ -27,7 +27,7 @@ public abstract class AbstractPayPlugin
     /// <summary>
     /// Whether a real-money purchase first shows the game's own confirm dialog with the price.
     /// </summary>
-    public virtual bool ShowConfirmDialog()
+    public bool ShowConfirmDialog()
     {
         return true;
     }
@@ -35,7 +35,7 @@ public abstract class AbstractPayPlugin
     /// <summary>
     /// Whether buying the missing coins or diamonds for a purchase is confirmed first.
     /// </summary>
-    public virtual bool ShowConfirmDialog4ItemLack2Pay()
+    public bool ShowConfirmDialog4ItemLack2Pay()
     {
         return true;
     }
@@ -43,7 +43,7 @@ public abstract class AbstractPayPlugin
     /// <summary>
     /// Whether a loading dialog covers the screen until the billing answers.
     /// </summary>
-    public virtual bool ShowPayLoading()
+    public bool ShowPayLoading()
     {
         return true;
     }
@@ -52,7 +52,7 @@ public abstract class AbstractPayPlugin
     /// Whether the purchase that lacked coins or diamonds goes on by itself once they are bought,
     /// rather than asking the player again.
     /// </summary>
-    public virtual bool AutoPayAfterCharge()
+    public bool AutoPayAfterCharge()
     {
         return false;
     }

@@ -29,11 +29,6 @@ public class BattleLevelController : AbstractController
         battleLevelView.SetNeededController(this, commonController);
     }
 
-    public override void Update()
-    {
-        base.Update();
-    }
-
     /// <summary>
     /// The race is set on the battle level of its mode, which becomes the appointed level.
     /// </summary>

@@ -11,11 +11,6 @@ public class ItemAfterLoseWidget : AbstractWidget
     public UISprite imgCurrency;
     public UILabel labelPrice;
 
-    public override void Start()
-    {
-        base.Start();
-    }
-
     /// <summary>
     /// The price shows with the diamond icon.
     /// </summary>

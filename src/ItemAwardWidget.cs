@@ -18,11 +18,6 @@ public class ItemAwardWidget : AbstractWidget
     public UILabel[] labelCoinArray;
     public UILabel[] labelMedalArray;
 
-    public override void Start()
-    {
-        base.Start();
-    }
-
     public void Init(LevelInfo info)
     {
         for (int i = 0; i < imgMedalArray.Length; i++)

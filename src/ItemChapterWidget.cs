@@ -28,11 +28,6 @@ public class ItemChapterWidget : AbstractWidget
     private List<ItemStarListWidget> itemMedalList = new List<ItemStarListWidget>();
     private List<UILabel> labelNewList = new List<UILabel>();
 
-    public override void Start()
-    {
-        base.Start();
-    }
-
     public LabelButtonWidget GetItemLevelWidget(int index)
     {
         return itemLevelList[index];

@@ -19,11 +19,6 @@ public class ItemEquipmentWidget : AbstractWidget
     public UILabel labelCost;
     public LabelButtonWidget btnBuy;
 
-    public override void Start()
-    {
-        base.Start();
-    }
-
     public void UpdateInfo()
     {
         labelCount.text = i18n.GetString(563) + equipInfo.Count;

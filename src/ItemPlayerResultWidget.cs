@@ -26,11 +26,6 @@ public class ItemPlayerResultWidget : AbstractWidget
     private RaceRegister player;
     private LevelInfo levelInfo;
 
-    public override void Start()
-    {
-        base.Start();
-    }
-
     public void Init(RaceRegister register, bool isHero)
     {
         player = register;

@@ -12,11 +12,6 @@ public class ItemPlayerWidget : AbstractWidget
 
     private bool isHero;
 
-    public override void Start()
-    {
-        base.Start();
-    }
-
     /// <summary>
     /// Reads the hero's head and name again, after they were changed in the profile.
     /// </summary>

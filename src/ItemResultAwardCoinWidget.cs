@@ -8,11 +8,6 @@ public class ItemResultAwardCoinWidget : AbstractWidget
     public UILabel labelName;
     public UILabel labelValue;
 
-    public override void Start()
-    {
-        base.Start();
-    }
-
     public void Init(string name, string value)
     {
         labelName.text = name;

@@ -27,11 +27,6 @@ public class ItemResultAwardTreasureWidget : AbstractWidget
     private TreasureInfo info;
     private Constant.VoidVoidDelegate delOpened;
 
-    public override void Start()
-    {
-        base.Start();
-    }
-
     /// <summary>
     /// opened tells that the chest may be opened; a normal chest that may not shows which medal it
     /// needs.

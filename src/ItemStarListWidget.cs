@@ -11,11 +11,6 @@ public class ItemStarListWidget : AbstractWidget
 
     public UISprite[] imgStarArray;
 
-    public override void Start()
-    {
-        base.Start();
-    }
-
     /// <summary>
     /// A count above the row's length lights the whole row.
     /// </summary>

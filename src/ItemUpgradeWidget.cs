@@ -13,11 +13,6 @@ public class ItemUpgradeWidget : AbstractWidget
     public UILabel labelCost;
     public LabelButtonWidget btnUpgrade;
 
-    public override void Start()
-    {
-        base.Start();
-    }
-
     public void Init(int nameId, int infoId, UIEventListener.VoidDelegate delUpgrade)
     {
         labelName.text = i18n.GetString(nameId);
