@@ -53,22 +53,11 @@ public class NetController : MonoBehaviour
     /// </summary>
     public void RequestNoticeContent(Constant.VoidVoidDelegate delSuccess, Constant.VoidVoidDelegate delFail)
     {
-        StartCoroutine(NoticeContent(delSuccess, delFail));
-    }
-
-    private IEnumerator NoticeContent(Constant.VoidVoidDelegate delSuccess, Constant.VoidVoidDelegate delFail)
-    {
-        WWW www = new WWW(ServerUrl + "/notice");
-        yield return www;
-
-        string notice;
-        if (!TryParse<string>(www, out notice))
+        StartCoroutine(Request<string>(new WWW(ServerUrl + "/notice"), delegate(object notice)
         {
-            delFail();
-            yield break;
-        }
-        GameSettings.NoticeContent = notice;
-        delSuccess();
+            GameSettings.NoticeContent = (string)notice;
+            delSuccess();
+        }, delFail));
     }
 
     /// <summary>
@@ -78,23 +67,16 @@ public class NetController : MonoBehaviour
     public void RequestBattleInfo(AbstractController parentController, Constant.VoidVoidDelegate delSuccess, Constant.VoidVoidDelegate delFail)
     {
         ComponentConstant.CreateDialogLoading(SceneConstant.CommonController, null, parentController, i18n.GetString(750), false);
-        StartCoroutine(BattleInfo(delSuccess, delFail));
-    }
-
-    private IEnumerator BattleInfo(Constant.VoidVoidDelegate delSuccess, Constant.VoidVoidDelegate delFail)
-    {
-        WWW www = new WWW(ServerUrl + "/battle");
-        yield return www;
-
-        ComponentConstant.RemoveDialogLoading();
-        EntityBattleInfo battleInfo;
-        if (!TryParse<EntityBattleInfo>(www, out battleInfo))
+        StartCoroutine(Request<EntityBattleInfo>(new WWW(ServerUrl + "/battle"), delegate(object battleInfo)
         {
+            ComponentConstant.RemoveDialogLoading();
+            GameSettings.BattleInfo = (EntityBattleInfo)battleInfo;
+            delSuccess();
+        }, delegate()
+        {
+            ComponentConstant.RemoveDialogLoading();
             delFail();
-            yield break;
-        }
-        GameSettings.BattleInfo = battleInfo;
-        delSuccess();
+        }));
     }
 
     /// <summary>

@@ -27,10 +27,6 @@ public class SignInController : AbstractController
         signInView.delClose = Back;
     }
 
-    void Start()
-    {
-    }
-
     /// <summary>
     /// Takes today's reward, at most once a day: the reward of cycle day signInCount, then the time,
     /// the cycle day and the streak are saved.
