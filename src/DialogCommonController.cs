@@ -115,21 +115,7 @@ public class DialogCommonController : AbstractController
     public DialogCommonController AppendBuyInfo(BuyInfo buyInfo)
     {
         panCurrency.SetActive(true);
-        if (buyInfo.TypeCurrency.Equals(GameData.CurrencyTypeEnum.COI.ToString()))
-        {
-            imgCurrency.spriteName = GameData.ItemImgEnum.item_coin.ToString();
-            labelCurrency.text = buyInfo.Currency.ToString();
-        }
-        else if (buyInfo.TypeCurrency.Equals(GameData.CurrencyTypeEnum.DIA.ToString()))
-        {
-            imgCurrency.spriteName = GameData.ItemImgEnum.item_diamond.ToString();
-            labelCurrency.text = buyInfo.Currency.ToString();
-        }
-        else
-        {
-            imgCurrency.gameObject.SetActive(false);
-            labelCurrency.text = i18n.GetString(565) + buyInfo.Currency;
-        }
+        IconButtonWidget.ShowPrice(imgCurrency, labelCurrency, buyInfo);
         labelCurrency.color = COLOR_CURRENCY;
         return this;
     }

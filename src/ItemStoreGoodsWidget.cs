@@ -22,8 +22,7 @@ public class ItemStoreGoodsWidget : AbstractWidget
     private AbstractController parentController;
 
     /// <summary>
-    /// Real-money prices are shown with the money sign and no currency sprite. The mark shows
-    /// discounts below 10 (tenths of the standard price) only.
+    /// The mark shows discounts below 10 (tenths of the standard price) only.
     /// </summary>
     public void Init(AbstractController parentController, ShopInfo shopInfo)
     {
@@ -34,23 +33,7 @@ public class ItemStoreGoodsWidget : AbstractWidget
         labelName.text = i18n.GetString(shopInfo.NameId);
         labelTitle.text = string.Format(i18n.GetString(shopInfo.TitleId), buyInfo.ItemCount);
 
-        if (buyInfo.TypeCurrency.Equals(GameData.CurrencyTypeEnum.RMB.ToString()))
-        {
-            imgCurrency.gameObject.SetActive(false);
-            labelCurrency.text = i18n.GetString(565) + buyInfo.Currency;
-        }
-        else
-        {
-            if (buyInfo.TypeCurrency.Equals(GameData.CurrencyTypeEnum.DIA.ToString()))
-            {
-                imgCurrency.spriteName = GameData.ItemImgEnum.item_diamond.ToString();
-            }
-            else
-            {
-                imgCurrency.spriteName = GameData.ItemImgEnum.item_coin.ToString();
-            }
-            labelCurrency.text = buyInfo.Currency.ToString();
-        }
+        IconButtonWidget.ShowPrice(imgCurrency, labelCurrency, buyInfo);
 
         int[] discount = ShopInfoModel.GetDiscount(shopInfo);
         if (discount[0] > 0 && discount[0] < 10)
