@@ -25,7 +25,7 @@ public class ComponentConstant
     }
 
     /// <summary>
-    /// The game notice: titled as a notice, with its "I know" button only; Back calls delCancel.
+    /// The game notice: titled as a notice, with its acknowledge button (text 519) only; Back calls delCancel.
     /// </summary>
     public static DialogCommonController CreateNotice(CommonController commonController, AbstractController parentController, string content, UIEventListener.VoidDelegate delConfirm, UIEventListener.VoidDelegate delCancel)
     {

@@ -49,7 +49,7 @@ public class ItemPlayerResultWidget : AbstractWidget
     }
 
     /// <summary>
-    /// Rank and time modes show the time, or "unfinished" for a racer who did not arrive; the other
+    /// Rank and time modes show the time, or text 321 for a racer who did not arrive; the other
     /// modes show their count.
     /// </summary>
     private string ResultOfMode

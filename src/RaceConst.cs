@@ -44,7 +44,7 @@ public class RaceConst
     }
 
     /// <summary>
-    /// The caption of the mode's counter on the HUD, such as "current rank:".
+    /// The caption of the mode's counter on the HUD.
     /// </summary>
     public static string GetRaceModeTip(int mode)
     {
