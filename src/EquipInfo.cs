@@ -6,7 +6,6 @@ using GameData;
 /// </summary>
 public class EquipInfo
 {
-    private int id;
     private string type;
     private int nameId;
     private int descId;
@@ -15,7 +14,6 @@ public class EquipInfo
 
     public EquipInfo(int id, string type, int nameId, int descId, string img, int buyId)
     {
-        this.id = id;
         this.type = type;
         this.nameId = nameId;
         this.descId = descId;

@@ -1,17 +1,13 @@
 /// <summary>
-/// One paint of a car: body colour name, glass colour name, decal map ("None" for no decal) and the
-/// two body colours as RGB ints (16711680 is 0xFF0000, red). A car's first paint comes with it;
-/// the others are locked until bought with their buy id.
+/// One paint of a car: its colour name, text and lock. The table also gives the glass colour, the
+/// decal map and the two body colours as RGB ints, which only drawing the car would use. A car's
+/// first paint comes with it; the others are locked until bought with their buy id.
 /// </summary>
 public class PaintInfo
 {
     private int id;
     private int carId;
     private string colorName;
-    private string glassName;
-    private string mapName;
-    private int colorMain;
-    private int colorSub;
     private int nameId;
     private bool locked;
     private int buyId;
@@ -26,10 +22,6 @@ public class PaintInfo
         this.id = id;
         this.carId = carId;
         this.colorName = colorName;
-        this.glassName = glassName;
-        this.mapName = mapName;
-        this.colorMain = colorMain;
-        this.colorSub = colorSub;
         this.nameId = nameId;
         this.locked = locked;
         this.buyId = buyId.HasValue ? buyId.Value : -1;

@@ -1,11 +1,10 @@
 /// <summary>
-/// One AI opponent of a level: place in the level's list, name, head sprite, skill and a car of
-/// its own, a copy of the table car with the opponent's performance and, where given, paint.
+/// One AI opponent of a level: name, head sprite, skill and a car of its own, a copy of the table
+/// car with the opponent's performance and, where given, paint.
 /// </summary>
 public class PlayerInfo
 {
     private int levelId;
-    private int index;
     private string name;
     private string imgHead;
     private float intelligent;
@@ -28,7 +27,6 @@ public class PlayerInfo
                       float maxSpeed, float accele, float control, int crash, int? paintId = null)
     {
         this.levelId = levelId;
-        this.index = index;
         this.name = name;
         this.imgHead = imgHead;
         this.intelligent = intelligent;

@@ -4,7 +4,6 @@
 /// </summary>
 public class PropCarInfo
 {
-    private int id;
     private float balanced;
     private float general;
     private float fast;
@@ -14,7 +13,6 @@ public class PropCarInfo
 
     public PropCarInfo(int id, float balanced, float general, float fast, float violent, float rich, int cross)
     {
-        this.id = id;
         this.balanced = balanced;
         this.general = general;
         this.fast = fast;

@@ -3,7 +3,6 @@
 /// </summary>
 public class PropItemInfo
 {
-    private int id;
     private float ratioN2O;
     private float ratioDash;
     private float ratioMagnet;
@@ -11,7 +10,6 @@ public class PropItemInfo
 
     public PropItemInfo(int id, float ratioN2O, float ratioDash, float ratioMagnet, float ratioCross)
     {
-        this.id = id;
         this.ratioN2O = ratioN2O;
         this.ratioDash = ratioDash;
         this.ratioMagnet = ratioMagnet;
