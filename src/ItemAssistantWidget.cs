@@ -31,7 +31,6 @@ public class ItemAssistantWidget : AbstractWidget
             widget.depth += depth;
         }
 
-        // A tap on the assistant calls delClose.
         if (null != delClose)
         {
             SetDelegate(delClose);
