@@ -6,7 +6,6 @@ using GameData;
 /// </summary>
 public class EquipInfo
 {
-    private int id;
     private string type;
     private int nameId;
     private int descId;
@@ -15,7 +14,6 @@ public class EquipInfo
 
     public EquipInfo(int id, string type, int nameId, int descId, string img, int buyId)
     {
-        this.id = id;
         this.type = type;
         this.nameId = nameId;
         this.descId = descId;
@@ -43,21 +41,6 @@ public class EquipInfo
                 return GameSettings.CountMagnet;
             }
         }
-    }
-
-    public int Id
-    {
-        get { return id; }
-        set { id = value; }
-    }
-
-    /// <summary>
-    /// An ItemTypeEnum name: n2o, dash or magnet.
-    /// </summary>
-    public string Type
-    {
-        get { return type; }
-        set { type = value; }
     }
 
     public int NameId

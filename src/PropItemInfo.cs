@@ -3,7 +3,6 @@
 /// </summary>
 public class PropItemInfo
 {
-    private int id;
     private float ratioN2O;
     private float ratioDash;
     private float ratioMagnet;
@@ -11,17 +10,10 @@ public class PropItemInfo
 
     public PropItemInfo(int id, float ratioN2O, float ratioDash, float ratioMagnet, float ratioCross)
     {
-        this.id = id;
         this.ratioN2O = ratioN2O;
         this.ratioDash = ratioDash;
         this.ratioMagnet = ratioMagnet;
         this.ratioCross = ratioCross;
-    }
-
-    public int Id
-    {
-        get { return id; }
-        set { id = value; }
     }
 
     public float RatioN2O
