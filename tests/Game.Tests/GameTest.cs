@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using UnityEngine;
 using Xunit;
 
@@ -8,8 +10,8 @@ using Xunit;
 
 /// <summary>
 /// Base of the tests: each test plays a new player (its own PlayerPrefs folder, the game's screen
-/// and level choice back at their start) through the player's Host, and fails if the game's code
-/// threw on the way.
+/// and level choice back at their start, no game server unless the test starts one) through the
+/// player's Host, and fails if the game's code threw on the way.
 /// </summary>
 public abstract class GameTest : IDisposable
 {
@@ -22,6 +24,7 @@ public abstract class GameTest : IDisposable
         string dir = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(dir);
         Environment.SetEnvironmentVariable("GAME_DATA_PATH", dir);
+        Environment.SetEnvironmentVariable("GAME_SERVER_URL", "http://127.0.0.1:" + FreePort());
         Host.Reset();
         GameSettings.LoadData();
         GameSettings.BattleInfo = null;
@@ -32,6 +35,16 @@ public abstract class GameTest : IDisposable
     public virtual void Dispose()
     {
         Assert.Empty(Engine.Errors);
+    }
+
+    /// <summary>A port nothing listens on now.</summary>
+    protected static int FreePort()
+    {
+        TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+        return port;
     }
 
     /// <summary>A time as GameSettings.SignInDataTime keeps it: seconds since 0001-01-01.</summary>

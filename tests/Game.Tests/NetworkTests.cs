@@ -2,9 +2,7 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Net.Http;
-using System.Net.Sockets;
 using System.Text;
 using UnityEngine;
 using Xunit;
@@ -20,7 +18,6 @@ public class NetworkTests : GameTest
     /// <summary>Where NetController keeps the id the server files the player's results under.</summary>
     private const string KEY_PLAYER_ID = "net_player_id";
 
-    private readonly string urlBefore = Environment.GetEnvironmentVariable("GAME_SERVER_URL");
     private readonly string settingsFile;
     private readonly string serverUrl;
     private readonly string deadUrl = "http://127.0.0.1:" + FreePort();
@@ -40,18 +37,7 @@ public class NetworkTests : GameTest
     public override void Dispose()
     {
         GameServer.Server.Stop();
-        Environment.SetEnvironmentVariable("GAME_SERVER_URL", urlBefore);
         base.Dispose();
-    }
-
-    /// <summary>A port nothing listens on now.</summary>
-    private static int FreePort()
-    {
-        TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-        probe.Start();
-        int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-        probe.Stop();
-        return port;
     }
 
     /// <summary>
