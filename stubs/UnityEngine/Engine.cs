@@ -324,10 +324,7 @@ namespace UnityEngine
                 Debug.LogError(e);
                 more = false;
             }
-            if (more)
-            {
-                co.waitingFor = co.routine.Current;
-            }
+            if (more) co.waitingFor = co.routine.Current;
             else co.finished = true;
         }
 
