@@ -31,7 +31,7 @@ public class AboutView : AbstractView {
         titleBar.SetTitle(i18n.GetString(393));
 
         labelQQGroup.text = i18n.GetString(394);
-        labelWeChat.text = i18n.GetString(395);
+        labelWeChat.text = string.Format(i18n.GetString(395), PlatformUtil.GetVersionName());
         labelSinaWeibo.text = i18n.GetString(396);
         labelTXWeibo.text = i18n.GetString(397);
         labelContact.text = i18n.GetString(398);

@@ -155,8 +155,9 @@ public class CarView : AbstractView
         labelMaxspeed.text = i18n.GetString(278) + i18n.GetString(564) + (int)carInfo.MaxSpeed;
         labelAccele.text = i18n.GetString(279) + i18n.GetString(564) + carInfo.Accele.ToString("F1");
         labelControl.text = i18n.GetString(280) + i18n.GetString(564) + carInfo.Control.ToString("F1");
-        // Crash levels 1 to 3 read low, medium and high.
-        labelCrash.text = i18n.GetString(281) + i18n.GetString(564) + i18n.GetString(281 + carInfo.Crash);
+        // Texts 282 to 284 are the crash upgrade levels 1 to 3 (Lv. in the upgrade view); the crash
+        // value itself reaches 4 on the crash cars.
+        labelCrash.text = i18n.GetString(281) + i18n.GetString(564) + i18n.GetString(282 + carInfo.LevelCrash);
     }
 
     /// <summary>

@@ -22,6 +22,11 @@ public class GiftController : AbstractController
     /// </summary>
     private bool clickAble = true;
 
+    /// <summary>
+    /// Set by BuySuccess: the gift was got, not only closed (both end in Confirm).
+    /// </summary>
+    public bool IsGot { get; private set; }
+
     public GiftController()
     { }
 
@@ -79,6 +84,7 @@ public class GiftController : AbstractController
     /// </summary>
     private void BuySuccess(string msg)
     {
+        IsGot = true;
         CarInfoModel.ChooseTheCar(giftInfo.CarId);
         if (!GuideConstant.GuideFinished)
         {

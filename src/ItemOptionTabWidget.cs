@@ -42,6 +42,11 @@ public class ItemOptionTabWidget : AbstractWidget
     /// </summary>
     public void Selected()
     {
+        // A hidden tab (OptionView hides the last one in its Awake) has not run its own Awake yet.
+        if (null == toggle)
+        {
+            toggle = GetComponent<UIToggle>();
+        }
         toggle.value = true;
     }
 

@@ -34,6 +34,7 @@ public class ItemRankDetailWidget : AbstractWidget {
     public UILabel labelGift;
 
     private GiftInfo giftInfo2Get;
+    private GiftController giftController;
     private int matchType;
 
     public override void Start() {
@@ -240,6 +241,7 @@ public class ItemRankDetailWidget : AbstractWidget {
                 GiftController controller = GiftController.Create(null, battleLevelController, parentController.gameObject, 
                         giftInfo2Get, giftInfoHint, 50,
                         GetRewardConfirm, GetRewardCancel, parentController.gameObject);
+                giftController = controller;
                 //假如比赛没结束，任何涉及真实数据的操作都不要提供。
                 if(!GameSettings.BattleInfo.IsOver){
                     controller.DisableClick();
@@ -262,6 +264,11 @@ public class ItemRankDetailWidget : AbstractWidget {
     /// Init shows for a claimed prize.
     /// </summary>
     protected void GetRewardConfirm(GameObject button) {
+        // Closing the dialog confirms it too: only a prize that was got is claimed.
+        if (!giftController.IsGot) {
+            GetRewardCancel(button);
+            return;
+        }
         labelGift.text = string.Format(i18n.GetString(743), giftInfo2Get.Name);
     	labelGift.color = COLOR_LABEL_GIFT;
     	labelGift.text = Utils.TrimColorTag(labelGift.text);

@@ -626,8 +626,10 @@ public class ResultController : AbstractController
 	
     public override void Back(GameObject button)
 	{
-		// delBack is set only in ShowViewAfterResult. Back before then would call a null delegate.
-		delBack(button);
+		// delBack is set only in ShowViewAfterResult: during the result animation Back does nothing.
+		if (null != delBack) {
+			delBack(button);
+		}
     }
 
     ////////////////////////////////////////////////////////////////////////////////////

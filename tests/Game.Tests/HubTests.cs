@@ -419,7 +419,7 @@ public class HubTests : GameTest
         int level = GameSettings.AssistantLevel;
         int cost = GameSettings.CountCoin;
         TapWait("btnAssistant");
-        Assert.Equal(cost.ToString(), Text("ViewAssistantUpgrade(Clone)/labelCost"));
+        Assert.Equal(cost.ToString(), Text("ViewAssistantUpgrade(Clone)/panLevelNext/labelCost"));
 
         Host.Tap("ViewAssistantUpgrade(Clone)/btnUpgrade");
         Assert.Equal(new[] { 0, level + 1 }, new[] { GameSettings.CountCoin, GameSettings.AssistantLevel });
@@ -448,6 +448,8 @@ public class HubTests : GameTest
         CarInfo wrangler = Car(CarInfoData.CAR_WRANGLER);
         StartCommon(GARAGE, () => { GameSettings.CountCoin = 10000000; GameSettings.CountDiamond = 10000; });
         int remain = (int)wrangler.RemainUpgradeBuyInfo.Currency;
+        Assert.Equal(i18n.GetString(281) + i18n.GetString(564) + i18n.GetString(282), Text("labelCrash"));
+        Assert.All(CarInfoData.datas.SelectMany(row => row), car => Assert.InRange(car.CrashLevelCount, 1, 3));
         TapWait("btnUpgrade");
 
         int lastCost = 0;
@@ -476,6 +478,7 @@ public class HubTests : GameTest
         Host.Tap("btnConfirm");
         Assert.Equal(diamonds - remain, GameSettings.CountDiamond);
         Assert.True(wrangler.IsAllFull);
+        Assert.Equal(i18n.GetString(281) + i18n.GetString(564) + i18n.GetString(284), Text("labelCrash"));
         Assert.Null(Host.Find("btnUpgradeAll"));
         Assert.True(TaskInfoModel.GetTaskInfoById(TaskInfoData.MISSION_18).IsCompleted);
 
@@ -486,5 +489,11 @@ public class HubTests : GameTest
         Assert.Equal(AssistantInfoModel.MaxLevel, GameSettings.AssistantLevel);
         Assert.Null(Host.Find("ViewAssistantUpgrade(Clone)/btnUpgrade"));
         Assert.Null(AssistantInfoModel.NextAssistantInfo());
+        Assert.Empty(Host.Texts("labelLevelNext"));
+        Host.Back();
+        Host.Wait(1);
+        TapWait("btnAssistant");
+        Assert.Equal("Lv." + AssistantInfoModel.MaxLevel, Text("labelLevelCurrent"));
+        Assert.Empty(Host.Texts("labelLevelNext"));
     }
 }

@@ -107,6 +107,7 @@ public class MenuTests : GameTest
     {
         StartMainMenu();
         Host.Tap("btnAbout");
+        Assert.Equal(i18n.GetString(395).Replace("{0}", PlatformUtil.GetVersionName()), Text("labelWeChat"));
 
         for (int i = 0; i < 10; i++)
         {
@@ -202,6 +203,9 @@ public class MenuTests : GameTest
         Assert.Equal(i18n.GetString(398), Text("labelCopyrightTitle"));
         Host.Tap("imgLogo");
         Assert.Equal(PlatformUtil.GetChannelId(), Text("labelCopyrightTitle"));
+        Host.Tap("btnFeedback");
+        Host.Wait(0.5f);
+        Assert.Null(Host.Find("ItemAbout(Clone)"));
 
         Host.Back();
         Host.Wait(0.5f);

@@ -188,6 +188,11 @@ public class NetworkTests : GameTest
 
         Host.Tap("ItemRank(Clone)/ItemRankDetail(Clone)");
         Host.Wait(1);
+        Host.Tap("btnClose");
+        Host.Wait(1);
+        Assert.False(GameSettings.IsBattleRewardGot(1, 1));
+        Host.Tap("ItemRank(Clone)/ItemRankDetail(Clone)");
+        Host.Wait(1);
         Host.Tap("btnGet");
         Host.Wait(5);
 
@@ -211,7 +216,10 @@ public class NetworkTests : GameTest
         Assert.NotNull(Host.Find("ViewGift(Clone)"));
         Host.Tap("btnGet");
         Host.Wait(5);
+        Host.Tap("btnClose");
+        Host.Wait(1);
 
+        Assert.Null(Host.Find("ViewGift(Clone)"));
         Assert.False(GameSettings.IsBattleRewardGot(1, 1));
         Assert.Equal(diamonds, GameSettings.CountDiamond);
     }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using com.umeng.analytics.game;
 using UnityEngine;
 using Xunit;
 
@@ -68,6 +69,7 @@ public class ResultTests : GameTest
     {
         GuideConstant.FinishGuideSimple();
         MainMenu();
+        UMGameAgent.Events.Clear();
         foreach (string name in new[] { "btnOffline", "itemLevel0", "btnChoose", "btnContinue", "btnStart", "btnCancel" })
         {
             Host.Tap(name);
@@ -80,6 +82,9 @@ public class ResultTests : GameTest
         }
         RaceRegister[] registers = RaceManager.instance.registers;
         RaceRegister hero = registers.Single(r => r.vehicle.isHero);
+        Host.Back();
+        Assert.NotNull(Host.Find("ViewResult(Clone)"));
+        Assert.Contains(UMGameAgent.Events, e => e.StartsWith("onEvent(FPS, Race_01_FPS_") && !e.EndsWith("_0_0)"));
         Host.Wait(3f);
 
         Assert.Equal(registers.Select(r => r.rank.ToString()), Host.Texts("labelRank"));
