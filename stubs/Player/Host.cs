@@ -66,7 +66,17 @@ public static class Host
     /// <summary>Taps the object (press, release, click) and runs one frame.</summary>
     public static void Tap(string name)
     {
-        GameObject go = Find(name);
+        Tap(Find(name), name);
+    }
+
+    /// <summary>Taps the n-th (from 1, in scene order) active tappable object with that name or path ending.</summary>
+    public static void Tap(string name, int n)
+    {
+        Tap(ActiveObjects().Where(g => Matches(g, name) && Tappable(g)).ElementAtOrDefault(n - 1), name + " " + n);
+    }
+
+    private static void Tap(GameObject go, string name)
+    {
         if (go == null) throw new ArgumentException("no active object named " + name);
         UICamera.Tap(go);
         Engine.Frame();
@@ -102,6 +112,22 @@ public static class Host
         Engine.Frame();
     }
 
+    /// <summary>A finger held down at (x, y) (from the bottom left) for the seconds, then lifted.</summary>
+    public static void Hold(float x, float y, float seconds)
+    {
+        Vector3 at = new Vector3(x, y, 0f);
+        Input.SetPointer(at, true);
+        Engine.Run(seconds);
+        Input.SetPointer(at, false);
+        Engine.Frame();
+    }
+
+    /// <summary>The device tilted sideways: acceleration x, the rest of gravity along -y as when held up.</summary>
+    public static void Tilt(float x)
+    {
+        Input.acceleration = new Vector3(x, -1f, 0f);
+    }
+
     public static void Wait(float seconds)
     {
         Engine.Run(seconds);
@@ -114,7 +140,7 @@ public static class Host
             .Where(l => l != null).Select(l => l.text).ToList();
     }
 
-    /// <summary>The screen as the player prints it: each active label's and input field's path and text, then the tappable names.</summary>
+    /// <summary>The screen as the player prints it: each active label's and input field's path and text, then the tappable names (NAME xN when N share it).</summary>
     public static string Screen()
     {
         StringBuilder sb = new StringBuilder();
@@ -128,7 +154,8 @@ public static class Host
             UIInput input = go.GetComponent<UIInput>();
             if (input != null) sb.AppendLine(go.transform.Path() + " (input): " + input.value);
         }
-        sb.AppendLine("tap: " + string.Join(" ", active.Where(Tappable).Select(g => g.name).Distinct()));
+        sb.AppendLine("tap: " + string.Join(" ", active.Where(Tappable).GroupBy(g => g.name)
+            .Select(g => g.Count() > 1 ? g.Key + " x" + g.Count() : g.Key)));
         return sb.ToString();
     }
 }

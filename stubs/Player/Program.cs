@@ -1,5 +1,6 @@
 // Stand-in for the Unity player: `dotnet run --project stubs/Player -- [SceneName]`, then typed lines
-// `tap NAME`, `type NAME TEXT`, `wait SECONDS`, `back`, `swipe X1 X2`, `quit`; the screen is printed after each line.
+// `tap NAME [N]`, `type NAME TEXT`, `wait SECONDS`, `back`, `swipe X1 X2`, `hold X Y SECONDS`, `tilt X`, `quit`;
+// the screen is printed after each line.
 using System;
 using System.Globalization;
 using UnityEngine;
@@ -21,7 +22,10 @@ public static class Program
             {
                 switch (parts[0])
                 {
-                    case "tap": Host.Tap(arg); break;
+                    case "tap":
+                        string[] nth = arg.Split(' ');
+                        if (nth.Length == 2) Host.Tap(nth[0], int.Parse(nth[1])); else Host.Tap(arg);
+                        break;
                     case "type":
                         string[] field = arg.Split(new[] { ' ' }, 2);
                         Host.Type(field[0], field.Length > 1 ? field[1] : "");
@@ -32,6 +36,12 @@ public static class Program
                         string[] xs = arg.Split(' ');
                         Host.Swipe(float.Parse(xs[0], CultureInfo.InvariantCulture), float.Parse(xs[1], CultureInfo.InvariantCulture));
                         break;
+                    case "hold":
+                        string[] h = arg.Split(' ');
+                        Host.Hold(float.Parse(h[0], CultureInfo.InvariantCulture), float.Parse(h[1], CultureInfo.InvariantCulture),
+                            float.Parse(h[2], CultureInfo.InvariantCulture));
+                        break;
+                    case "tilt": Host.Tilt(float.Parse(arg, CultureInfo.InvariantCulture)); break;
                     case "quit": Application.Quit(); break;
                     default: Console.WriteLine("unknown command: " + parts[0]); continue;
                 }
