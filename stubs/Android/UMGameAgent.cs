@@ -36,34 +36,14 @@ namespace com.umeng.analytics.game
             Record("pay", money, coin, source);
         }
 
-        public static void pay(double money, string item, int number, double price, int source)
-        {
-            Record("pay", money, item, number, price, source);
-        }
-
         public static void buy(string item, int number, double price)
         {
             Record("buy", item, number, price);
         }
 
-        public static void use(string item, int number, double price)
-        {
-            Record("use", item, number, price);
-        }
-
-        public static void bonus(string item, int num, double price, int trigger)
-        {
-            Record("bonus", item, num, price, trigger);
-        }
-
         public static void onPause(object context)
         {
             Record("onPause");
-        }
-
-        public static void flush(object context)
-        {
-            Record("flush");
         }
 
         private static void Record(string method, params object[] args)

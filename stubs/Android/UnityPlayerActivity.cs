@@ -1,5 +1,5 @@
 // Stand-in for the game's Android activity (its Java side), as PlatformAndroid calls it by Java method name: device
-// facts, online parameters, exit and more-games, feedback, and carrier billing. This device bills through China
+// facts, online parameters, exit, feedback, and carrier billing. This device bills through China
 // Mobile MM (pay way 11), and every billing call answers unpaid unless a test has said otherwise.
 using System;
 using System.Globalization;
@@ -25,9 +25,6 @@ namespace com.unity3d.player
         /// <summary>The last text the game copied to the device's clipboard.</summary>
         public static string Clipboard;
 
-        /// <summary>How often the game opened the device's feedback page.</summary>
-        public static int FeedbackShown;
-
         public string getModel()
         {
             return "Android";
@@ -36,17 +33,6 @@ namespace com.unity3d.player
         public string getVersionName()
         {
             return "1.0.00";
-        }
-
-        public string getIMSI()
-        {
-            return "460000000000000";
-        }
-
-        /// <summary>The SIM does not tell its number, as most do not.</summary>
-        public string getPhoneNumber()
-        {
-            return string.Empty;
         }
 
         public string getChannelId()
@@ -101,30 +87,14 @@ namespace com.unity3d.player
             return false;
         }
 
-        public bool needShowMoreGames()
-        {
-            return false;
-        }
-
-        public void showMoreGames()
-        {
-            Debug.Log("[device] showMoreGames");
-        }
-
         public void copyText(string text)
         {
             Clipboard = text;
             Debug.Log("[device] copyText: " + text);
         }
 
-        public void callPhone(string number)
-        {
-            Debug.Log("[device] callPhone: " + number);
-        }
-
         public void callUMengFB()
         {
-            FeedbackShown++;
             Debug.Log("[device] feedback page");
         }
 

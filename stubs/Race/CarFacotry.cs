@@ -5,11 +5,6 @@ public class CarFacotry
 {
     private static readonly List<int> cars = new List<int>();
 
-    public static int Count
-    {
-        get { return cars.Count; }
-    }
-
     public static void CreateCar(CarInfo info)
     {
         if (!cars.Contains(info.Id))

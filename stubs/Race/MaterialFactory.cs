@@ -7,18 +7,12 @@ public class MaterialFactory
 {
     private static readonly Dictionary<int, Material> materials = new Dictionary<int, Material>();
 
-    public static int Count
-    {
-        get { return materials.Count; }
-    }
-
     public static Material GetMaterial(PaintInfo paint)
     {
         Material material;
         if (!materials.TryGetValue(paint.Id, out material))
         {
             material = new Material();
-            material.name = paint.ColorName;
             materials[paint.Id] = material;
         }
         return material;

@@ -41,7 +41,6 @@ namespace UnityEngine
 
         public static void OpenURL(string url)
         {
-            Engine.OpenedUrls.Add(url);
             Console.WriteLine("OpenURL: " + url);
         }
     }

@@ -40,9 +40,6 @@ namespace UnityEngine
         /// <summary>Exceptions thrown by the game's messages, invokes and coroutines since Reset.</summary>
         public static readonly List<Exception> Errors = new List<Exception>();
 
-        /// <summary>Every address Application.OpenURL was given, in order.</summary>
-        public static readonly List<string> OpenedUrls = new List<string>();
-
         /// <summary>Drops every object and timer and restarts the clock, the random seed and PlayerPrefs from their file.</summary>
         public static void Reset()
         {
@@ -55,7 +52,6 @@ namespace UnityEngine
             pendingOperation = null;
             QuitRequested = false;
             Clipboard = null;
-            OpenedUrls.Clear();
             Errors.Clear();
             Time.Reset();
             Input.Reset();

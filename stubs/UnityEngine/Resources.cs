@@ -1,5 +1,7 @@
 // Stand-in for UnityEngine.Resources and prefab instantiation: a prefab or scene is a short text description under
-// Resources/ (components, tags, the children and array sizes the code looks up); public fields are filled as DESIGN.md says.
+// Resources/ (components, tags, the children and array sizes the code looks up). Instantiate fills each public serialized
+// field still null: GameObjects and engine, NGUI and widget parts get a child of the field's name (arrays the described
+// size), assets a blank one.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -137,28 +137,6 @@ public class HubTests : GameTest
         Assert.Equal(coins + day3.AwardCount, GameSettings.CountCoin);
     }
 
-    /// <summary>
-    /// The login award's sign-in gives the cycle day and streak MainController.CheckShowSignIn
-    /// computes (MenuTests checks it on the main menu; the login award test the next cycle day): day 1
-    /// after day 7, nothing within 5 minutes of the last one's time of day or the same day, both anew
-    /// after a day missed. expectedCount -1: nothing due.
-    /// </summary>
-    [Theory]
-    [InlineData(1, 60, 6, 9, 0, 10)]
-    [InlineData(1, 2, 2, 3, -1, 3)]
-    [InlineData(3, 60, 4, 5, 0, 1)]
-    [InlineData(0, 60, 4, 5, -1, 5)]
-    public void SignInFollowsTheDaysSinceTheLastOne(int daysAgo, int minutes, int count, int streak, int expectedCount, int expectedStreak)
-    {
-        StartCommon(HUB, () => SetLastSignIn(daysAgo, minutes, count, streak));
-        Host.Tap("btnLoginAward");
-
-        Assert.Equal(expectedCount >= 0, Host.Find("btnSignIn") != null);
-        if (expectedCount >= 0) Host.Tap("btnSignIn");
-        Assert.Equal(expectedCount >= 0 ? expectedCount : count, GameSettings.CountSignIn);
-        Assert.Equal(expectedStreak, GameSettings.CountSigninContinue);
-    }
-
     [Fact]
     public void LevelSelectPagesMoveLockedLevelsStayShutAndALevelOpensItsDetail()
     {

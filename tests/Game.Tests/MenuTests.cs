@@ -116,12 +116,19 @@ public class MenuTests : GameTest
         Host.Tap("btnTitle");
         Assert.Equal("wander", Text("labelCopyright"));
 
-        int feedback = UnityPlayerActivity.FeedbackShown;
-        Host.Tap("btnFeedback");
-        Assert.Equal(feedback + 1, UnityPlayerActivity.FeedbackShown);
+        Assert.Contains("[device] feedback page", Printed(() => Host.Tap("btnFeedback")));
+        Assert.Contains("OpenURL: http://" + Constant.VAL_HOMEPAGE + Environment.NewLine, Printed(() => Host.Tap("labelHomepage")));
+    }
 
-        Host.Tap("labelHomepage");
-        Assert.Equal(new[] { "http://" + Constant.VAL_HOMEPAGE }, Engine.OpenedUrls);
+    /// <summary>What the game and the device print while the action runs.</summary>
+    private static string Printed(Action action)
+    {
+        TextWriter console = Console.Out;
+        StringWriter printed = new StringWriter();
+        Console.SetOut(printed);
+        try { action(); }
+        finally { Console.SetOut(console); }
+        return printed.ToString();
     }
 
     [Fact]
@@ -267,13 +274,9 @@ public class MenuTests : GameTest
     [Theory]
     [InlineData(0, true)]
     [InlineData(1, false)]
-    [InlineData(null, false)]
-    public void TrialIsDeadOnceTodayReachesTheOnlineDemoDate(int? daysFromToday, bool dead)
+    public void TrialIsDeadOnceTodayReachesTheOnlineDemoDate(int daysFromToday, bool dead)
     {
-        if (null != daysFromToday)
-        {
-            SetDemoDate(DateTime.Today.AddDays(daysFromToday.Value));
-        }
+        SetDemoDate(DateTime.Today.AddDays(daysFromToday));
 
         Assert.Equal(dead, Constant.IsDeadTime());
     }

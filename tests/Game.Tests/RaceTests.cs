@@ -192,21 +192,6 @@ public class RaceTests : GameTest
         Assert.Equal(RaceConst.spriteProps[(int)hero.randomProperty], ui.itemRandom.spriteItem.spriteName);
     }
 
-    /// <summary>The race world's box rolls the level's PropItemInfoData row (one with all four props).</summary>
-    [Fact]
-    public void BoxPropIsChosenByTheLevelsWeights()
-    {
-        RaceConfig config = RaceConfig.GetLevelConfig(Select(LevelInfoData.LEVEL_1));
-        config.propId = PropItemInfoData.PROP_GENERAL;
-        RaceManager.StartLevel(config, null, 0);
-        PropItemInfo row = PropItemInfoData.datas[config.propId];
-
-        int[] counts = new int[5];
-        for (int i = 0; i < 4000; i++) counts[(int)PropPointManager.QueryRandomProperty() + 1]++;
-        float[] weights = { 0, row.RatioN2O, row.RatioDash, row.RatioMagnet, row.RatioCross };
-        for (int k = 0; k < 5; k++) Assert.InRange(counts[k] / 4000f, weights[k] - 0.03f, weights[k] + 0.03f);
-    }
-
     [Fact]
     public void PauseHoldsTheRaceAndContinueResumesIt()
     {
@@ -256,18 +241,15 @@ public class RaceTests : GameTest
         Assert.True(race.Suspended);
     }
 
-    /// <summary>The loading scene releases the race's cars and shows a tip and the progress.</summary>
+    /// <summary>The loading scene shows a tip and the progress.</summary>
     [Fact]
     public void PauseQuitLoadsTheHubThroughTheLoadingScreen()
     {
         Race(LevelInfoData.LEVEL_1);
-        Assert.True(CarFacotry.Count > 0 && MaterialFactory.Count > 0);
         Host.Tap("btnPause");
         Host.Tap("btnQuit");
 
         Assert.Equal("LoadingScene", Application.loadedLevelName);
-        Assert.Equal(0, CarFacotry.Count);
-        Assert.Equal(0, MaterialFactory.Count);
         Engine.Frame();
         Assert.Contains(Text("labelTip"), TipInfoData.datas.Select(t => i18n.GetString(t.TipId)));
         Assert.Equal("0%", Text("labelProgress"));

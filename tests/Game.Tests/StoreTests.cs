@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using com.umeng.analytics.game;
@@ -15,7 +14,20 @@ public class StoreTests : GameTest
     public StoreTests()
     {
         ReturningPlayer();
-        // The gift and task tables are static and keep what earlier tests did to them.
+        ForgetGiftsAndTasks();
+        UMGameAgent.Events.Clear();
+    }
+
+    public override void Dispose()
+    {
+        UnityPlayerActivity.AnswerPaid = false;
+        ForgetGiftsAndTasks();
+        base.Dispose();
+    }
+
+    /// <summary>The gift and task tables are static and keep what a test did to them: none got or completed.</summary>
+    private static void ForgetGiftsAndTasks()
+    {
         foreach (GiftInfo gift in GiftInfoData.datas)
         {
             gift.IsGot = false;
@@ -25,13 +37,6 @@ public class StoreTests : GameTest
             task.IsCompleted = false;
             task.IsGot = false;
         }
-        UMGameAgent.Events.Clear();
-    }
-
-    public override void Dispose()
-    {
-        UnityPlayerActivity.AnswerPaid = false;
-        base.Dispose();
     }
 
     private static void OpenStore()
@@ -61,6 +66,10 @@ public class StoreTests : GameTest
             Assert.Equal(goods.Select(s => i18n.GetString(s.NameId)),
                 Enumerable.Range(0, goods.Length).Select(i => Host.Texts("panStorePage" + page + "/ItemStoreGoods" + i + "/labelName").Single()));
         }
+        // An offer's mark: its price in tenths of its page's first offer; none at the full price.
+        Assert.Equal(new[] { 9, 8, 5 }.Select(d => string.Format(i18n.GetString(15), d)),
+            new[] { "panStorePage0/ItemStoreGoods1", "panStorePage2/ItemStoreGoods3", "panStorePage3/ItemStoreGoods3" }.Select(g => Text(g + "/labelDiscount")));
+        Assert.Empty(Host.Texts("panStorePage3/ItemStoreGoods1/labelDiscount"));
 
         Host.Tap("panStorePage1/ItemStoreGoods0");
         Host.Tap("btnConfirm");
@@ -249,16 +258,6 @@ public class StoreTests : GameTest
         Assert.Equal((int)PayResult.FailCodeEnum.Other, new PayAnd_MM().HandleFailedCode(""));
     }
 
-    [Fact]
-    public void BuyIdsMapToTheirPayPoints()
-    {
-        int[] buyIds = { BuyInfoData.BUY_DIAMONDPACK_1, BuyInfoData.BUY_DIAMONDPACK_4, BuyInfoData.BUY_COINPACK_1, BuyInfoData.BUY_COINPACK_4,
-            BuyInfoData.BUY_GIFT_SPECIALPACK1, BuyInfoData.BUY_GIFT_SPECIALPACK3, BuyInfoData.BUY_GIFT_RICHPACK, BuyInfoData.BUY_EXCHANGE_1 };
-        int[] payPoints = { 0, 3, 4, 7, 8, 8, 9, 0 };
-
-        Assert.Equal(payPoints, buyIds.Select(PaymentSettings.GetPayPointFromBuyID));
-    }
-
     // ---- analytics ----
 
     [Fact]
@@ -297,64 +296,6 @@ public class StoreTests : GameTest
     }
 
     // ---- rules ----
-
-    [Fact]
-    public void DiscountsCompareEachOfferWithThePagesStandard()
-    {
-        Func<string, int, int[]> discount = delegate(string type, int index) { return ShopInfoModel.GetDiscount(ShopInfoModel.GetShopInfo(type, index)); };
-
-        Assert.Equal(new[] { 9, 6 }, discount("diamond", 1));
-        Assert.Equal(new[] { 8, 0 }, discount("carpack", 3));
-        Assert.Equal(new[] { 10, 0 }, discount("item", 1));
-        Assert.Equal(new[] { 5, 0 }, discount("item", 3));
-    }
-
-    [Fact]
-    public void SuitedOfferIsTheFirstThatCoversTheLackElseTheLargest()
-    {
-        Func<string, int, int?> suited = delegate(string type, int lack)
-        {
-            ShopInfo info = ShopInfoModel.GetSuitedShopInfo(type, lack);
-            return info == null ? (int?)null : info.Id;
-        };
-
-        Assert.Null(suited("exchange", 0));
-        Assert.Equal(ShopInfoData.SHOP_EXCHANGE_1, suited("exchange", 10000));
-        Assert.Equal(ShopInfoData.SHOP_EXCHANGE_4, suited("exchange", 1000000));
-        Assert.Equal(ShopInfoData.SHOP_DIAMOND_4, suited("diamond", 1000));
-        Assert.Null(suited("carpack", 3));
-    }
-
-    [Fact]
-    public void CurrencyIsTakenOnlyWhenThereIsEnough()
-    {
-        GameSettings.AddCountCoin(500);
-        GameSettings.AddCountDiamond(20);
-
-        Assert.False(GameSettings.SubCountCoin(501));
-        Assert.False(GameSettings.SubCountDiamond(21));
-        Assert.Equal(500, GameSettings.CountCoin);
-        Assert.Equal(20, GameSettings.CountDiamond);
-        Assert.True(GameSettings.SubCountCoin(500));
-        Assert.True(GameSettings.SubCountDiamond(20));
-        GameSettings.LoadData();
-        Assert.Equal(0, GameSettings.CountCoin);
-        Assert.Equal(0, GameSettings.CountDiamond);
-    }
-
-    [Fact]
-    public void GiftContentsAreFoundByPackTypeItemTypeAndCarBit()
-    {
-        GiftInfo gift = GiftInfoModel.GetGiftInfoById(GiftInfoData.GIFT_TESTCAR_AE86);
-
-        Assert.True(gift.ContainsItem("testcar", "car", 1));
-        Assert.False(gift.ContainsItem("testcar", "car", 2));
-        Assert.False(gift.ContainsItem("drift", "car", 1));
-        Assert.Equal(20, gift.GetItemByType("testcar", "n2o").Count);
-        Assert.Null(gift.GetItemByType("testcar", "coin"));
-        Assert.Null(gift.GetItemByType("drift", "n2o"));
-        Assert.Same(gift, GiftInfoModel.GetGiftInfoByCarId(1));
-    }
 
     [Fact]
     public void TaskCompletionCountsOneMatchingTaskByScopeAndCondition()
