@@ -210,8 +210,7 @@ public class MenuTests : GameTest
         Assert.Equal(i18n.GetString(398), Text("labelCopyrightTitle"));
         Host.Tap("imgLogo");
         Assert.Equal(PlatformUtil.GetChannelId(), Text("labelCopyrightTitle"));
-        Host.Tap("btnFeedback");
-        Host.Wait(0.5f);
+        Assert.Contains("[device] feedback page", Printed(() => { Host.Tap("btnFeedback"); Host.Wait(1); }));
         Assert.Null(Host.Find("ItemAbout(Clone)"));
 
         Host.Back();
