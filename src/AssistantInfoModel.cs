@@ -78,7 +78,8 @@ public class AssistantInfoModel {
 
     private static AssistantInfo currentAssistantInfo;
     /// <summary>
-    /// Cached on first read; later level changes must go through UpgradeAssistant to stay in sync.
+    /// Cached on first read, as a copy of the level's bonuses so that upgrades leave the table as
+    /// it is; later level changes must go through UpgradeAssistant to stay in sync.
     /// </summary>
     public static AssistantInfo CurrentAssistantInfo
     {
@@ -86,7 +87,8 @@ public class AssistantInfoModel {
         {
             if (currentAssistantInfo == null)
             {
-                currentAssistantInfo = AssistantInfoData.datas[GameSettings.AssistantLevel - 1];
+                AssistantInfo info = AssistantInfoData.datas[GameSettings.AssistantLevel - 1];
+                currentAssistantInfo = new AssistantInfo(info.AdditionN2O, info.AdditionDash, info.AdditionMagnet, info.AdditionCross, info.AdditionCoin);
             }
             return currentAssistantInfo;
         }

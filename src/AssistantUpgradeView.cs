@@ -172,8 +172,8 @@ public class AssistantUpgradeView : AbstractView {
 				this.labelItemAdd.text = itemArray[1];
             }
 
-            // Here nextInfo is non-null, because the max-level check above excludes the null case.
-            BuyInfo buyInfo = nextInfo.BuyInfo;
+            // A null nextInfo has no cost to show: its panel and button are gone.
+            BuyInfo buyInfo = null != nextInfo ? nextInfo.BuyInfo : null;
             if (buyInfo != null)
             {
                 if (buyInfo.TypeCurrency.Equals(GameData.CurrencyTypeEnum.COI.ToString()))

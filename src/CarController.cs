@@ -76,11 +76,11 @@ public class CarController : AbstractController {
 	}
 	
 	private void BuyCarSuccess4PerformanceLack(string msg){
-		BuyCarSuccess (msg);
-		
 		// After buying the level's suggested car, switch to it and continue as if it had already
-		// been owned.
+		// been owned; the purchase is then logged under that car.
 		PerformanceLackConfirm4Buyed(null);
+		
+		BuyCarSuccess (msg);
 	}
 	
 	private void BuyCarFail4PerformanceLack(GameObject button){

@@ -135,7 +135,7 @@ public class GiftInfo
 
 		this.name = nameId.HasValue ? i18n.GetString(nameId.Value) : string.Empty;
 		this.title = descId.HasValue ? i18n.GetString(descId.Value) : string.Empty;
-		this.desc = i18n.GetString(infoId.Value);
+		this.desc = infoId.HasValue ? i18n.GetString(infoId.Value) : string.Empty;
 		// Read once here, so IsGot only reflects later changes if the setter is called.
 		this.isGot = GameSettings.GetGiftGot(this);
 

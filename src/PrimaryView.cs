@@ -156,6 +156,7 @@ public class PrimaryView : AbstractView {
     {
         if (CarInfoModel.NeedShowTestCar())
         {
+            btnTestDirve.Show();
             btnTestDirve.SetIcon(GameData.ItemImgEnum.item_CAR_.ToString() + CarInfoModel.GetCarInfo(GameSettings.TestCarId).Alias);
             if (GameSettings.HasTestChance == 1)
             {
@@ -248,8 +249,8 @@ public class PrimaryView : AbstractView {
         {
             btnGiftDrift.Hide();
         }
-        // Every gift update also hides the test-drive button, including the one Init triggers.
-        btnTestDirve.Hide();
+        // Every gift update also sets the test-drive button again, including the one Init triggers.
+        InitTestDrive();
         scrollingView.UpdateItems();
     }
 

@@ -153,6 +153,8 @@ public class RaceUI_ItemProgress : AbstractWidget
 	public void Reset()
 		{
 		CancelInvoke();
+		// The highlight's scheduled stop is cancelled with the rest, so it is turned off here.
+		StopPingPong();
 		SetActive(false);
 		}
 	

@@ -52,6 +52,9 @@ public class ResultUploadController : AbstractController {
 	}
 	
 	private void RequestUploadResultSuccess(object obj) {
+		// The local level result is saved only after a successful upload, never on failure or
+		// cancel, and at once, so a popup closed before the rank appears still keeps it.
+		GameSettings.RefreshLevelResult(levelInfo, hero.Score, hero.Time, true);
 		objResponse = obj;
 		// The response is kept in a field because Invoke cannot pass arguments; the 3 second delay
 		// leaves the uploading state on screen before the rank appears.
@@ -59,10 +62,6 @@ public class ResultUploadController : AbstractController {
 	}
 	
 	protected void RequestUploadResultSuccessInvoke() {
-		// The local level result is saved only after a successful upload, never on failure or
-		// cancel.
-		GameSettings.RefreshLevelResult(levelInfo, hero.Score, hero.Time, true);
-		
 		ResponseUploadResult response = (ResponseUploadResult) objResponse;
 		
 		resultUploadView.InitViewRank(response.rankOld, response.rankNew);

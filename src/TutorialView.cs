@@ -265,12 +265,9 @@ public class TutorialView : MonoBehaviour
 
     public void HilightSelectorObject(GameObject go, bool hili)
     {
-        if (hili)
-        {
-            // Widgets are cached only when highlighting. A later un-highlight uses this cache, so
-            // calls need to pair on the same object with nothing in between.
-            hiliWidgets = go.GetComponentsInChildren<UIWidget>();
-        }
+        // The object's own widgets, inactive ones too, so an un-highlight lowers the same widgets
+        // its highlight raised, whatever was highlighted in between.
+        hiliWidgets = go.GetComponentsInChildren<UIWidget>(true);
 
         // Adding 300 to the depth draws the control above the tutorial mask, and subtracting 300
         // puts it back.

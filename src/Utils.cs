@@ -249,10 +249,6 @@ public class GiftView : AbstractView {
     }
 
     protected void CountDownGiftTime() {
-        if (giftCountDownTime <= 0) {
-            return;
-        }
-
         string time2Display = Utils.ConvertTime2String4HMS(giftCountDownTime, "{0}:{1}:{2}");
         labelDesc.text = string.Format(giftInfo.Desc, time2Display);
         if (null != dialog4TestCar) {
@@ -260,7 +256,10 @@ public class GiftView : AbstractView {
         }
 
         // Decrementing after the display means the first tick shows the full remaining time. At
-        // zero the method returns early but stays scheduled.
+        // zero it stops counting and keeps showing zero, but stays scheduled.
+        if (giftCountDownTime <= 0) {
+            return;
+        }
         giftCountDownTime--;
     }
 

@@ -10,13 +10,10 @@ using Xunit;
 /// </summary>
 public class HubTests : GameTest
 {
-    /// <summary>The assistant's upgrade writes into the table row it read first: put back after.</summary>
-    private readonly AssistantInfo[] assistantRows = AssistantInfoData.datas
-        .Select(a => new AssistantInfo(a.Level, a.AdditionN2O, a.AdditionDash, a.AdditionMagnet, a.AdditionCoin, null)).ToArray();
-
+    /// <summary>The assistant's bonuses are kept from their first read on: a new player's again after.</summary>
     public override void Dispose()
     {
-        for (int i = 0; i < assistantRows.Length; i++) AssistantInfoData.datas[i].Upgrade(assistantRows[i]);
+        AssistantInfoModel.CurrentAssistantInfo.Upgrade(AssistantInfoData.datas[0]);
         base.Dispose();
     }
 
@@ -90,6 +87,19 @@ public class HubTests : GameTest
         Assert.NotNull(Host.Find(screen));
         if (gift >= 0) Assert.Equal(GiftInfoData.datas[gift].Name, Text("ViewGift(Clone)/labelName"));
         if (button == "btnNotice") Assert.Equal("notice text", DialogText());
+    }
+
+    /// <summary>The day's first start picks a test car the player lacks: the hub offers its drive.</summary>
+    [Fact]
+    public void HubTestDriveShowsFromTheDaysFirstStartAndOpensTheTestCar()
+    {
+        LoadSave();
+        ReturningPlayer();
+        OpenCommonScene(HUB);
+
+        TapWait("btnTestDirve");
+        Assert.NotNull(Host.Find("ViewCar(Clone)"));
+        Assert.True(LevelInfoModel.GetSelected().IsTestLevel);
     }
 
     [Fact]
@@ -402,8 +412,8 @@ public class HubTests : GameTest
         Host.Tap("ViewAssistantUpgrade(Clone)/btnUpgrade");
         Assert.Equal(new[] { 0, level + 1 }, new[] { GameSettings.CountCoin, GameSettings.AssistantLevel });
         Assert.Equal("Lv." + (level + 1), Text("labelLevelCurrent"));
-        AssistantInfo before = assistantRows[level - 1];
-        AssistantInfo after = assistantRows[level];
+        AssistantInfo before = AssistantInfoData.datas[level - 1];
+        AssistantInfo after = AssistantInfoData.datas[level];
         Assert.True(after.AdditionN2O + after.AdditionCoin > before.AdditionN2O + before.AdditionCoin);
         Assert.Equal(after.AdditionCoin, AssistantInfoModel.CurrentAssistantInfo.AdditionCoin);
         Assert.Equal(string.Format("+{0:F1}%", after.AdditionCoin * 100), Text("progressCoin/labelValue"));

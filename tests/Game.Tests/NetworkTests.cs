@@ -269,6 +269,20 @@ public class NetworkTests : GameTest
     }
 
     [Fact]
+    public void UploadClosedBeforeTheRankShowsStillKeepsTheResultAsTheBest()
+    {
+        StartOnline();
+
+        RaceTheTimeRace();
+        Host.Wait(1);
+        Host.Tap("ViewResultUpload(Clone)/btnClose");
+        Host.Wait(4);
+
+        Assert.Null(Host.Find("ViewResultUpload(Clone)"));
+        Assert.False(GameSettings.RefreshLevelResult(LevelInfoModel.GetSelected(), 0f, float.MaxValue, false));
+    }
+
+    [Fact]
     public void UploadWithoutServerOffersRetryWhichUploadsOnceTheServerIsBack()
     {
         StartOnline();

@@ -330,6 +330,9 @@ public class RaceTests : GameTest
         List<string> hints = PlayTutorial(null, new List<float>());
 
         Assert.Equal(Hints(656, 657, 659, 660, 661, 662), hints);
+        // The turn step raised both turn keys above its mask and put both back.
+        RaceUI_NGUI hud = Object.FindObjectOfType<RaceUI_NGUI>();
+        Assert.Equal(hud.spriteTurnRight.depth, hud.spriteTurnLeft.depth);
         Assert.Null(Object.FindObjectOfType<TutorialController>());
         float distance = RaceManager.instance.racer.currentDistance;
         Host.Wait(1);
