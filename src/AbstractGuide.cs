@@ -55,8 +55,7 @@ public class AbstractGuide : MonoBehaviour {
     public void SkipSimple(GameObject button) {
         UMengConstant.CheckFirstSkipGuide(stepName);
         GuideConstant.FinishGuideSimple();
-        GameObject[] mItemGuideObjectList = GameObject.FindGameObjectsWithTag("ItemGuide");
-        foreach (GameObject go in mItemGuideObjectList) {
+        foreach (GameObject go in GameObject.FindGameObjectsWithTag("ItemGuide")) {
             DestroyImmediate(go);
         }
         Remove();
@@ -86,8 +85,7 @@ public class AbstractGuide : MonoBehaviour {
     }
 
     public void NextStep() {
-        GameObject[] mItemGuideObjectList = GameObject.FindGameObjectsWithTag("ItemGuide");
-        foreach (GameObject go in mItemGuideObjectList) {
+        foreach (GameObject go in GameObject.FindGameObjectsWithTag("ItemGuide")) {
             DestroyImmediate(go);
         }
         step++;

@@ -109,10 +109,9 @@ public class AfterLoseController : AbstractController
 	
 	public static AbstractController Create(GameObject parent, ItemPlayerResultWidget itemHero)
 	{
-		UnityEngine.Object obj = UnityEngine.Object.Instantiate(Resources.Load("Prefab/View/ViewResultAfterLose"));
+		GameObject viewCommon = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Prefab/View/ViewResultAfterLose"));
 		GameObject uiRoot = GameObject.FindGameObjectWithTag("UIRoot");
 		
-		GameObject viewCommon = (GameObject)obj;
 		viewCommon.transform.parent = parent.transform;
 		
 		viewCommon.transform.localPosition = parent.transform.localPosition;

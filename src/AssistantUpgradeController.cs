@@ -87,8 +87,7 @@ public class AssistantUpgradeController : AbstractController
 
         viewObj.GetComponent<AssistantUpgradeController>().Init(delBack, uiRootObj.GetComponent<AbstractController>(), titleBar);
 
-        AbstractController viewController = viewObj.GetComponent<AssistantUpgradeController>();
-        uiRootObj.GetComponent<AbstractController>().PushView(viewController);
+        uiRootObj.GetComponent<AbstractController>().PushView(viewObj.GetComponent<AssistantUpgradeController>());
 
         return viewObj;
     }

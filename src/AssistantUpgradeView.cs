@@ -40,7 +40,7 @@ public class AssistantUpgradeView : AbstractView {
     void Awake()
     {
 		this.progressCross.Hide();
-		((Component)this.progressCoin).transform.localPosition += new Vector3(0, 60f, 0);
+		this.progressCoin.transform.localPosition += new Vector3(0, 60f, 0);
 		this.imgLine.transform.localPosition += new Vector3(0, 60f, 0);
 		this.levelDetailBG.height -= 60;
         this.labelLevel.text = i18n.GetString(456);
@@ -157,11 +157,9 @@ public class AssistantUpgradeView : AbstractView {
             else
             {
                 //气球
-				string itemStr = string.Empty;
-				string itemAddStr = string.Empty;
 				// Element 0 holds stat names and element 1 their increases, line by line in
 				// matching order.
-				string[] itemArray = new string[]{itemStr, itemAddStr};
+				string[] itemArray = new string[]{string.Empty, string.Empty};
 				itemArray = MakeItemString(itemArray, nextInfo.AdditionN2O, 457, "+{0:F1}s");
 				itemArray = MakeItemString(itemArray, nextInfo.AdditionDash, 458, "+{0:F1}s");
 				itemArray = MakeItemString(itemArray, nextInfo.AdditionMagnet, 459, "+{0:F1}s");

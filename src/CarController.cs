@@ -143,8 +143,7 @@ public class CarController : AbstractController {
 	}
 	
 	protected void UpgradeInvoke(){
-		GameObject equip = CarUpgradeController.Create(carView.UpdateCarPerformance, carView.ShowEffectUpgradePerformance);
-		carView.ObjCarUpgrade = equip;
+		carView.ObjCarUpgrade = CarUpgradeController.Create(carView.UpdateCarPerformance, carView.ShowEffectUpgradePerformance);
 	}
 
 	public void Continue(GameObject button){
@@ -171,8 +170,7 @@ public class CarController : AbstractController {
 	}
 	
 	protected void ContinueDelInvoke(){
-		GameObject equip = CarEquipController.Create (StartGame);
-		carView.ObjCarEquip = equip;
+		carView.ObjCarEquip = CarEquipController.Create (StartGame);
 	}
 
 	private bool CheckPerformance(){

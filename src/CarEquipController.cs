@@ -88,10 +88,9 @@ public class CarEquipController : AbstractController {
 		equip.transform.localScale = panelRoot.transform.localScale;
 		equip.transform.localEulerAngles = panelRoot.transform.localEulerAngles;
 		equip.GetComponent<CarEquipController>().Init(uiRoot.GetComponent<CarController>(), uiRoot.GetComponent<CarView>(), delStartGame);
-		AbstractController heroCarControl = equip.GetComponent<CarEquipController>();
 		// Pushing onto the car controller's view stack routes Back presses to this panel until it
 		// removes itself.
-		uiRoot.GetComponent<CarController> ().PushView(heroCarControl);
+		uiRoot.GetComponent<CarController> ().PushView(equip.GetComponent<CarEquipController>());
 		return equip;
 	}
 	

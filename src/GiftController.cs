@@ -37,10 +37,10 @@ public class GiftController : AbstractController
     private void Awake()
     {
         giftView = GetComponent<GiftView>();
-        giftView.delGet = new UIEventListener.VoidDelegate(GetGift);
-        giftView.delGetSpecial = new Constant.VoidObjDelegate(GetGiftSpecial);
-        giftView.delService = new UIEventListener.VoidDelegate(Service);
-        giftView.delCancel = new UIEventListener.VoidDelegate(Back);
+        giftView.delGet = GetGift;
+        giftView.delGetSpecial = GetGiftSpecial;
+        giftView.delService = Service;
+        giftView.delCancel = Back;
 
         DisableStoreView();
         DisableLevelView();
@@ -149,8 +149,7 @@ public class GiftController : AbstractController
         this.delCancel = delCancel;
 
         // Ownership of the helper widget passes to giftView.
-        ItemAssistantWidget ia = ItemAssistantWidget.Create(gameObject, 50, ItemAssistantWidget.POS_LEFT_BOTTOM);
-        giftView.ItemAssistant = ia.gameObject;
+        giftView.ItemAssistant = ItemAssistantWidget.Create(gameObject, 50, ItemAssistantWidget.POS_LEFT_BOTTOM).gameObject;
 
         if (null != commonController)
         {
@@ -282,9 +281,8 @@ public class GiftController : AbstractController
 
             GiftController giftController = giftObj.GetComponent<GiftController>();
             giftController.Init(commonController, parentController, giftInfo, giftInfo2Replace, minDepth, delConfirm, delCancel, offset, parentPanel4Toast);
-            GiftController giftController1 = giftObj.GetComponent<GiftController>();
-            parentController.PushView(giftController1);
-            return giftController1;
+            parentController.PushView(giftController);
+            return giftController;
         }
 
         return null;

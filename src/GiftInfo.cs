@@ -81,23 +81,23 @@ public class GiftInfo
 		this.itemList = new List<GiftItemInfo>();
 		if (!string.IsNullOrEmpty(content01Type) && content01.HasValue)
 		{
-			this.itemList.Add(new GiftItemInfo(content01Type, (int)content01.Value));
+			this.itemList.Add(new GiftItemInfo(content01Type, content01.Value));
 		}
 		if (!string.IsNullOrEmpty(content02Type) && content02.HasValue)
 		{
-			this.itemList.Add(new GiftItemInfo(content02Type, (int)content02.Value));
+			this.itemList.Add(new GiftItemInfo(content02Type, content02.Value));
 		}
 		if (!string.IsNullOrEmpty(content03Type) && content03.HasValue)
 		{
-			this.itemList.Add(new GiftItemInfo(content03Type, (int)content03.Value));
+			this.itemList.Add(new GiftItemInfo(content03Type, content03.Value));
 		}
 		if (!string.IsNullOrEmpty(content04Type) && content04.HasValue)
 		{
-			this.itemList.Add(new GiftItemInfo(content04Type, (int)content04.Value));
+			this.itemList.Add(new GiftItemInfo(content04Type, content04.Value));
 		}
 		if (!string.IsNullOrEmpty(content05Type) && content05.HasValue)
 		{
-			this.itemList.Add(new GiftItemInfo(content05Type, (int)content05.Value));
+			this.itemList.Add(new GiftItemInfo(content05Type, content05.Value));
 		}
 
 		this.buyId = buyId.HasValue ? buyId.Value : -1;

@@ -238,13 +238,12 @@ public class ItemRankDetailWidget : AbstractWidget {
                 // LeftTime is read as two parts, passed as the first two placeholders of the
                 // description.
                 giftInfoHint.Desc = string.Format(giftInfo2Get.Desc, leftTime[0], leftTime[1]);
-                GiftController controller = GiftController.Create(null, battleLevelController, parentController.gameObject, 
+                giftController = GiftController.Create(null, battleLevelController, parentController.gameObject, 
                         giftInfo2Get, giftInfoHint, 50,
                         GetRewardConfirm, GetRewardCancel, parentController.gameObject);
-                giftController = controller;
                 //假如比赛没结束，任何涉及真实数据的操作都不要提供。
                 if(!GameSettings.BattleInfo.IsOver){
-                    controller.DisableClick();
+                    giftController.DisableClick();
                 }
             }
             //假如比赛没结束，并且，之前领取过本次比赛的奖励
@@ -292,8 +291,7 @@ public class ItemRankDetailWidget : AbstractWidget {
         else {
             // Rows are 60 units apart counting down from rank 4: rank 1 sits at 180 and rank 4 at
             // 0.
-            float distemp = 60.0f * (4 - rank.Value);
-            go.transform.localPosition = new Vector3(0.0f, distemp, 0.0f);
+            go.transform.localPosition = new Vector3(0.0f, 60.0f * (4 - rank.Value), 0.0f);
         }
         go.transform.localScale = parent.transform.localScale;
         go.transform.localEulerAngles = parent.transform.localEulerAngles;

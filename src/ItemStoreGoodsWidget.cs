@@ -46,7 +46,7 @@ public class ItemStoreGoodsWidget : AbstractWidget
             labelDiscount.gameObject.SetActive(false);
         }
 
-        UIEventListener.Get(gameObject).onClick = new UIEventListener.VoidDelegate(Buy);
+        UIEventListener.Get(gameObject).onClick = Buy;
     }
 
     private void Buy(GameObject button)

@@ -13,7 +13,7 @@ public class ItemStoreTabWidget : AbstractWidget
 
     private void Awake()
     {
-        UIEventListener.Get(gameObject).onClick = new UIEventListener.VoidDelegate(Click);
+        UIEventListener.Get(gameObject).onClick = Click;
     }
 
     public void SetLabel(int textId)

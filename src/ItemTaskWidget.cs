@@ -58,7 +58,7 @@ public class ItemTaskWidget : AbstractWidget
         GetComponent<UIPlaySound>().enabled = true;
 
         btnGet.Show();
-        SetDelegate(new UIEventListener.VoidDelegate(GetReward));
+        SetDelegate(GetReward);
     }
 
     /// <summary>

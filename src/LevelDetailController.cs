@@ -78,11 +78,10 @@ public class LevelDetailController : AbstractController
         view.transform.localEulerAngles = panelRoot.transform.localEulerAngles;
 
         view.GetComponent<LevelDetailController>().Init(viewRoot.GetComponent<LevelView>(), info, delShowCarSelect);
-        AbstractController levelDetailController = view.GetComponent<LevelDetailController>();
 
         // Pushed onto the level controller's stack so Back on the level screen reaches this view
         // first.
-        viewRoot.GetComponent<LevelController>().PushView(levelDetailController);
+        viewRoot.GetComponent<LevelController>().PushView(view.GetComponent<LevelDetailController>());
 
         return view.GetComponent<LevelDetailController>();
     }

@@ -37,23 +37,23 @@ public class PrimaryController : AbstractController {
         // null delegates and the menu buttons do nothing; only the quit dialog in Start is usable.
         if(!isDead)
         {
-            primaryView.delLicenseExam = new UIEventListener.VoidDelegate(LicenseExam);
-            primaryView.delTestDirve = new UIEventListener.VoidDelegate(TestDirve);
-            primaryView.delLoginAward = new UIEventListener.VoidDelegate(LoginAward);
-            primaryView.delCharge = new UIEventListener.VoidDelegate(Charge);
-            primaryView.delGiftSuperPack = new UIEventListener.VoidDelegate(GiftSuperPack);
-            primaryView.delGiftItemPack = new UIEventListener.VoidDelegate(GiftItemPack);
-            primaryView.delGiftRichPack = new UIEventListener.VoidDelegate(GiftRichPack);
-            primaryView.delGiftBeginerPack = new UIEventListener.VoidDelegate(GiftBeginnerPack);
-            primaryView.delGiftIAdvancedPack = new UIEventListener.VoidDelegate(GiftAdvancedPack);
-            primaryView.delGiftDriftPack = new UIEventListener.VoidDelegate(GiftDriftPack);
-            primaryView.delNotice = new UIEventListener.VoidDelegate(Notice);
-            primaryView.delService = new UIEventListener.VoidDelegate(Service);
-            primaryView.delComment = new UIEventListener.VoidDelegate(Comment);
-            primaryView.delAssistant = new UIEventListener.VoidDelegate(Assistant);
-            primaryView.delCarSelect = new UIEventListener.VoidDelegate(CarSelect);
-            primaryView.delOnline = new UIEventListener.VoidDelegate(Online);
-            primaryView.delOffline = new UIEventListener.VoidDelegate(Offline);
+            primaryView.delLicenseExam = LicenseExam;
+            primaryView.delTestDirve = TestDirve;
+            primaryView.delLoginAward = LoginAward;
+            primaryView.delCharge = Charge;
+            primaryView.delGiftSuperPack = GiftSuperPack;
+            primaryView.delGiftItemPack = GiftItemPack;
+            primaryView.delGiftRichPack = GiftRichPack;
+            primaryView.delGiftBeginerPack = GiftBeginnerPack;
+            primaryView.delGiftIAdvancedPack = GiftAdvancedPack;
+            primaryView.delGiftDriftPack = GiftDriftPack;
+            primaryView.delNotice = Notice;
+            primaryView.delService = Service;
+            primaryView.delComment = Comment;
+            primaryView.delAssistant = Assistant;
+            primaryView.delCarSelect = CarSelect;
+            primaryView.delOnline = Online;
+            primaryView.delOffline = Offline;
         }
     }
 	// Use this for initialization
@@ -86,7 +86,7 @@ public class PrimaryController : AbstractController {
                         // which chain into the sign-in check.
                         Notice(null);
                     }
-                    else if (!SignInController.CheckShowSignIn(this, new UIEventListener.VoidDelegate(BeforeSign), new Constant.VoidBoolDelegate(CheckNeedSignIn), false, isFirstIn))
+                    else if (!SignInController.CheckShowSignIn(this, BeforeSign, CheckNeedSignIn, false, isFirstIn))
                     {
                         primaryView.CheckNeedShowGuideSimpleMain(commonController);
                         primaryView.CheckNeedShowGiftWhenFirstStart();
@@ -138,7 +138,7 @@ public class PrimaryController : AbstractController {
 
     private void Init4First()
     {
-        itemAssistant = ItemAssistantWidget.Create(null, 0, ItemAssistantWidget.POS_LEFT_BOTTOM, AssistantChatInfoModel.GetChatInfo(AssistantChatInfo.SceneEnum.main.ToString(), AssistantChatInfo.MethodEnum.random.ToString()), false, new UIEventListener.VoidDelegate(RemoveItemAssistant));
+        itemAssistant = ItemAssistantWidget.Create(null, 0, ItemAssistantWidget.POS_LEFT_BOTTOM, AssistantChatInfoModel.GetChatInfo(AssistantChatInfo.SceneEnum.main.ToString(), AssistantChatInfo.MethodEnum.random.ToString()), false, RemoveItemAssistant);
         primaryView.ItemAssistant = itemAssistant.gameObject;
     }
 
@@ -216,7 +216,7 @@ public class PrimaryController : AbstractController {
     private void LoginAward(GameObject button)
     {
         UMengConstant.CheckFirstCheckin();
-        SignInController.CheckShowSignIn(this, new UIEventListener.VoidDelegate(BeforeSign), new Constant.VoidBoolDelegate(CheckNeedSignIn), true, false);
+        SignInController.CheckShowSignIn(this, BeforeSign, CheckNeedSignIn, true, false);
     }
 
     private void Charge(GameObject button)
@@ -400,7 +400,7 @@ public class PrimaryController : AbstractController {
     {
         // The final true passes isFirstIn, so this path behaves like the first-entry path in
         // Start.
-        if (!SignInController.CheckShowSignIn(this, new UIEventListener.VoidDelegate(BeforeSign), new Constant.VoidBoolDelegate(CheckNeedSignIn), false, true))
+        if (!SignInController.CheckShowSignIn(this, BeforeSign, CheckNeedSignIn, false, true))
         {
             primaryView.CheckNeedShowGuideSimpleMain(commonController);
             primaryView.CheckNeedShowGiftWhenFirstStart();

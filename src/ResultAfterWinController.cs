@@ -76,8 +76,8 @@ public class ResultAfterWinController : AbstractController
 	/// </summary>
 	public static AbstractController Create(ResultInfo info)
 	{
-		UnityEngine.Object obj = UnityEngine.Object.Instantiate(Resources.Load("Prefab/View/ViewResultAfterWin"));
-		((GameObject)obj).GetComponent<ResultAfterWinController>().Init(info);
-		return ((GameObject)obj).GetComponent<ResultAfterWinController>();
+		GameObject view = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Prefab/View/ViewResultAfterWin"));
+		view.GetComponent<ResultAfterWinController>().Init(info);
+		return view.GetComponent<ResultAfterWinController>();
 	}
 }

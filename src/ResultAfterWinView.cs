@@ -239,7 +239,7 @@ public class ResultAfterWinView : AbstractView
 			if (i < resultInfo.CountMedal)
 			{
 				opened = true;
-				del = new Constant.VoidVoidDelegate(CheckTreasureAllOpened);
+				del = CheckTreasureAllOpened;
 				
 				// 原来拿过的3星且是练习关，只给金币
 				if (i < resultInfo.CountMedalOld && !resultInfo.LevelInfo.IsBattleLevel)

@@ -147,9 +147,8 @@ public class ResultView : AbstractView {
 			labelCondition.text = i18n.GetString(323) + condition;
 		}
 		
-		LevelInfo l = LevelInfoModel.GetSelected();
 		// Test levels centre both labels and overwrite the texts set above.
-		if (l.IsTestLevel) {
+		if (LevelInfoModel.GetSelected().IsTestLevel) {
 			labelResult.pivot = UIWidget.Pivot.Center;
 			labelCondition.pivot = UIWidget.Pivot.Center;
 			

@@ -26,10 +26,10 @@ public class ServiceController : AbstractController
         labelCopyright.text = i18n.GetString(392);
 
         btnFeedback.SetLabel(390);
-        btnFeedback.SetDelegate(new UIEventListener.VoidDelegate(Feedback));
+        btnFeedback.SetDelegate(Feedback);
         btnHelp.SetLabel(391);
-        btnHelp.SetDelegate(new UIEventListener.VoidDelegate(Help));
-        btnClose.SetDelegate(new UIEventListener.VoidDelegate(Back));
+        btnHelp.SetDelegate(Help);
+        btnClose.SetDelegate(Back);
 
         if (minDepth > 0)
         {

@@ -102,7 +102,7 @@ public class ShopInfoModel
             float priceShopInfoSelected = buyInfoSelected.Currency;
 
             // Example: singles costing 2+3+5 = 10 and a pack at 8 give round(8/10*10) = 8.
-            return new int[] { Mathf.RoundToInt((float)priceShopInfoSelected / (float)priceItemPack * 10), 0 };
+            return new int[] { Mathf.RoundToInt(priceShopInfoSelected / priceItemPack * 10), 0 };
         }
 
         return new int[] { 10, 0 };

@@ -46,10 +46,10 @@ public class StoreController : AbstractController
         // leaves room for the tab bar and title.
         this.posMaxY = 0.7592593f * Screen.height;
 
-        this.storeView.delService = new UIEventListener.VoidDelegate(Service);
+        this.storeView.delService = Service;
 
-        this.storeView.delGiftSpecial = new UIEventListener.VoidDelegate(GiftSpecial);
-        this.storeView.delGiftRich = new UIEventListener.VoidDelegate(GiftRich);
+        this.storeView.delGiftSpecial = GiftSpecial;
+        this.storeView.delGiftRich = GiftRich;
     }
 
     private void Start()
@@ -231,13 +231,13 @@ public class StoreController : AbstractController
         // The scroll view is hidden while a gift dialog is open; CheckGift turns it on again on
         // either callback.
         storeView.viewScroll.SetActive(false);
-        GiftController.Create(this.commonController, this.parentController, base.gameObject, GiftInfoModel.GetSpecialGiftInfo(), null, 100, new UIEventListener.VoidDelegate(storeView.CheckGift), new UIEventListener.VoidDelegate(storeView.CheckGift), null);
+        GiftController.Create(this.commonController, this.parentController, base.gameObject, GiftInfoModel.GetSpecialGiftInfo(), null, 100, storeView.CheckGift, storeView.CheckGift, null);
     }
 
     private void GiftRich(GameObject button)
     {
         storeView.viewScroll.SetActive(false);
-        GiftController.Create(this.commonController, this.parentController, base.gameObject, GiftInfoModel.GetRichPackGiftInfo(), null, 100, new UIEventListener.VoidDelegate(storeView.CheckGift), new UIEventListener.VoidDelegate(storeView.CheckGift), null);
+        GiftController.Create(this.commonController, this.parentController, base.gameObject, GiftInfoModel.GetRichPackGiftInfo(), null, 100, storeView.CheckGift, storeView.CheckGift, null);
     }
 
     /// <summary>
@@ -282,10 +282,10 @@ public class StoreController : AbstractController
 
         // The delegates are set before SetSelected so that the initial selection can raise its
         // page switch.
-        storeView.SetDelegate(0, new UIEventListener.VoidDelegate(ShowDiamond));
-        storeView.SetDelegate(1, new UIEventListener.VoidDelegate(ShowExchange));
-        storeView.SetDelegate(2, new UIEventListener.VoidDelegate(ShowCarPack));
-        storeView.SetDelegate(3, new UIEventListener.VoidDelegate(ShowItem));
+        storeView.SetDelegate(0, ShowDiamond);
+        storeView.SetDelegate(1, ShowExchange);
+        storeView.SetDelegate(2, ShowCarPack);
+        storeView.SetDelegate(3, ShowItem);
 
         storeView.SetSelected(index);
     }

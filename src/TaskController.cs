@@ -15,7 +15,7 @@ public class TaskController : AbstractController
     {
         taskView = GetComponent<TaskView>();
 
-        taskView.delCancel = new UIEventListener.VoidDelegate(Back);
+        taskView.delCancel = Back;
     }
 
     private void Start()
@@ -67,7 +67,7 @@ public class TaskController : AbstractController
 
         gameObject.GetComponent<TaskController>().Init(delGet, delBack);
 
-        AbstractController abstractController = gameObject.GetComponent<TaskController>() as AbstractController;
+        AbstractController abstractController = gameObject.GetComponent<TaskController>();
         parentController.PushView(abstractController);
 
         return abstractController;

@@ -42,8 +42,7 @@ public class TutorialView : MonoBehaviour
 
     public void Setup(RaceUI_NGUI ui, UIEventListener.VoidDelegate scrHandler)
     {
-        UIEventListener.VoidDelegate handler = new UIEventListener.VoidDelegate(OnScreenClicked);
-        UIEventListener.Get(screen.gameObject).onClick = handler;
+        UIEventListener.Get(screen.gameObject).onClick = OnScreenClicked;
         screenClickHandler = scrHandler;
         raceUI = ui;
     }
