@@ -109,19 +109,19 @@ public class AfterLoseController : AbstractController
 	
 	public static AbstractController Create(GameObject parent, ItemPlayerResultWidget itemHero)
 	{
-		GameObject viewCommon = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Prefab/View/ViewResultAfterLose"));
+		GameObject view = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Prefab/View/ViewResultAfterLose"));
 		GameObject uiRoot = GameObject.FindGameObjectWithTag("UIRoot");
 		
-		viewCommon.transform.parent = parent.transform;
+		view.transform.parent = parent.transform;
 		
-		viewCommon.transform.localPosition = parent.transform.localPosition;
-		viewCommon.transform.localScale = parent.transform.localScale;
-		viewCommon.transform.localEulerAngles = parent.transform.localEulerAngles;
+		view.transform.localPosition = parent.transform.localPosition;
+		view.transform.localScale = parent.transform.localScale;
+		view.transform.localEulerAngles = parent.transform.localEulerAngles;
 		
-		AbstractController controller = viewCommon.GetComponent<AfterLoseController>();
+		AbstractController controller = view.GetComponent<AfterLoseController>();
 		uiRoot.GetComponent<ResultController>().PushView(controller);
 		// PushView runs before Init, so parentController is still unset at that point.
-		viewCommon.GetComponent<AfterLoseController>().Init(uiRoot.GetComponent<ResultController>(), itemHero);
+		view.GetComponent<AfterLoseController>().Init(uiRoot.GetComponent<ResultController>(), itemHero);
 		
 		return controller;
 	}

@@ -53,8 +53,8 @@ public class AfterLoseView : AbstractView
 		{
 			btnItem02.Init(delBuyedItem02, i18n.GetString(363), i18n.GetString(364), i18n.GetString(365));
 		}
-		ShopInfo shopInfo15 = ShopInfoModel.GetShopInfo(15);
-		btnItem03.Init(delBuyItem03, i18n.GetString(366), i18n.GetString(367), (int)shopInfo15.BuyInfo.Currency);
+		ShopInfo itemPackShopInfo = ShopInfoModel.GetShopInfo(15);
+		btnItem03.Init(delBuyItem03, i18n.GetString(366), i18n.GetString(367), (int)itemPackShopInfo.BuyInfo.Currency);
 		
 		LevelInfo levelInfo = itemHero.LevelInfo;
 		string strDescribe = string.Empty;

@@ -19,11 +19,11 @@ public class AssistantUpgradeProgressWidget : ProgressContinuousWidget
     }
 
     /// <summary>
-    /// Sets only the label text; the parameter is text, not a sprite name.
+    /// Sets only the label text.
     /// </summary>
-    public void Init(string imgItem)
+    public void Init(string itemStr)
     {
-        SetLabelItem(imgItem);
+        SetLabelItem(itemStr);
     }
 
 

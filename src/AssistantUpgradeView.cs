@@ -192,7 +192,7 @@ public class AssistantUpgradeView : AbstractView {
 	/// Adds a line only for a positive increase. A newline goes before every line except the first,
 	/// so the two labels stay aligned.
 	/// </summary>
-	private string[] MakeItemString(string[] item, float val, int label, string format)
+	private string[] MakeItemString(string[] item, float val, int nameId, string format)
 	{
 		if (val.CompareTo(0f) > 0) 
 		{
@@ -200,7 +200,7 @@ public class AssistantUpgradeView : AbstractView {
 				item[0] += "\n";
 				item[1] += "\n";
 			}
-			item[0] += i18n.GetString(label);
+			item[0] += i18n.GetString(nameId);
 			item[1] += string.Format(format, val);
 		}
 		return item;

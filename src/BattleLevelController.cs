@@ -120,8 +120,8 @@ public class BattleLevelController : AbstractController
 
     public static void Create(CommonController commonController)
     {
-        GameObject controller = (GameObject)Instantiate(Resources.Load("Prefab/View/ViewBattleLevel"));
-        controller.GetComponent<BattleLevelController>().Init(commonController);
+        GameObject view = (GameObject)Instantiate(Resources.Load("Prefab/View/ViewBattleLevel"));
+        view.GetComponent<BattleLevelController>().Init(commonController);
     }
 
     public BattleLevelView BattleLevelView

@@ -789,14 +789,14 @@ public static class GameSettings
     /// <summary>
     /// Keeps the medal count when it beats the level's best, and adds the gain to CountMedal.
     /// </summary>
-    public static void SetLevelMedal(LevelInfo info, int countMedal)
+    public static void SetLevelMedal(LevelInfo info, int levelMedal)
     {
         int best = GetLevelMedal(info.Id);
-        if (countMedal > best)
+        if (levelMedal > best)
         {
-            PlayerPrefs.SetInt(KEY_LEVEL_MEDAL + info.Id, countMedal);
-            CountMedal += countMedal - best;
-            info.CountMedal = countMedal;
+            PlayerPrefs.SetInt(KEY_LEVEL_MEDAL + info.Id, levelMedal);
+            CountMedal += levelMedal - best;
+            info.CountMedal = levelMedal;
         }
     }
 

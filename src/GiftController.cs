@@ -97,13 +97,13 @@ public class GiftController : AbstractController
         {
             if (giftInfo.Type.Equals(GiftInfo.TypeEnum.testcar.ToString()))
             {
-                GiftItemInfo test = giftInfo.GetItemByType(GiftInfo.TypeEnum.testcar.ToString(), GameData.ItemTypeEnum.car.ToString());
-                if (null != test)
+                GiftItemInfo carItem = giftInfo.GetItemByType(GiftInfo.TypeEnum.testcar.ToString(), GameData.ItemTypeEnum.car.ToString());
+                if (null != carItem)
                 {
-                    List<CarInfo> carInList = CarInfoModel.GetCarInfoListByItemId(test.Count);
-                    if (carInList.Count > 0)
+                    List<CarInfo> carInfoList = CarInfoModel.GetCarInfoListByItemId(carItem.Count);
+                    if (carInfoList.Count > 0)
                     {
-                        UMengConstant.OnEvent("Exchange", string.Format("Try_{0}", carInList[0].Alias));
+                        UMengConstant.OnEvent("Exchange", string.Format("Try_{0}", carInfoList[0].Alias));
                     }
                 }
             }

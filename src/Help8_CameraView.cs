@@ -2,8 +2,8 @@ using UnityEngine;
 
 public class Help8_CameraView : HelpStepBase
 {
-    public Help8_CameraView(TutorialView tutorial, float pt)
-        : base(tutorial, new int[] { 659 }, 677, pt, false)
+    public Help8_CameraView(TutorialView tutorial, float preTime)
+        : base(tutorial, new int[] { 659 }, 677, preTime, false)
     { }
 
     public override void Show()

@@ -1,7 +1,7 @@
 public class Help9_InfoLap : HelpStepBase
 {
-    public Help9_InfoLap(TutorialView tutorial, float pt)
-        : base(tutorial, new int[] { 581 }, 625, pt, true)
+    public Help9_InfoLap(TutorialView tutorial, float preTime)
+        : base(tutorial, new int[] { 581 }, 625, preTime, true)
     { }
 
     public override void Show()

@@ -22,7 +22,7 @@ public class HelpStepBase
     /// </summary>
     protected bool internalStep;
 
-    public HelpStepBase(TutorialView tutorial, string[] strContents, string tip, float preTime, bool step)
+    public HelpStepBase(TutorialView tutorial, string[] strContents, string tip, float preTime, bool internalStep)
     {
         this.tutorial = tutorial;
 
@@ -32,10 +32,10 @@ public class HelpStepBase
         prepareTime = preTime;
         contentIndex = 0;
 
-        internalStep = step;
+        this.internalStep = internalStep;
     }
 
-    public HelpStepBase(TutorialView tutorial, int[] strContents, int tip, float preTime, bool step)
+    public HelpStepBase(TutorialView tutorial, int[] strContents, int tip, float preTime, bool internalStep)
     {
         this.tutorial = tutorial;
 
@@ -51,7 +51,7 @@ public class HelpStepBase
         prepareTime = preTime;
         contentIndex = 0;
 
-        internalStep = step;
+        this.internalStep = internalStep;
     }
     
     public HelpStepBase(TutorialView tutorial, string[] strContents, string tip, float preTime)

@@ -100,10 +100,10 @@ public class ItemAboutWidget : AbstractWidget
         labelTelCopyed.GetComponent<UILabel>().text = i18n.GetString(409);
         // Any fade left from an earlier tap is removed first, so the label shows fully again
         // instead of carrying on fading out.
-        TweenAlpha tweenAlpha1 = labelTelCopyed.GetComponent<TweenAlpha>();
-        if (null != tweenAlpha1)
+        TweenAlpha tweenAlpha = labelTelCopyed.GetComponent<TweenAlpha>();
+        if (null != tweenAlpha)
         {
-            Destroy(tweenAlpha1);
+            Destroy(tweenAlpha);
         }
         // CancelInvoke restarts the one-second delay on a repeated tap, so only one fade is ever
         // queued.
@@ -119,9 +119,9 @@ public class ItemAboutWidget : AbstractWidget
     {
         // A fresh TweenAlpha fades the label from 1 to 0; the copy handler destroys it on the next
         // tap.
-        TweenAlpha tweenAlpha2 = labelTelCopyed.AddComponent<TweenAlpha>();
-        tweenAlpha2.from = 1f;
-        tweenAlpha2.to = 0f;
+        TweenAlpha tweenAlpha = labelTelCopyed.AddComponent<TweenAlpha>();
+        tweenAlpha.from = 1f;
+        tweenAlpha.to = 0f;
     }
 
     private void CopyTextQQ(GameObject button)
@@ -132,10 +132,10 @@ public class ItemAboutWidget : AbstractWidget
 
         labelQQCopyed.GetComponent<UILabel>().alpha = 1f;
         labelQQCopyed.GetComponent<UILabel>().text = i18n.GetString(409);
-        TweenAlpha tweenAlpha1 = labelQQCopyed.GetComponent<TweenAlpha>();
-        if (null != tweenAlpha1)
+        TweenAlpha tweenAlpha = labelQQCopyed.GetComponent<TweenAlpha>();
+        if (null != tweenAlpha)
         {
-            Destroy(tweenAlpha1);
+            Destroy(tweenAlpha);
         }
         CancelInvoke("CopyTextQQInvoke");
         Invoke("CopyTextQQInvoke", 1f);
@@ -146,9 +146,9 @@ public class ItemAboutWidget : AbstractWidget
     /// </summary>
     protected void CopyTextQQInvoke()
     {
-        TweenAlpha tweenAlpha2 = labelQQCopyed.AddComponent<TweenAlpha>();
-        tweenAlpha2.from = 1f;
-        tweenAlpha2.to = 0f;
+        TweenAlpha tweenAlpha = labelQQCopyed.AddComponent<TweenAlpha>();
+        tweenAlpha.from = 1f;
+        tweenAlpha.to = 0f;
     }
 
     private void CopyTextQQGroup(GameObject button)
@@ -159,10 +159,10 @@ public class ItemAboutWidget : AbstractWidget
 
         labelQQGroupCopyed.GetComponent<UILabel>().alpha = 1f;
         labelQQGroupCopyed.GetComponent<UILabel>().text = i18n.GetString(409);
-        TweenAlpha tweenAlpha1 = labelQQGroupCopyed.GetComponent<TweenAlpha>();
-        if (null != tweenAlpha1)
+        TweenAlpha tweenAlpha = labelQQGroupCopyed.GetComponent<TweenAlpha>();
+        if (null != tweenAlpha)
         {
-            Destroy(tweenAlpha1);
+            Destroy(tweenAlpha);
         }
         CancelInvoke("CopyTextQQGroupInvoke");
         Invoke("CopyTextQQGroupInvoke", 1f);
@@ -173,9 +173,9 @@ public class ItemAboutWidget : AbstractWidget
     /// </summary>
     protected void CopyTextQQGroupInvoke()
     {
-        TweenAlpha tweenAlpha2 = labelQQGroupCopyed.AddComponent<TweenAlpha>();
-        tweenAlpha2.from = 1f;
-        tweenAlpha2.to = 0f;
+        TweenAlpha tweenAlpha = labelQQGroupCopyed.AddComponent<TweenAlpha>();
+        tweenAlpha.from = 1f;
+        tweenAlpha.to = 0f;
     }
 
     private void OpenURL(GameObject button)

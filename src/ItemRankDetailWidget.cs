@@ -63,7 +63,7 @@ public class ItemRankDetailWidget : AbstractWidget {
         int? resultTime = null;
         string strLabelResult = string.Empty;
         
-        BattleAwardInfo awardInfoHero = null;
+        BattleAwardInfo awardInfo = null;
         
         if(isSelf) {
             needAdapt = true;
@@ -83,7 +83,7 @@ public class ItemRankDetailWidget : AbstractWidget {
                 resultTime = rankInfoHero.time;
                 // pos is read with .Value here, so a self rank entry without a position would
                 // throw.
-                awardInfoHero = BattleAwardInfoModel.GetAwardInfoByRank(rankInfoHero.pos.Value);
+                awardInfo = BattleAwardInfoModel.GetAwardInfoByRank(rankInfoHero.pos.Value);
                 
                 // Only the self row gets a click handler; other rows never open the prize dialog.
                 SetDelegate(ShowGiftInfo);
@@ -119,7 +119,7 @@ public class ItemRankDetailWidget : AbstractWidget {
             carInfo = CarInfoModel.GetCarInfoByAlias(rankInfo.carId);
             resultScore = rankInfo.score;
             resultTime = rankInfo.time;
-            awardInfoHero = BattleAwardInfoModel.GetAwardInfoByRank(rank.Value);
+            awardInfo = BattleAwardInfoModel.GetAwardInfoByRank(rank.Value);
             
         }
         
@@ -127,16 +127,16 @@ public class ItemRankDetailWidget : AbstractWidget {
         background.color = colorBackground;
         
         // No award for this rank means no rank badge and the placeholder text instead of a number.
-        if(awardInfoHero != null) {
-            if(!string.IsNullOrEmpty(awardInfoHero.ImgRank)) {
-                imgRank.spriteName = awardInfoHero.ImgRank;
+        if(awardInfo != null) {
+            if(!string.IsNullOrEmpty(awardInfo.ImgRank)) {
+                imgRank.spriteName = awardInfo.ImgRank;
                 imgRank.gameObject.SetActive(true);
                 // Ranks with a badge sprite draw the number larger and shifted to sit on top of
                 // the badge.
                 posLabelRank = LABEL_RANK_TOP_POS;
                 sizeLabelRank = LABEL_RANK_TOP_SIZE;
                 styleLabelRank = LABEL_RANK_TOP_STYLE;
-                colorLabelRank = awardInfoHero.LabelRankColor;
+                colorLabelRank = awardInfo.LabelRankColor;
             }
             else {
                 Destroy(imgRank.gameObject);
@@ -193,9 +193,9 @@ public class ItemRankDetailWidget : AbstractWidget {
         }
     	labelResult.text = strLabelResult;
     	
-    	if(awardInfoHero != null) {
-            labelGift.color = awardInfoHero.LabelGiftColor;
-    		giftInfo2Get = awardInfoHero.GetGiftInfo(matchType);
+    	if(awardInfo != null) {
+            labelGift.color = awardInfo.LabelGiftColor;
+    		giftInfo2Get = awardInfo.GetGiftInfo(matchType);
     		labelGift.text = string.Format(i18n.GetString(742), giftInfo2Get.Name);
     	}
     	else{

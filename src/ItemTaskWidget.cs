@@ -126,14 +126,14 @@ public class ItemTaskWidget : AbstractWidget
 
     public static void Create(GameObject parent, int index, Constant.VoidVoidDelegate delGet)
     {
-        GameObject gameObject = Instantiate(Resources.Load("Prefab/Component/ItemTask")) as GameObject;
-        gameObject.transform.parent = parent.transform;
+        GameObject item = Instantiate(Resources.Load("Prefab/Component/ItemTask")) as GameObject;
+        item.transform.parent = parent.transform;
         // Rows are 100 units apart starting at y = 125; index 2 goes to y = 25.
-        gameObject.transform.localPosition = new Vector3(0, 100 * (1 - index) + 25, 0);
+        item.transform.localPosition = new Vector3(0, 100 * (1 - index) + 25, 0);
 
-        gameObject.transform.localScale = parent.transform.localScale;
-        gameObject.transform.localEulerAngles = parent.transform.localEulerAngles;
+        item.transform.localScale = parent.transform.localScale;
+        item.transform.localEulerAngles = parent.transform.localEulerAngles;
 
-        gameObject.GetComponent<ItemTaskWidget>().Init(index, delGet);
+        item.GetComponent<ItemTaskWidget>().Init(index, delGet);
     }
 }

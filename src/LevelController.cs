@@ -195,8 +195,8 @@ public class LevelController : AbstractController
 
     public static void Create(CommonController commonController)
     {
-        GameObject controller = (GameObject)Instantiate(Resources.Load("Prefab/View/ViewLevel"));
-        controller.GetComponent<LevelController>().Init(commonController);
+        GameObject view = (GameObject)Instantiate(Resources.Load("Prefab/View/ViewLevel"));
+        view.GetComponent<LevelController>().Init(commonController);
     }
 
     private void ShowCarSelect(GameObject button)

@@ -175,34 +175,33 @@ public class MainController : AbstractController
     /// </summary>
     public void CheckShowSignIn()
     {
-        bool status = false;
+        bool isShowSignIn = false;
         int signInCount = 0;
         int signInContinue = 0;
         //当前系统的时间(单位 秒)        
         DateTime now = DateTime.Now;
-        System.TimeSpan second = new System.TimeSpan(now.Ticks);
         // Seconds since 0001-01-01 local time, the same unit SignInDataTime uses.
-        double totalMillSec = second.TotalSeconds;
+        double signInTime = new System.TimeSpan(now.Ticks).TotalSeconds;
 
         //上次签到时间(单位 秒)
         double lastSignInTime = System.Convert.ToDouble(GameSettings.SignInDataTime);
         DateTime signInDateTime = new DateTime(System.DateTime.MinValue.Ticks).AddSeconds(lastSignInTime);
         TimeSpan duration = now - new DateTime(System.DateTime.MinValue.Ticks);
-        TimeSpan durationNow = signInDateTime - new DateTime(System.DateTime.MinValue.Ticks);
+        TimeSpan durationLast = signInDateTime - new DateTime(System.DateTime.MinValue.Ticks);
         // Compares calendar days since 0001-01-01. For example, signing in at 23:58 and checking
         // at 00:01 next day gives elapsedDays = 1.
-        int elapsedDays = duration.Days - durationNow.Days;
+        int elapsedDays = duration.Days - durationLast.Days;
 
         if (elapsedDays < 1)
         {
             //当前时间与上次签到时间在 同一天        
-            status = false;
+            isShowSignIn = false;
         }
         else if (elapsedDays < 2)
         {
             //当前时间与上次签到时间 相差1天            
-            int elapsedMinute = duration.Minutes - durationNow.Minutes;
-            int elapsedHour = duration.Hours - durationNow.Hours;
+            int elapsedMinute = duration.Minutes - durationLast.Minutes;
+            int elapsedHour = duration.Hours - durationLast.Hours;
             
             // Within a one-day gap, this skips only when the time of day is within 5 minutes of
             // the last sign-in. For example, 10:00 yesterday and 10:03 now gives 3, so nothing
@@ -210,12 +209,12 @@ public class MainController : AbstractController
             if (System.Math.Abs(elapsedMinute + (elapsedHour * 60) ) < 5 ) 
             {
                 //签到时刻与现在时刻相差不足5分钟          
-                status = false;                
+                isShowSignIn = false;                
             }
             else
             {
                 //显示今天签到
-                status = true;
+                isShowSignIn = true;
                 signInCount = GameSettings.CountSignIn + 1;
                 signInContinue = GameSettings.CountSigninContinue + 1;
                 // The count wraps to 0 on its 7th step, so it cycles 0 to 6; signInContinue keeps
@@ -229,15 +228,15 @@ public class MainController : AbstractController
         else
         {
             //超过1天
-            status = true;            
+            isShowSignIn = true;            
             // A gap of two or more days restarts the cycle and sets the streak to 1.
             signInCount = 0;
             signInContinue = 1;
         }
 
-        if (status)
+        if (isShowSignIn)
         {
-            SignInController.Create(this, null, null, totalMillSec, signInCount, signInContinue, false, true);
+            SignInController.Create(this, null, null, signInTime, signInCount, signInContinue, false, true);
         }
     }
 

@@ -37,11 +37,11 @@ public class PlatformUtil
 	
 	public static string GetVersionName()
 	{
-		string imsi = Instance.GetVersionName();
+		string versionName = Instance.GetVersionName();
 		
-		if (!string.IsNullOrEmpty(imsi))
+		if (!string.IsNullOrEmpty(versionName))
 		{
-			return imsi;
+			return versionName;
 		}
 		return "1.0.00";
 	}
@@ -182,16 +182,16 @@ public class PlatformUtil
 
 	public static string GetDefaultHeroName()
     {
-		string regUserName = GetModel();
-		if (!string.IsNullOrEmpty(regUserName))
+		string model = GetModel();
+		if (!string.IsNullOrEmpty(model))
 		{
-			if (regUserName.Length > 8)
+			if (model.Length > 8)
 			{
-				return regUserName.Substring(0, 6) + "..";
+				return model.Substring(0, 6) + "..";
 			}
 			else
 			{
-				return regUserName;
+				return model;
 			}
 		}
 		else
@@ -201,10 +201,10 @@ public class PlatformUtil
     }
 	
 	public static string GetPhoneModel() {
-		string regUserName = GetModel();
-		if (!string.IsNullOrEmpty(regUserName))
+		string model = GetModel();
+		if (!string.IsNullOrEmpty(model))
 		{
-			return regUserName;
+			return model;
 		} 
 		else
 		{

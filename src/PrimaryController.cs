@@ -501,7 +501,7 @@ public class PrimaryController : AbstractController {
     /// </summary>
     public static void Create(CommonController commonController)
     {
-        GameObject prefab = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Prefab/View/ViewPrimary"));
-        prefab.GetComponent<PrimaryController>().Init(commonController);
+        GameObject view = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("Prefab/View/ViewPrimary"));
+        view.GetComponent<PrimaryController>().Init(commonController);
     }
 }

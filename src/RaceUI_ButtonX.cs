@@ -18,10 +18,10 @@ public class RaceUI_ButtonX
 	ReleasedCallback release;
 	Vector3 position;
 	
-	public void Setup(PressedCallback p, ReleasedCallback r)
+	public void Setup(PressedCallback pressed, ReleasedCallback released)
 		{
-		notify = p;
-		release = r;
+		notify = pressed;
+		release = released;
 		}
 	
 	public bool TestTouch (int fingerId, TouchPhase phase, Vector2 position)

@@ -375,10 +375,10 @@ public class ResultController : AbstractController
 	/// For lower-is-better results. The best medal is checked first, and a threshold of 0 or less
 	/// disables that medal. Rank 2 against gold 1, silver 3 and copper 5 gives two medals.
 	/// </summary>
-	private void CheckResult4Less(LevelInfo levelInfo, ItemPlayerResultWidget register, int result)
+	private void CheckResult4Less(LevelInfo levelInfo, ItemPlayerResultWidget playerResult, int result)
 	{
 		// Failing IsPassSketchy means no pass, whatever the result.
-		if (register.IsPassSketchy)
+		if (playerResult.IsPassSketchy)
 		{
 			if (levelInfo.ConditionGold > 0 && result <= levelInfo.ConditionGold)
 			{
@@ -412,9 +412,9 @@ public class ResultController : AbstractController
 	/// For higher-is-better results, with the same order and the same rule for thresholds of 0 or
 	/// less as CheckResult4Less.
 	/// </summary>
-	private void CheckResult4More(LevelInfo levelInfo, ItemPlayerResultWidget register, int result)
+	private void CheckResult4More(LevelInfo levelInfo, ItemPlayerResultWidget playerResult, int result)
 	{
-		if (register.IsPassSketchy)
+		if (playerResult.IsPassSketchy)
 		{
 			if (levelInfo.ConditionGold > 0 && result >= levelInfo.ConditionGold)
 			{
@@ -444,9 +444,9 @@ public class ResultController : AbstractController
 		}
 	}
 	
-	private void CheckResult4Less(LevelInfo levelInfo, ItemPlayerResultWidget register, float result)
+	private void CheckResult4Less(LevelInfo levelInfo, ItemPlayerResultWidget playerResult, float result)
 	{
-		if (register.IsPassSketchy)
+		if (playerResult.IsPassSketchy)
 		{
 			if (levelInfo.ConditionGold > 0 && result <= levelInfo.ConditionGold)
 			{
@@ -476,9 +476,9 @@ public class ResultController : AbstractController
 		}
 	}
 	
-	private void CheckResult4More(LevelInfo levelInfo, ItemPlayerResultWidget register, float result)
+	private void CheckResult4More(LevelInfo levelInfo, ItemPlayerResultWidget playerResult, float result)
 	{
-		if (register.IsPassSketchy)
+		if (playerResult.IsPassSketchy)
 		{
 			if (levelInfo.ConditionGold > 0 && result >= levelInfo.ConditionGold)
 			{

@@ -101,21 +101,21 @@ public class ResultUploadController : AbstractController {
 	
 	public static AbstractController Create(ResultController parentController, 
 				LevelInfo levelInfo, ItemPlayerResultWidget itemHero) {
-		GameObject gameObject = (GameObject)Instantiate(Resources.Load("Prefab/View/ViewResultUpload"));
+		GameObject view = (GameObject)Instantiate(Resources.Load("Prefab/View/ViewResultUpload"));
 		
 		// Needs an object tagged PanelRoot in the scene; copying its local transform keeps the
 		// popup aligned with the other NGUI panels.
 		GameObject panelRoot = GameObject.FindGameObjectWithTag("PanelRoot");
-		gameObject.transform.parent = panelRoot.transform;
-		gameObject.transform.localPosition = panelRoot.transform.localPosition;
-		gameObject.transform.localScale = panelRoot.transform.localScale;
-		gameObject.transform.localEulerAngles = panelRoot.transform.localEulerAngles;
+		view.transform.parent = panelRoot.transform;
+		view.transform.localPosition = panelRoot.transform.localPosition;
+		view.transform.localScale = panelRoot.transform.localScale;
+		view.transform.localEulerAngles = panelRoot.transform.localEulerAngles;
 	
-		gameObject.GetComponent<ResultUploadController>().Init(parentController, levelInfo, itemHero);
+		view.GetComponent<ResultUploadController>().Init(parentController, levelInfo, itemHero);
 		
-		AbstractController c = gameObject.GetComponent<ResultUploadController>();
-		parentController.PushView(c);
+		AbstractController controller = view.GetComponent<ResultUploadController>();
+		parentController.PushView(controller);
 		
-		return c;
+		return controller;
 	}
 }

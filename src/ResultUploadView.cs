@@ -119,19 +119,19 @@ public class ResultUploadView : AbstractView {
 		for (int i = 0; i < chars.Length; i++) {
 			// Each character becomes a sprite name in atlasScore; ':' and '.' are mapped to
 			// "colon" and "dot", so the atlas needs one sprite per character that can appear.
-			string yComponent = chars[i] + "";
-			if (yComponent.Equals(":")) {
-				yComponent = "colon";
-			} else if (yComponent.Equals(".")) {
-				yComponent = "dot";
+			string spriteName = chars[i] + "";
+			if (spriteName.Equals(":")) {
+				spriteName = "colon";
+			} else if (spriteName.Equals(".")) {
+				spriteName = "dot";
 			}
-			UISprite n = NGUITools.AddSprite(panScore, atlasScore, yComponent);
-			n.transform.localPosition = new Vector3(
+			UISprite digit = NGUITools.AddSprite(panScore, atlasScore, spriteName);
+			digit.transform.localPosition = new Vector3(
 				Utils.GetPositionOfList(i, chars.Length, 20), 0, 0);
 			// Drawn 13 layers above the mask so the digits stay on top of the popup background.
-			n.depth = mask.depth + 13;
-			n.height = 29;
-			n.width = 24;
+			digit.depth = mask.depth + 13;
+			digit.height = 29;
+			digit.width = 24;
 		}
 	}
 			

@@ -87,13 +87,13 @@ public class ResultView : AbstractView {
 		btnSuperGift.SetDelegate(delSuperGift);
 	}
 	
-	public void AddPlayerResult(RaceRegister r, int index, int countTotal, int heroIndex) {
-		ItemPlayerResultWidget upw = ItemPlayerResultWidget.Create(itemGird, r, index, countTotal, 
+	public void AddPlayerResult(RaceRegister register, int index, int countTotal, int heroIndex) {
+		ItemPlayerResultWidget item = ItemPlayerResultWidget.Create(itemGird, register, index, countTotal, 
 			heroIndex);
 		// Only the hero's row is kept; UpdateResult, UpdateRecord and ShowViewAfterLose need it,
 		// so the hero must be added before they are called.
-		if (r.vehicle.isHero) {
-			this.itemHero = upw;
+		if (register.vehicle.isHero) {
+			this.itemHero = item;
 		}
 	}
 		
@@ -204,10 +204,10 @@ public class ResultView : AbstractView {
 	
 	public void ShowViewAfterLose(LevelInfo levelInfo) {
 		if (levelInfo.IsRacingLevel) {
-			LevelInfo b = LevelInfoModel.FirstLevelInfo;
+			LevelInfo firstLevel = LevelInfoModel.FirstLevelInfo;
 			// With racing level ids numbered from the first level, this holds for every level from
 			// the first one onward.
-			if ((levelInfo.Id - b.Id + 1) >= 1) {
+			if ((levelInfo.Id - firstLevel.Id + 1) >= 1) {
 				AfterLoseController.Create(parentPan, itemHero);
 			}
 		}

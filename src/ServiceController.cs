@@ -62,14 +62,14 @@ public class ServiceController : AbstractController
 
     public static ServiceController Create(CommonController commonController, AbstractController parentController, int minDepth = 0)
     {
-        GameObject gameObject = (GameObject)Instantiate(Resources.Load("Prefab/View/ViewService"));
+        GameObject view = (GameObject)Instantiate(Resources.Load("Prefab/View/ViewService"));
         GameObject panelRoot = GameObject.FindGameObjectWithTag("PanelRoot");
-        gameObject.transform.parent = panelRoot.transform;
-        gameObject.transform.localPosition = panelRoot.transform.localPosition;
-        gameObject.transform.localScale = panelRoot.transform.localScale;
-        gameObject.transform.localEulerAngles = panelRoot.transform.localEulerAngles;
+        view.transform.parent = panelRoot.transform;
+        view.transform.localPosition = panelRoot.transform.localPosition;
+        view.transform.localScale = panelRoot.transform.localScale;
+        view.transform.localEulerAngles = panelRoot.transform.localEulerAngles;
 
-        ServiceController serviceController = gameObject.GetComponent<ServiceController>();
+        ServiceController serviceController = view.GetComponent<ServiceController>();
         serviceController.Init(commonController, parentController, minDepth);
         parentController.PushView(serviceController);
         return serviceController;

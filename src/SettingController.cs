@@ -146,9 +146,9 @@ public class SettingController : AbstractController {
 	}
 	
 	public static SettingController Create(AbstractController parent, UIEventListener.VoidDelegate del) {
-		GameObject gameObject = (GameObject)Instantiate(Resources.Load("Prefab/View/ViewSetting"));
+		GameObject view = (GameObject)Instantiate(Resources.Load("Prefab/View/ViewSetting"));
 		
-		SettingController controller = gameObject.GetComponent<SettingController>();
+		SettingController controller = view.GetComponent<SettingController>();
 		
 		// Nothing is pushed without a parent; Start then makes the panel push itself.
 		controller.SetDelAfterBack(del);

@@ -338,17 +338,17 @@ public class StoreController : AbstractController
     /// </summary>
     public static StoreController Create(AbstractController controller, int index, CommonController commonController)
     {
-        GameObject gameObject = Instantiate(Resources.Load("Prefab/View/ViewStore")) as GameObject;
+        GameObject view = Instantiate(Resources.Load("Prefab/View/ViewStore")) as GameObject;
         GameObject panelRoot = GameObject.FindGameObjectWithTag("PanelRoot");
-        gameObject.transform.parent = panelRoot.transform.parent;
-        gameObject.transform.localPosition = panelRoot.transform.localPosition;
-        gameObject.transform.localScale = panelRoot.transform.localScale;
-        gameObject.transform.localEulerAngles = panelRoot.transform.localEulerAngles;
+        view.transform.parent = panelRoot.transform.parent;
+        view.transform.localPosition = panelRoot.transform.localPosition;
+        view.transform.localScale = panelRoot.transform.localScale;
+        view.transform.localEulerAngles = panelRoot.transform.localEulerAngles;
 
-        gameObject.GetComponent<StoreController>().Init(controller, index, commonController);
+        view.GetComponent<StoreController>().Init(controller, index, commonController);
 
-        controller.PushView(gameObject.GetComponent<StoreController>());
+        controller.PushView(view.GetComponent<StoreController>());
 
-        return gameObject.GetComponent<StoreController>();
+        return view.GetComponent<StoreController>();
     }
 }

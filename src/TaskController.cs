@@ -56,20 +56,20 @@ public class TaskController : AbstractController
     /// </summary>
     public static AbstractController Create(AbstractController parentController, Constant.VoidVoidDelegate delGet, Constant.VoidVoidDelegate delBack)
     {
-        GameObject gameObject = Instantiate(Resources.Load("Prefab/View/ViewTask")) as GameObject;
+        GameObject view = Instantiate(Resources.Load("Prefab/View/ViewTask")) as GameObject;
 
         GameObject panelRoot = GameObject.FindGameObjectWithTag("PanelRoot");
-        gameObject.transform.parent = panelRoot.transform;
-        gameObject.transform.localPosition = panelRoot.transform.localPosition;
+        view.transform.parent = panelRoot.transform;
+        view.transform.localPosition = panelRoot.transform.localPosition;
         
-        gameObject.transform.localScale = panelRoot.transform.localScale;
-        gameObject.transform.localEulerAngles = panelRoot.transform.localEulerAngles;
+        view.transform.localScale = panelRoot.transform.localScale;
+        view.transform.localEulerAngles = panelRoot.transform.localEulerAngles;
 
-        gameObject.GetComponent<TaskController>().Init(delGet, delBack);
+        view.GetComponent<TaskController>().Init(delGet, delBack);
 
-        AbstractController abstractController = gameObject.GetComponent<TaskController>();
-        parentController.PushView(abstractController);
+        AbstractController controller = view.GetComponent<TaskController>();
+        parentController.PushView(controller);
 
-        return abstractController;
+        return controller;
     }
 }

@@ -9,9 +9,9 @@ public class TurnLeft_Button : AbstractWidget
         base.Start();
 
         //屏幕比例
-        float dr = Screen.height / 540.0f;
+        float screenRatio = Screen.height / 540.0f;
         float x, y;
-        float size = 180 * dr * Constant.ratioChanged;
+        float size = 180 * screenRatio * Constant.ratioChanged;
 
         y = 0;
         x = 0;

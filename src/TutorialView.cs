@@ -206,10 +206,10 @@ public class TutorialView : MonoBehaviour
         }
     }
 
-    public void EnableScreenCollider(bool enable, float a)
+    public void EnableScreenCollider(bool enable, float alpha)
     {
         screen.GetComponent<BoxCollider>().enabled = enable;
-        screen.alpha = a;
+        screen.alpha = alpha;
     }
 
     public void ShowSelector_Input(UIEventListener.VoidDelegate handler)
@@ -270,10 +270,10 @@ public class TutorialView : MonoBehaviour
 
         // Adding 300 to the depth draws the control above the tutorial mask, and subtracting 300
         // puts it back.
-        int v = hili ? 300 : -300;
+        int depthOffset = hili ? 300 : -300;
         for (int i = 0; i < hiliWidgets.Length; ++i)
         {
-            hiliWidgets[i].depth += v;
+            hiliWidgets[i].depth += depthOffset;
         }
     }
 
@@ -362,9 +362,9 @@ public class TutorialView : MonoBehaviour
 
     public void BlingTurn(bool show)
     {
-        float a = show ? 1 : 0;
+        float alpha = show ? 1 : 0;
         // Both arrows share one alpha, so they blink together.
-        raceUI.spriteTurnRight.alpha = raceUI.spriteTurnLeft.alpha = a;
+        raceUI.spriteTurnRight.alpha = raceUI.spriteTurnLeft.alpha = alpha;
     }
 
     public void SkipTutorial()

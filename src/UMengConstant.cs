@@ -444,7 +444,7 @@ public class UMengConstant
             if (PlayerPrefs.GetInt("is_first_change_head", 1) == 1)
             {
                 PlayerPrefs.SetInt("is_first_change_head", -1);
-                OnEvent(EVENT_ID_VISIT, EVENT_ID_HEAD);
+                OnEvent(EVENT_ID_VISIT, VAL_VISIT_HEAD);
             }
 
             // Substring(8) expects HeroHead to be longer than 8 characters. A shorter value throws
@@ -690,7 +690,7 @@ public class UMengConstant
         if (PlayerPrefs.GetInt("is_first_car_up_view", 1) == 1)
         {
             PlayerPrefs.SetInt("is_first_car_up_view", -1);
-            OnEvent(EVENT_ID_VISIT, EVENT_ID_CAR_UP);
+            OnEvent(EVENT_ID_VISIT, VAL_VISIT_CAR_UP);
         }
     }
 

@@ -191,11 +191,11 @@ public class GiftView : AbstractView {
             // Places one "and" sprite between each pair of adjacent items, giving Count - 1
             // separators on a list of Count - 1 slots spaced 180 apart.
             for (int i = 0; i < info.ItemList.Count - 1; i++) {
-                UISprite itemSprite = NGUITools.AddSprite(panItem, atlas, IMG_AND);
-                itemSprite.transform.localPosition = new Vector3(Utils.GetPositionOfList(i, info.ItemList.Count - 1, 180), 0, 0);
-                itemSprite.depth = 58;
-                itemSprite.height = 40;
-                itemSprite.width = 40;
+                UISprite andSprite = NGUITools.AddSprite(panItem, atlas, IMG_AND);
+                andSprite.transform.localPosition = new Vector3(Utils.GetPositionOfList(i, info.ItemList.Count - 1, 180), 0, 0);
+                andSprite.depth = 58;
+                andSprite.height = 40;
+                andSprite.width = 40;
             }
         }
     }
