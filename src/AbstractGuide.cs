@@ -34,7 +34,7 @@ public class AbstractGuide : MonoBehaviour {
     public void SkipOne(GameObject button) {
         GuideConstant.FinishGuideOne();
 
-        SceneConstant.ShowCommonScene(0, 0);
+        SceneConstant.ShowCommonScene((int)AbstractController.SceneEnum.Primary, (int)AbstractController.SceneEnum.Primary);
     }
 
     public void SkipTwo(GameObject button) {
@@ -43,13 +43,13 @@ public class AbstractGuide : MonoBehaviour {
         GuideConstant.FinishGuideTwo();
         GuideConstant.FinishGuideThree();
 
-        SceneConstant.ShowCommonScene(0, 0);
+        SceneConstant.ShowCommonScene((int)AbstractController.SceneEnum.Primary, (int)AbstractController.SceneEnum.Primary);
     }
 
     public void SkipThree(GameObject button) {
         GuideConstant.FinishGuideThree();
 
-        SceneConstant.ShowCommonScene(0, 0);
+        SceneConstant.ShowCommonScene((int)AbstractController.SceneEnum.Primary, (int)AbstractController.SceneEnum.Primary);
     }
 
     public void SkipSimple(GameObject button) {

@@ -58,31 +58,31 @@ public class AfterLoseView : AbstractView
 		
 		LevelInfo levelInfo = itemHero.LevelInfo;
 		string strDescribe = string.Empty;
-		// Modes 1 and 0 always get their own text; modes 2 to 5 get one only when IsPassSketchy
+		// Time and rank modes always get their own text; the other modes get one only when IsPassSketchy
 		// holds, and other modes in that case leave the text empty.
-		if (1 == levelInfo.ModeId)
+		if (RaceConst.MODE_TIMEATTACK == levelInfo.ModeId)
 		{
 			strDescribe = i18n.GetString(731);
 		}
-		else if (0 == levelInfo.ModeId)
+		else if (RaceConst.MODE_CIRCUIT == levelInfo.ModeId)
 		{
 			strDescribe = i18n.GetString(732);
 		}
 		else if (itemHero.IsPassSketchy)
 		{
-			if (2 == levelInfo.ModeId)
+			if (RaceConst.MODE_IMPACT == levelInfo.ModeId)
 			{
 				strDescribe = i18n.GetString(733);
 			}
-			else if (4 == levelInfo.ModeId)
+			else if (RaceConst.MODE_SURVIVAL == levelInfo.ModeId)
 			{
 				strDescribe = i18n.GetString(734);
 			}
-			else if (3 == levelInfo.ModeId)
+			else if (RaceConst.MODE_COIN == levelInfo.ModeId)
 			{
 				strDescribe = i18n.GetString(735);
 			}
-			else if (5 == levelInfo.ModeId)
+			else if (RaceConst.MODE_DRIFT == levelInfo.ModeId)
 			{
 				strDescribe = i18n.GetString(736);
 			}

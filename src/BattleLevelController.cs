@@ -89,9 +89,9 @@ public class BattleLevelController : AbstractController
     {
         switch (matchType)
         {
-            case 1:
+            case RaceConst.MODE_TIMEATTACK:
                 return (int)OptionCommonController.OptionEnum.RANK_TIME;
-            case 2:
+            case RaceConst.MODE_IMPACT:
                 return (int)OptionCommonController.OptionEnum.RANK_IMPACT;
             default:
                 return (int)OptionCommonController.OptionEnum.RANK_DRIFT;

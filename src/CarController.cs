@@ -38,7 +38,7 @@ public class CarController : AbstractController {
 	
 	public void BuyCarPackage(GameObject button){
 		UMengConstant.CheckFirstCarPackage ();
-		StoreController.Create (this, 2, commonController);
+		StoreController.Create (this, (int)StoreController.StoreEnum.CAR_PACK, commonController);
 	}
 	
 	public void SelectPrev(GameObject button){
@@ -106,7 +106,7 @@ public class CarController : AbstractController {
 		if (LevelInfoModel.PlayLevelTest ()) {
 			UMengConstant.CheckFirstTryViewFromGarage();
 			CarView.entry = 2;
-			SceneConstant.ReplaceScene(this, 0, 20);
+			SceneConstant.ReplaceScene(this, (int)SceneEnum.Primary, (int)SceneEnum.Car);
 		}
 	}
 	
@@ -175,10 +175,10 @@ public class CarController : AbstractController {
 
 	private bool CheckPerformance(){
 		LevelInfo level = LevelInfoModel.GetSelected ();
-		// Mode 5 needs Control of at least 70 and mode 2 needs Crash of at least 2; every other
+		// Drift needs Control of at least 70 and impact needs Crash of at least 2; every other
 		// mode passes. On failure a dialog offers the level's car (buy if locked, switch if owned)
 		// and false stops Continue; both dialog buttons still lead on to the equip step.
-		if (level.ModeInfo.Id == 5) {
+		if (level.ModeInfo.Id == RaceConst.MODE_DRIFT) {
 			CarInfo carInfo = CarInfoModel.GetSelected ();
 			if (carInfo.Control >= 70) {
 				return true;
@@ -199,7 +199,7 @@ public class CarController : AbstractController {
 						.ReverseDelClose(true);
 			}
 			return false;
-		} else if (level.ModeInfo.Id == 2) {
+		} else if (level.ModeInfo.Id == RaceConst.MODE_IMPACT) {
 			CarInfo carInfo = CarInfoModel.GetSelected ();
 			if (carInfo.Crash >= 2) {
 				return true;

@@ -42,7 +42,7 @@ public class First_RaceMode : HelpStepBase
 
     public override void Show()
     {
-        tutorial.EnableScreenCollider(true, 0);
+        tutorial.EnableScreenCollider(true, ALPHA_NOMASK);
         base.Show();
     }
 

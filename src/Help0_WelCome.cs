@@ -19,6 +19,6 @@ public class Help0_WelCome : HelpStepBase
         tutorial.ShowControl_Turn(false);
 
         // A collider with alpha 0 catches taps over the whole screen without darkening it.
-        tutorial.EnableScreenCollider(true, 0);
+        tutorial.EnableScreenCollider(true, ALPHA_NOMASK);
     }
 }

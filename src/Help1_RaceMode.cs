@@ -19,7 +19,7 @@ public class Help1_RaceMode : HelpStepBase
 
     public override void Show()
     {
-        tutorial.EnableScreenCollider(true, 0);
+        tutorial.EnableScreenCollider(true, ALPHA_NOMASK);
         base.Show();
     }
 

@@ -23,7 +23,7 @@ public class Help2_AutoAccel : HelpStepBase
     public override void Show()
     {
         tutorial.ShowSkipButton(true);
-        tutorial.EnableScreenCollider(true, 0.5f);
+        tutorial.EnableScreenCollider(true, ALPHA_MASK);
         base.Show();
     }
 }

@@ -9,7 +9,7 @@ public class Help5_Input : HelpStepBase
     {
         base.Show();
 
-        tutorial.EnableScreenCollider(true, 0.5f);
+        tutorial.EnableScreenCollider(true, ALPHA_MASK);
         // A tap on the input switch goes straight to the tutorial's screen-click path, which also
         // obeys the click counter.
         tutorial.ShowSelector_Input(tutorial.OnScreenClicked);

@@ -48,7 +48,7 @@ public class Help6_Gravity : HelpStepBase
     {
         // This Show skips the base, so the race keeps running and only a tip is shown with no
         // assistant.
-        tutorial.EnableScreenCollider(false, 0);
+        tutorial.EnableScreenCollider(false, ALPHA_NOMASK);
         tutorial.HideAssistant();
         tutorial.Show(true);
 

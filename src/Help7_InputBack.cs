@@ -14,7 +14,7 @@ public class Help7_InputBack : HelpStepBase
         {
             showTip = true;
 
-            tutorial.EnableScreenCollider(false, 0);
+            tutorial.EnableScreenCollider(false, ALPHA_NOMASK);
             tutorial.HideAssistant();
             tutorial.Show(true);
             tutorial.ShowTip(i18n.GetString(628));
@@ -26,7 +26,7 @@ public class Help7_InputBack : HelpStepBase
     public override void Show()
     {
         // Controls are set up before the base Show pauses the race.
-        tutorial.EnableScreenCollider(true, 0.5f);
+        tutorial.EnableScreenCollider(true, ALPHA_MASK);
         tutorial.ShowSelector_Input(tutorial.OnScreenClicked);
         tutorial.ShowControl_SwitchInput(true);
         tutorial.HiliControl_SwitchInput(true);

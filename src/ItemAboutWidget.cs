@@ -237,9 +237,9 @@ public class ItemAboutWidget : AbstractWidget
         OptionView optionView = transform.parent.GetComponent<OptionView>();
         if (null != optionView)
         {
-            // Tab index 4 is taken to be the feedback tab of the parent OptionView; nothing
-            // happens if the parent has none.
-            optionView.SetSelected(4);
+            // Selects the feedback tab of the parent OptionView; nothing happens if the parent
+            // has none.
+            optionView.SetSelected((int)OptionController.OptionEnum.FEEDBACK);
         }
     }
 

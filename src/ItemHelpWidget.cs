@@ -11,9 +11,8 @@ public class ItemHelpWidget : AbstractWidget
     {
         UMengConstant.CheckFirstHelpView();
 
-        // Exactly 13 entries, indexed 0 to 12; the count is fixed here and is not read from the
-        // data.
-        for (int i = 0; i < 13; i++)
+        // One question row per help entry, index 0 to 12.
+        for (int i = 0; i < HelpInfoData._ID_MAX; i++)
         {
             ItemQAWidget.Create(itemGrid, i);
         }

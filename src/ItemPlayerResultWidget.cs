@@ -58,13 +58,13 @@ public class ItemPlayerResultWidget : AbstractWidget
         {
             switch (levelInfo.ModeId)
             {
-                case 2:
+                case RaceConst.MODE_IMPACT:
                     return string.Format(i18n.GetString(331), player.destoryCars);
-                case 3:
+                case RaceConst.MODE_COIN:
                     return string.Format(i18n.GetString(333), player.coins);
-                case 4:
+                case RaceConst.MODE_SURVIVAL:
                     return string.Format(i18n.GetString(335), player.lifeCount > LIFE_SHOW_MAX ? LIFE_SHOW_MAX : player.lifeCount);
-                case 5:
+                case RaceConst.MODE_DRIFT:
                     return string.Format(i18n.GetString(337), Mathf.RoundToInt(player.driftDistance));
                 default:
                     if (IsPassSketchy)
@@ -141,13 +141,13 @@ public class ItemPlayerResultWidget : AbstractWidget
         {
             switch (levelInfo.ModeId)
             {
-                case 2:
+                case RaceConst.MODE_IMPACT:
                     return player.destoryCars;
-                case 3:
+                case RaceConst.MODE_COIN:
                     return player.coins;
-                case 4:
+                case RaceConst.MODE_SURVIVAL:
                     return player.lifeCount;
-                case 5:
+                case RaceConst.MODE_DRIFT:
                     return Mathf.RoundToInt(player.driftDistance);
                 default:
                     return 0;
@@ -162,7 +162,7 @@ public class ItemPlayerResultWidget : AbstractWidget
     {
         get
         {
-            if (1 == levelInfo.ModeId)
+            if (RaceConst.MODE_TIMEATTACK == levelInfo.ModeId)
             {
                 return Utils.ConvertTime2String(Time);
             }

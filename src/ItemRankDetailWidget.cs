@@ -176,15 +176,15 @@ public class ItemRankDetailWidget : AbstractWidget {
         else {
             switch(matchType)
             {
-                // Mode 1 shows time, stored in milliseconds: 83500 becomes 83.5 seconds before
-                // formatting. Modes 2 and 5 show score; any other mode leaves the result blank.
-                case 1:
+                // Time attack shows time, stored in milliseconds: 83500 becomes 83.5 seconds before
+                // formatting. Impact and drift show score; any other mode leaves the result blank.
+                case RaceConst.MODE_TIMEATTACK:
                     strLabelResult = Utils.ConvertTime2String(resultTime.Value / 1000.0f);
                     break;
-                case 2:
+                case RaceConst.MODE_IMPACT:
                     strLabelResult = string.Format(i18n.GetString(740), resultScore);
                     break;
-                case 5:
+                case RaceConst.MODE_DRIFT:
                     strLabelResult = string.Format(i18n.GetString(741), resultScore);
                     break;
                 default:

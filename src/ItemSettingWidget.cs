@@ -198,7 +198,7 @@ public class ItemSettingWidget : AbstractWidget {
         OptionView optionView = transform.parent.GetComponent<OptionView>();
         if(null != optionView)
         {
-            optionView.SetSelected(1);
+            optionView.SetSelected((int)OptionController.OptionEnum.PROFILE);
         }
     }
     

@@ -209,7 +209,7 @@ public class LevelController : AbstractController
 
     protected void ShowCarSelectInvoke()
     {
-        SceneConstant.ReplaceScene(this, 10, 20);
+        SceneConstant.ReplaceScene(this, (int)SceneEnum.Level, (int)SceneEnum.Car);
     }
 
     private void SelectPrev(GameObject button)

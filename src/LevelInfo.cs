@@ -268,19 +268,19 @@ public class LevelInfo
         // Unknown or misspelled coin strings map to 0, the same as UNKNOWN.
         if (coinQuantityStr.Equals(LevelInfo.CoinQuantityEnum.COIN_NONE.ToString()))
         {
-            this.coinQuantity = 1;
+            this.coinQuantity = (int)CoinQuantityEnum.COIN_NONE;
         }
         else if (coinQuantityStr.Equals(LevelInfo.CoinQuantityEnum.COIN_FEW.ToString()))
         {
-            this.coinQuantity = 2;
+            this.coinQuantity = (int)CoinQuantityEnum.COIN_FEW;
         }
         else if (coinQuantityStr.Equals(LevelInfo.CoinQuantityEnum.COIN_MUCH.ToString()))
         {
-            this.coinQuantity = 3;
+            this.coinQuantity = (int)CoinQuantityEnum.COIN_MUCH;
         }
         else
         {
-            this.coinQuantity = 0;
+            this.coinQuantity = (int)CoinQuantityEnum.UNKNOWN;
         }
         this.isDirectionPositive = isDirectionPositive;
         this.round = round;
@@ -361,8 +361,8 @@ public class LevelInfo
 
     public string GetConditionPassShow()
     {
-        // Mode 1 goals are times and are shown as formatted time; the rest are plain numbers.
-        if (modeId == 1)
+        // Time-attack goals are times and are shown as formatted time; the rest are plain numbers.
+        if (modeId == RaceConst.MODE_TIMEATTACK)
         {
             return string.Format(i18n.GetString(this.ModeInfo.DescId), Utils.ConvertTime2String(this.ConditionPass));
         }
@@ -374,31 +374,31 @@ public class LevelInfo
 
     public string GetConditionShow(int condition)
     {
-        // A negative condition, such as from a bad medal index, gives an empty string; mode ids
-        // above 5 do too.
+        // A negative condition, such as from a bad medal index, gives an empty string; unknown
+        // mode ids do too.
         if (condition >= 0)
         {
-            if (this.modeId == 0)
+            if (this.modeId == RaceConst.MODE_CIRCUIT)
             {
                 return string.Format(i18n.GetString(240), condition);
             }
-            else if (this.modeId == 1)
+            else if (this.modeId == RaceConst.MODE_TIMEATTACK)
             {
                 return string.Format(i18n.GetString(241), Utils.ConvertTime2String(condition));
             }
-            else if (this.modeId == 2)
+            else if (this.modeId == RaceConst.MODE_IMPACT)
             {
                 return string.Format(i18n.GetString(242), condition);
             }
-            else if (this.modeId == 3)
+            else if (this.modeId == RaceConst.MODE_COIN)
             {
                 return string.Format(i18n.GetString(243), condition);
             }
-            else if (this.modeId == 4)
+            else if (this.modeId == RaceConst.MODE_SURVIVAL)
             {
                 return string.Format(i18n.GetString(244), condition);
             }
-            else if (this.modeId == 5)
+            else if (this.modeId == RaceConst.MODE_DRIFT)
             {
                 return string.Format(i18n.GetString(245), condition);
             }
@@ -419,15 +419,15 @@ public class LevelInfo
 
         switch (medalIndex)
         {
-            case 0:
+            case (int)MedalRankEnum.gold:
                 condition = this.conditionGold;
                 break;
             
-            case 1:
+            case (int)MedalRankEnum.silver:
                 condition = this.conditionSilver;
                 break;
             
-            case 2:
+            case (int)MedalRankEnum.copper:
                 condition = this.conditionCopper;
                 break;
             

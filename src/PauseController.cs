@@ -52,7 +52,7 @@ public class PauseController : AbstractController {
 		// Called on every quit, not only from guide levels.
 		GuideConstant.FinishGuideOne();
 		// Leaving the race returns to the common scene.
-		SceneConstant.ShowCommonScene(0, 0);
+		SceneConstant.ShowCommonScene((int)SceneEnum.Primary, (int)SceneEnum.Primary);
 	}
 
 	public override void Back(GameObject button) {

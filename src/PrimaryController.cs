@@ -225,7 +225,7 @@ public class PrimaryController : AbstractController {
         // gift.
         if (primaryView.FirstPayGift.IsGot)
         {
-            StoreController.Create(this, 0, commonController);
+            StoreController.Create(this, (int)StoreController.StoreEnum.DIAMOND, commonController);
         }
         else
         {

@@ -44,18 +44,18 @@ public class ResultAfterWinController : AbstractController
 	
 	private void ShowMainView(GameObject button)
 	{
-		SceneConstant.ShowCommonScene(0);
+		SceneConstant.ShowCommonScene((int)SceneEnum.Primary);
 	}
 	
 	private void Continue(GameObject button)
 	{
 		if (!resultInfo.LevelInfo.IsBattleLevel)
 		{
-			SceneConstant.ShowCommonScene(10);
+			SceneConstant.ShowCommonScene((int)SceneEnum.Level);
 		}
 		else
 		{
-			SceneConstant.ShowCommonScene(11);
+			SceneConstant.ShowCommonScene((int)SceneEnum.BattleLevel);
 		}
 	}
 	

@@ -69,35 +69,35 @@ public class ResultController : AbstractController
 	
 	private void ShowMainView(GameObject button)
 	{
-		SceneConstant.ShowCommonScene(0, 0);
+		SceneConstant.ShowCommonScene((int)SceneEnum.Primary, (int)SceneEnum.Primary);
 	}
 	
 	private void Upgrade(GameObject button)
 	{
-		// The hard-coded 3 is assigned to CarView.entry. Scene 20 is then opened with the branch
+		// The hard-coded 3 is assigned to CarView.entry. The garage is then opened with the branch
 		// of the level-select scene this race came from.
 		CarView.entry = 3;
 		int branch = 0;
 		if (LevelInfoModel.GetSelected().IsBattleLevel)
 		{
-			branch = SceneConstant.getBranchOfScene(11);
+			branch = SceneConstant.getBranchOfScene((int)SceneEnum.BattleLevel);
 		}
 		else
 		{
-			branch = SceneConstant.getBranchOfScene(10);
+			branch = SceneConstant.getBranchOfScene((int)SceneEnum.Level);
 		}
-		SceneConstant.ShowCommonScene(20, branch);
+		SceneConstant.ShowCommonScene((int)SceneEnum.Car, branch);
 	}
 	
 	private void SelectLevel(GameObject button)
 	{
 		if (!resultInfo.LevelInfo.IsBattleLevel)
 		{
-			SceneConstant.ShowCommonScene(10, 0);
+			SceneConstant.ShowCommonScene((int)SceneEnum.Level, (int)SceneEnum.Primary);
 		}
 		else
 		{
-			SceneConstant.ShowCommonScene(11, 0);
+			SceneConstant.ShowCommonScene((int)SceneEnum.BattleLevel, (int)SceneEnum.Primary);
 		}
 	}
 	
@@ -115,13 +115,13 @@ public class ResultController : AbstractController
 			int branch = 0;
 			if (LevelInfoModel.GetSelected().IsBattleLevel)
 			{
-				branch = SceneConstant.getBranchOfScene(11);
+				branch = SceneConstant.getBranchOfScene((int)SceneEnum.BattleLevel);
 			}
 			else
 			{
-				branch = SceneConstant.getBranchOfScene(10);
+				branch = SceneConstant.getBranchOfScene((int)SceneEnum.Level);
 			}
-			SceneConstant.ShowCommonScene(20, branch);
+			SceneConstant.ShowCommonScene((int)SceneEnum.Car, branch);
 		}
 	}
 	
@@ -178,25 +178,25 @@ public class ResultController : AbstractController
 		// false and 0, which are then saved as zero medals.
 		switch (level.ModeId)
 		{
-			case 0:
+			case RaceConst.MODE_CIRCUIT:
 				UpdateResult4Rank(level);
 				break;
-			case 1:
+			case RaceConst.MODE_TIMEATTACK:
 				UpdateResult4Time(level);
 				break;
-			case 2:
+			case RaceConst.MODE_IMPACT:
 				UpdateResult4Impact(level);
 				TaskInfoModel.CompleteTask4Level(level, TaskInfo.ScopeEnum.inning.ToString(), TaskInfo.ConditionEnum.more.ToString(), TaskInfo.TypeEnum.impact_amount.ToString(), hero.Player.destoryCars);
 				break;
-			case 3:
+			case RaceConst.MODE_COIN:
 				UpdateResult4Coin(level);
 				TaskInfoModel.CompleteTask4Level(level, TaskInfo.ScopeEnum.inning.ToString(), TaskInfo.ConditionEnum.more.ToString(), TaskInfo.TypeEnum.coin_amount.ToString(), hero.Player.coins);
 				break;
-			case 4:
+			case RaceConst.MODE_SURVIVAL:
 				UpdateResult4Survivor(level);
 				TaskInfoModel.CompleteTask4Level(level, TaskInfo.ScopeEnum.inning.ToString(), TaskInfo.ConditionEnum.more.ToString(), TaskInfo.TypeEnum.life_save.ToString(), hero.Player.lifeCount);
 				break;
-			case 5:
+			case RaceConst.MODE_DRIFT:
 				UpdateResult4Drift(level);
 				TaskInfoModel.CompleteTask4Level(level, TaskInfo.ScopeEnum.inning.ToString(), TaskInfo.ConditionEnum.more.ToString(), TaskInfo.TypeEnum.drift_distance.ToString(), hero.Player.driftDistance);
 				break;

@@ -158,7 +158,7 @@ public class StoreController : AbstractController
     {
         UMengConstant.CheckFirstStoreTab01();
 
-        index = 0;
+        index = (int)StoreEnum.DIAMOND;
         storeView.SwitchStorePage(index);
     }
 
@@ -166,7 +166,7 @@ public class StoreController : AbstractController
     {
         UMengConstant.CheckFirstStoreTab02();
 
-        index = 1;
+        index = (int)StoreEnum.EXCHANGE;
         storeView.SwitchStorePage(index);
     }
 
@@ -174,7 +174,7 @@ public class StoreController : AbstractController
     {
         UMengConstant.CheckFirstStoreTab03();
         
-        index = 2;
+        index = (int)StoreEnum.CAR_PACK;
         storeView.SwitchStorePage(index);
     }
 
@@ -182,7 +182,7 @@ public class StoreController : AbstractController
     {
         UMengConstant.CheckFirstStoreTab04();
         
-        index = 3;
+        index = (int)StoreEnum.ITEM;
         storeView.SwitchStorePage(index);
     }
 
@@ -259,33 +259,33 @@ public class StoreController : AbstractController
         ShopInfo[] shopInfoArray = ShopInfoModel.GetShopInfoArray(ShopInfo.TypeEnum.diamond.ToString());
         for (int i = 0; i < shopInfoArray.Length; i++)
         {
-            ItemStoreGoodsWidget.Create4Scroll(parentController, storeView.panStorePage[0], shopInfoArray[i], i, shopInfoArray.Length);
+            ItemStoreGoodsWidget.Create4Scroll(parentController, storeView.panStorePage[(int)StoreEnum.DIAMOND], shopInfoArray[i], i, shopInfoArray.Length);
         }
 
         shopInfoArray = ShopInfoModel.GetShopInfoArray(ShopInfo.TypeEnum.exchange.ToString());
         for (int i = 0; i < shopInfoArray.Length; i++)
         {
-            ItemStoreGoodsWidget.Create4Scroll(parentController, storeView.panStorePage[1], shopInfoArray[i], i, shopInfoArray.Length);
+            ItemStoreGoodsWidget.Create4Scroll(parentController, storeView.panStorePage[(int)StoreEnum.EXCHANGE], shopInfoArray[i], i, shopInfoArray.Length);
         }
 
         shopInfoArray = ShopInfoModel.GetShopInfoArray(ShopInfo.TypeEnum.carpack.ToString());
         for (int i = 0; i < shopInfoArray.Length; i++)
         {
-            ItemStoreGoodsWidget.Create4Scroll(parentController, storeView.panStorePage[2], shopInfoArray[i], i, shopInfoArray.Length);
+            ItemStoreGoodsWidget.Create4Scroll(parentController, storeView.panStorePage[(int)StoreEnum.CAR_PACK], shopInfoArray[i], i, shopInfoArray.Length);
         }
 
         shopInfoArray = ShopInfoModel.GetShopInfoArray(ShopInfo.TypeEnum.item.ToString());
         for (int i = 0; i < shopInfoArray.Length; i++)
         {
-            ItemStoreGoodsWidget.Create4Scroll(parentController, storeView.panStorePage[3], shopInfoArray[i], i, shopInfoArray.Length);
+            ItemStoreGoodsWidget.Create4Scroll(parentController, storeView.panStorePage[(int)StoreEnum.ITEM], shopInfoArray[i], i, shopInfoArray.Length);
         }
 
         // The delegates are set before SetSelected so that the initial selection can raise its
         // page switch.
-        storeView.SetDelegate(0, ShowDiamond);
-        storeView.SetDelegate(1, ShowExchange);
-        storeView.SetDelegate(2, ShowCarPack);
-        storeView.SetDelegate(3, ShowItem);
+        storeView.SetDelegate((int)StoreEnum.DIAMOND, ShowDiamond);
+        storeView.SetDelegate((int)StoreEnum.EXCHANGE, ShowExchange);
+        storeView.SetDelegate((int)StoreEnum.CAR_PACK, ShowCarPack);
+        storeView.SetDelegate((int)StoreEnum.ITEM, ShowItem);
 
         storeView.SetSelected(index);
     }
