@@ -10,12 +10,12 @@ public class ModeInfoModel
     private static readonly ModeInfo[] datas = new ModeInfo[]
     {
         //          id, name, sub name, goal, icon              , award title colour          , equipment
-        new ModeInfo(0, 193, 200, 206, "ico_mode_rank"    , new Color(1f, 0.6f, 0f)   , EquipInfoData.EQUIP_N2O),
-        new ModeInfo(1, 194, 201, 207, "ico_mode_time"    , new Color(0f, 0.8f, 1f)   , EquipInfoData.EQUIP_N2O),
-        new ModeInfo(2, 195, 202, 208, "ico_mode_impact"  , new Color(1f, 0.2f, 0.2f) , EquipInfoData.EQUIP_DASH),
-        new ModeInfo(3, 196, 203, 209, "ico_mode_coin"    , new Color(1f, 0.8f, 0f)   , EquipInfoData.EQUIP_MAGNET),
-        new ModeInfo(4, 197, 204, 210, "ico_mode_survivor", new Color(0.4f, 1f, 0.4f) , EquipInfoData.EQUIP_DASH),
-        new ModeInfo(5, 198, 205, 211, "ico_mode_drift"   , new Color(0.8f, 0.4f, 1f) , null)
+        new ModeInfo(RaceConst.MODE_CIRCUIT, 193, 200, 206, "ico_mode_rank"    , new Color(1f, 0.6f, 0f)   , EquipInfoData.EQUIP_N2O),
+        new ModeInfo(RaceConst.MODE_TIMEATTACK, 194, 201, 207, "ico_mode_time"    , new Color(0f, 0.8f, 1f)   , EquipInfoData.EQUIP_N2O),
+        new ModeInfo(RaceConst.MODE_IMPACT, 195, 202, 208, "ico_mode_impact"  , new Color(1f, 0.2f, 0.2f) , EquipInfoData.EQUIP_DASH),
+        new ModeInfo(RaceConst.MODE_COIN, 196, 203, 209, "ico_mode_coin"    , new Color(1f, 0.8f, 0f)   , EquipInfoData.EQUIP_MAGNET),
+        new ModeInfo(RaceConst.MODE_SURVIVAL, 197, 204, 210, "ico_mode_survivor", new Color(0.4f, 1f, 0.4f) , EquipInfoData.EQUIP_DASH),
+        new ModeInfo(RaceConst.MODE_DRIFT, 198, 205, 211, "ico_mode_drift"   , new Color(0.8f, 0.4f, 1f) , null)
     };
 
     /// <summary>

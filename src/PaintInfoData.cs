@@ -105,113 +105,113 @@ public class PaintInfoData
     public static readonly PaintInfo[][] datas = new PaintInfo[][]
     {
         //Wrangler Data
-        new PaintInfo[]{ new PaintInfo(PAINT_CAR_WRANGLER_1, 0, "ArmyGreen", "Blue", "V09_BlackMap2", 11120938, 3816974),
-                        new PaintInfo(PAINT_CAR_WRANGLER_2, 0, "Red", "Blue", "V09_BlackMap2", 16711680, 11796480),
-                        new PaintInfo(PAINT_CAR_WRANGLER_3, 0, "BrownOrange", "Blue", "None", 16750848, 10040064,302,true,76),
-                        new PaintInfo(PAINT_CAR_WRANGLER_4, 0, "KhaKi", "Blue", "V09_KhaKiMap1", 16244934, 7627846,303,true,77),
-                        new PaintInfo(PAINT_CAR_WRANGLER_5, 0, "White", "Blue", "V09_WhiteMap1", 16777215, 13421772,303,true,77), 
-                        new PaintInfo(PAINT_CAR_WRANGLER_6, 0, "ChinaGold", "Blue", "V09_BlackMap2", 16770475, 8609822,304,true,78),
-                        new PaintInfo(PAINT_CAR_WRANGLER_7, 0, "Black", "Blue", "V09_BlackMap1", 3289650, 0,304,true,78)
+        new PaintInfo[]{ new PaintInfo(PAINT_CAR_WRANGLER_1, CarInfoData.CAR_WRANGLER, "ArmyGreen", "Blue", "V09_BlackMap2", 11120938, 3816974),
+                        new PaintInfo(PAINT_CAR_WRANGLER_2, CarInfoData.CAR_WRANGLER, "Red", "Blue", "V09_BlackMap2", 16711680, 11796480),
+                        new PaintInfo(PAINT_CAR_WRANGLER_3, CarInfoData.CAR_WRANGLER, "BrownOrange", "Blue", "None", 16750848, 10040064,302,true,76),
+                        new PaintInfo(PAINT_CAR_WRANGLER_4, CarInfoData.CAR_WRANGLER, "KhaKi", "Blue", "V09_KhaKiMap1", 16244934, 7627846,303,true,77),
+                        new PaintInfo(PAINT_CAR_WRANGLER_5, CarInfoData.CAR_WRANGLER, "White", "Blue", "V09_WhiteMap1", 16777215, 13421772,303,true,77), 
+                        new PaintInfo(PAINT_CAR_WRANGLER_6, CarInfoData.CAR_WRANGLER, "ChinaGold", "Blue", "V09_BlackMap2", 16770475, 8609822,304,true,78),
+                        new PaintInfo(PAINT_CAR_WRANGLER_7, CarInfoData.CAR_WRANGLER, "Black", "Blue", "V09_BlackMap1", 3289650, 0,304,true,78)
         },
 
         //AE86 Data
-        new PaintInfo[]{ new PaintInfo(PAINT_CAR_AE86_1, 1, "White", "Brown", "V06_BlackMap1", 16777215, 13421772),
-                        new PaintInfo(PAINT_CAR_AE86_2, 1, "Red", "Brown", "V06_BlackMap1", 16711680, 11796480,302,true,76),
-                        new PaintInfo(PAINT_CAR_AE86_3, 1, "White", "Black", "V06_BlackMap2", 16777215, 13421772,303,true,77)
+        new PaintInfo[]{ new PaintInfo(PAINT_CAR_AE86_1, CarInfoData.CAR_AE86, "White", "Brown", "V06_BlackMap1", 16777215, 13421772),
+                        new PaintInfo(PAINT_CAR_AE86_2, CarInfoData.CAR_AE86, "Red", "Brown", "V06_BlackMap1", 16711680, 11796480,302,true,76),
+                        new PaintInfo(PAINT_CAR_AE86_3, CarInfoData.CAR_AE86, "White", "Black", "V06_BlackMap2", 16777215, 13421772,303,true,77)
         },
 
         //Camaro Data
-        new PaintInfo[]{ new PaintInfo(PAINT_CAR_CAMARO_1, 2, "BeeYellow", "Blue", "V13_BlackMap1", 16766208, 16745984),
-                        new PaintInfo(PAINT_CAR_CAMARO_2, 2, "Red", "Blue", "V13_BlackMap1", 16711680, 11796480,303,true,77),
-                        new PaintInfo(PAINT_CAR_CAMARO_3, 2, "SkyBlue", "Blue", "V13_BlackMap2", 7326463, 25840,303,true,77),
-                        new PaintInfo(PAINT_CAR_CAMARO_4, 2, "SilverGray", "Blue", "V13_BlackMap2", 13093587, 5461342,304,true,78),
-                        new PaintInfo(PAINT_CAR_CAMARO_5, 2, "Black", "Blue", "None", 3289650, 0,304,true,78)
+        new PaintInfo[]{ new PaintInfo(PAINT_CAR_CAMARO_1, CarInfoData.CAR_CAMARO, "BeeYellow", "Blue", "V13_BlackMap1", 16766208, 16745984),
+                        new PaintInfo(PAINT_CAR_CAMARO_2, CarInfoData.CAR_CAMARO, "Red", "Blue", "V13_BlackMap1", 16711680, 11796480,303,true,77),
+                        new PaintInfo(PAINT_CAR_CAMARO_3, CarInfoData.CAR_CAMARO, "SkyBlue", "Blue", "V13_BlackMap2", 7326463, 25840,303,true,77),
+                        new PaintInfo(PAINT_CAR_CAMARO_4, CarInfoData.CAR_CAMARO, "SilverGray", "Blue", "V13_BlackMap2", 13093587, 5461342,304,true,78),
+                        new PaintInfo(PAINT_CAR_CAMARO_5, CarInfoData.CAR_CAMARO, "Black", "Blue", "None", 3289650, 0,304,true,78)
         },
 
         //X6 Data
-        new PaintInfo[]{ new PaintInfo(PAINT_CAR_X6_1, 3, "White", "Black", "None", 16777215, 13421772),
-                        new PaintInfo(PAINT_CAR_X6_2, 3, "Red", "Black", "None", 16711680, 11796480,302,true,76),
-                        new PaintInfo(PAINT_CAR_X6_3, 3, "SilverGray", "Black", "None", 13093587, 5461342,302,true,76),
-                        new PaintInfo(PAINT_CAR_X6_4, 3, "BrownOrange", "Black", "None", 16750848, 10040064,303,true,77),
-                        new PaintInfo(PAINT_CAR_X6_5, 3, "DarkRed", "Black", "None", 9846860, 3277313,303,true,77),
-                        new PaintInfo(PAINT_CAR_X6_6, 3, "IronGray", "Black", "None", 6251643, 3422023,303,true,77),
-                        new PaintInfo(PAINT_CAR_X6_7, 3, "SapphireBlue", "Black", "None", 1310910, 300,304,true,78),
-                        new PaintInfo(PAINT_CAR_X6_8, 3, "Black", "Black", "None", 3289650, 0,304,true,78)
+        new PaintInfo[]{ new PaintInfo(PAINT_CAR_X6_1, CarInfoData.CAR_X6, "White", "Black", "None", 16777215, 13421772),
+                        new PaintInfo(PAINT_CAR_X6_2, CarInfoData.CAR_X6, "Red", "Black", "None", 16711680, 11796480,302,true,76),
+                        new PaintInfo(PAINT_CAR_X6_3, CarInfoData.CAR_X6, "SilverGray", "Black", "None", 13093587, 5461342,302,true,76),
+                        new PaintInfo(PAINT_CAR_X6_4, CarInfoData.CAR_X6, "BrownOrange", "Black", "None", 16750848, 10040064,303,true,77),
+                        new PaintInfo(PAINT_CAR_X6_5, CarInfoData.CAR_X6, "DarkRed", "Black", "None", 9846860, 3277313,303,true,77),
+                        new PaintInfo(PAINT_CAR_X6_6, CarInfoData.CAR_X6, "IronGray", "Black", "None", 6251643, 3422023,303,true,77),
+                        new PaintInfo(PAINT_CAR_X6_7, CarInfoData.CAR_X6, "SapphireBlue", "Black", "None", 1310910, 300,304,true,78),
+                        new PaintInfo(PAINT_CAR_X6_8, CarInfoData.CAR_X6, "Black", "Black", "None", 3289650, 0,304,true,78)
         },
 
         //911 Data
-        new PaintInfo[]{ new PaintInfo(PAINT_CAR_911_1, 4, "SkyBlue", "Blue", "None", 7326463, 25840),
-                        new PaintInfo(PAINT_CAR_911_2, 4, "SilverWhite", "Blue", "None", 16777215, 6710886,302,true,76),
-                        new PaintInfo(PAINT_CAR_911_3,4, "CreamyYellow","Blue","None", 16774029, 11379296,303,true,77),
-                        new PaintInfo(PAINT_CAR_911_4,4, "SilverGray","Blue","None",13093587,5461342,303,true,77),
-                        new PaintInfo(PAINT_CAR_911_5,4, "BlueGreen", "Blue", "None", 49819, 21960,303,true,77),
-                        new PaintInfo(PAINT_CAR_911_6,4, "BeeYellow", "Blue", "None", 16766208, 16745984,304,true,78),
-                        new PaintInfo(PAINT_CAR_911_7,4, "RacingGreen", "Blue", "None", 4886656, 21316,304,true,78),
-                        new PaintInfo(PAINT_CAR_911_8, 4, "Black", "Blue", "None", 3289650, 0,304,true,78)
+        new PaintInfo[]{ new PaintInfo(PAINT_CAR_911_1, CarInfoData.CAR_911, "SkyBlue", "Blue", "None", 7326463, 25840),
+                        new PaintInfo(PAINT_CAR_911_2, CarInfoData.CAR_911, "SilverWhite", "Blue", "None", 16777215, 6710886,302,true,76),
+                        new PaintInfo(PAINT_CAR_911_3,CarInfoData.CAR_911, "CreamyYellow","Blue","None", 16774029, 11379296,303,true,77),
+                        new PaintInfo(PAINT_CAR_911_4,CarInfoData.CAR_911, "SilverGray","Blue","None",13093587,5461342,303,true,77),
+                        new PaintInfo(PAINT_CAR_911_5,CarInfoData.CAR_911, "BlueGreen", "Blue", "None", 49819, 21960,303,true,77),
+                        new PaintInfo(PAINT_CAR_911_6,CarInfoData.CAR_911, "BeeYellow", "Blue", "None", 16766208, 16745984,304,true,78),
+                        new PaintInfo(PAINT_CAR_911_7,CarInfoData.CAR_911, "RacingGreen", "Blue", "None", 4886656, 21316,304,true,78),
+                        new PaintInfo(PAINT_CAR_911_8, CarInfoData.CAR_911, "Black", "Blue", "None", 3289650, 0,304,true,78)
         },
 
         //F458 Data
-        new PaintInfo[]{ new PaintInfo(PAINT_CAR_F458_1, 5, "Red", "Black", "None", 16711680, 11796480),
-                        new PaintInfo(PAINT_CAR_F458_2, 5, "BeeYellow", "Black", "None", 16766208, 16745984,302,true,76),
-                        new PaintInfo(PAINT_CAR_F458_3, 5, "SilverGray", "Black", "None", 13093587, 5461342,303,true,77),
-                        new PaintInfo(PAINT_CAR_F458_4, 5, "IronGray", "Black", "V04_RedMap3", 6251643, 3422023,304,true,78),
-                        new PaintInfo(PAINT_CAR_F458_5, 5, "DarkRed", "Black", "V04_WhiteMap1", 9846860, 3277313,304,true,78),
-                        new PaintInfo(PAINT_CAR_F458_6, 5, "Black", "Black", "V04_RedMap2", 3289650, 0,304,true,78)
+        new PaintInfo[]{ new PaintInfo(PAINT_CAR_F458_1, CarInfoData.CAR_F458, "Red", "Black", "None", 16711680, 11796480),
+                        new PaintInfo(PAINT_CAR_F458_2, CarInfoData.CAR_F458, "BeeYellow", "Black", "None", 16766208, 16745984,302,true,76),
+                        new PaintInfo(PAINT_CAR_F458_3, CarInfoData.CAR_F458, "SilverGray", "Black", "None", 13093587, 5461342,303,true,77),
+                        new PaintInfo(PAINT_CAR_F458_4, CarInfoData.CAR_F458, "IronGray", "Black", "V04_RedMap3", 6251643, 3422023,304,true,78),
+                        new PaintInfo(PAINT_CAR_F458_5, CarInfoData.CAR_F458, "DarkRed", "Black", "V04_WhiteMap1", 9846860, 3277313,304,true,78),
+                        new PaintInfo(PAINT_CAR_F458_6, CarInfoData.CAR_F458, "Black", "Black", "V04_RedMap2", 3289650, 0,304,true,78)
         },
 
         //Lp570 Data
-        new PaintInfo[]{ new PaintInfo(PAINT_CAR_LP570_1, 6, "Yellow","Black","None", 16776960, 16757760),
-                        new PaintInfo(PAINT_CAR_LP570_2, 6, "White","Black","V02_BlackMap1", 16777215, 13421772,302,true,76),
-                        new PaintInfo(PAINT_CAR_LP570_3, 6, "BrownOrange","Black","None", 16750848, 10040064,302,true,76),
-                        new PaintInfo(PAINT_CAR_LP570_4, 6, "Purple","Black","None", 14237951, 7471826,303,true,77),
-                        new PaintInfo(PAINT_CAR_LP570_5, 6, "IronGray","Black","None", 6251643, 3422023,304,true,78),
-                        new PaintInfo(PAINT_CAR_LP570_6, 6, "BlueGreen","Black","None", 49819, 21960,304,true,78),
-                        new PaintInfo(PAINT_CAR_LP570_7, 6, "FluorGreen","Black","V02_BlackMap1", 11075328, 2674432,304,true,78),
-                        new PaintInfo(PAINT_CAR_LP570_8, 6, "Black","Black","None", 3289650, 0,304,true,78),
-                        new PaintInfo(PAINT_CAR_LP570_9, 6, "Black","Black","V02_WhiteMap2", 3289650, 0,304,true,78)
+        new PaintInfo[]{ new PaintInfo(PAINT_CAR_LP570_1, CarInfoData.CAR_LP570, "Yellow","Black","None", 16776960, 16757760),
+                        new PaintInfo(PAINT_CAR_LP570_2, CarInfoData.CAR_LP570, "White","Black","V02_BlackMap1", 16777215, 13421772,302,true,76),
+                        new PaintInfo(PAINT_CAR_LP570_3, CarInfoData.CAR_LP570, "BrownOrange","Black","None", 16750848, 10040064,302,true,76),
+                        new PaintInfo(PAINT_CAR_LP570_4, CarInfoData.CAR_LP570, "Purple","Black","None", 14237951, 7471826,303,true,77),
+                        new PaintInfo(PAINT_CAR_LP570_5, CarInfoData.CAR_LP570, "IronGray","Black","None", 6251643, 3422023,304,true,78),
+                        new PaintInfo(PAINT_CAR_LP570_6, CarInfoData.CAR_LP570, "BlueGreen","Black","None", 49819, 21960,304,true,78),
+                        new PaintInfo(PAINT_CAR_LP570_7, CarInfoData.CAR_LP570, "FluorGreen","Black","V02_BlackMap1", 11075328, 2674432,304,true,78),
+                        new PaintInfo(PAINT_CAR_LP570_8, CarInfoData.CAR_LP570, "Black","Black","None", 3289650, 0,304,true,78),
+                        new PaintInfo(PAINT_CAR_LP570_9, CarInfoData.CAR_LP570, "Black","Black","V02_WhiteMap2", 3289650, 0,304,true,78)
         },
 
         //HX Data
-        new PaintInfo[]{ new PaintInfo(PAINT_CAR_HX_1, 7, "KhaKi","Brown","None", 16244934, 7627846),
-                        new PaintInfo(PAINT_CAR_HX_2, 7, "SilverGray","Brown","V11_WhiteMap1", 13093587, 5461342,304,true,78),
-                        new PaintInfo(PAINT_CAR_HX_3, 7, "BrownOrange","Brown","None", 16750848, 10040064,304,true,78),
-                        new PaintInfo(PAINT_CAR_HX_4, 7, "Black","Brown","None", 3289650, 0,304,true,78)
+        new PaintInfo[]{ new PaintInfo(PAINT_CAR_HX_1, CarInfoData.CAR_HX, "KhaKi","Brown","None", 16244934, 7627846),
+                        new PaintInfo(PAINT_CAR_HX_2, CarInfoData.CAR_HX, "SilverGray","Brown","V11_WhiteMap1", 13093587, 5461342,304,true,78),
+                        new PaintInfo(PAINT_CAR_HX_3, CarInfoData.CAR_HX, "BrownOrange","Brown","None", 16750848, 10040064,304,true,78),
+                        new PaintInfo(PAINT_CAR_HX_4, CarInfoData.CAR_HX, "Black","Brown","None", 3289650, 0,304,true,78)
         },
 
         //Mustang Data
-        new PaintInfo[]{ new PaintInfo(PAINT_CAR_MUSTANG_1, 8, "SilverWhite","Black","V07_BlueMap1", 16777215, 6710886),
-                        new PaintInfo(PAINT_CAR_MUSTANG_2, 8, "SapphireBlue","Black","V07_WhiteMap1", 1310910, 300,302,true,76),
-                        new PaintInfo(PAINT_CAR_MUSTANG_3, 8, "DarkRed","Black","V07_WhiteMap1", 9846860, 3277313,303,true,77),
-                        new PaintInfo(PAINT_CAR_MUSTANG_4, 8, "SkyBlue","Black","V07_WhiteMap1", 7326463, 25840,303,true,77),
-                        new PaintInfo(PAINT_CAR_MUSTANG_5, 8, "SilverGray","Black","V07_BlackMap1", 13093587, 5461342,304,true,78),
-                        new PaintInfo(PAINT_CAR_MUSTANG_6, 8, "Black","Black","V07_RedMap1", 3289650, 0,304,true,78)
+        new PaintInfo[]{ new PaintInfo(PAINT_CAR_MUSTANG_1, CarInfoData.CAR_MUSTANG, "SilverWhite","Black","V07_BlueMap1", 16777215, 6710886),
+                        new PaintInfo(PAINT_CAR_MUSTANG_2, CarInfoData.CAR_MUSTANG, "SapphireBlue","Black","V07_WhiteMap1", 1310910, 300,302,true,76),
+                        new PaintInfo(PAINT_CAR_MUSTANG_3, CarInfoData.CAR_MUSTANG, "DarkRed","Black","V07_WhiteMap1", 9846860, 3277313,303,true,77),
+                        new PaintInfo(PAINT_CAR_MUSTANG_4, CarInfoData.CAR_MUSTANG, "SkyBlue","Black","V07_WhiteMap1", 7326463, 25840,303,true,77),
+                        new PaintInfo(PAINT_CAR_MUSTANG_5, CarInfoData.CAR_MUSTANG, "SilverGray","Black","V07_BlackMap1", 13093587, 5461342,304,true,78),
+                        new PaintInfo(PAINT_CAR_MUSTANG_6, CarInfoData.CAR_MUSTANG, "Black","Black","V07_RedMap1", 3289650, 0,304,true,78)
         },
 
         //Veneno Data
-        new PaintInfo[]{ new PaintInfo(PAINT_CAR_VENENO_1, 9, "White","Black","V12_BlackMap1", 16777215, 13421772),
-                        new PaintInfo(PAINT_CAR_VENENO_2, 9, "Red","Black","V12_BlackMap1", 16711680, 11796480,304,true,78),
-                        new PaintInfo(PAINT_CAR_VENENO_3, 9, "Green","Black","V12_BlackMap1", 4701184, 30464,304,true,78),
-                        new PaintInfo(PAINT_CAR_VENENO_4, 9, "IronGray","Black","V12_BlackMap1", 6251643, 3422023,304,true,78)
+        new PaintInfo[]{ new PaintInfo(PAINT_CAR_VENENO_1, CarInfoData.CAR_VENENO, "White","Black","V12_BlackMap1", 16777215, 13421772),
+                        new PaintInfo(PAINT_CAR_VENENO_2, CarInfoData.CAR_VENENO, "Red","Black","V12_BlackMap1", 16711680, 11796480,304,true,78),
+                        new PaintInfo(PAINT_CAR_VENENO_3, CarInfoData.CAR_VENENO, "Green","Black","V12_BlackMap1", 4701184, 30464,304,true,78),
+                        new PaintInfo(PAINT_CAR_VENENO_4, CarInfoData.CAR_VENENO, "IronGray","Black","V12_BlackMap1", 6251643, 3422023,304,true,78)
         },
 
         //Veyron Data
-        new PaintInfo[]{ new PaintInfo(PAINT_CAR_VEYRON_1, 10, "Black","Blue","V03_RedMap2", 3289650, 0),
-                        new PaintInfo(PAINT_CAR_VEYRON_2, 10, "Black","Blue","V03_RedMap1", 3289650, 0,302,true,76),
-                        new PaintInfo(PAINT_CAR_VEYRON_3, 10, "Yellow","Brown","V03_BlackMap2", 16776960, 16757760,303,true,77),
-                        new PaintInfo(PAINT_CAR_VEYRON_4, 10, "BlackBlue","Blue","V03_BlueMap2",8152, 0,304,true,78),
-                        new PaintInfo(PAINT_CAR_VEYRON_5, 10, "White","Blue","V03_BlueMap2", 16777215, 13421772,304,true,78),
-                        new PaintInfo(PAINT_CAR_VEYRON_6, 10, "IronGray","Blue", "V03_WhiteMap1",6251643, 3422023,304,true,78)
+        new PaintInfo[]{ new PaintInfo(PAINT_CAR_VEYRON_1, CarInfoData.CAR_VEYRON, "Black","Blue","V03_RedMap2", 3289650, 0),
+                        new PaintInfo(PAINT_CAR_VEYRON_2, CarInfoData.CAR_VEYRON, "Black","Blue","V03_RedMap1", 3289650, 0,302,true,76),
+                        new PaintInfo(PAINT_CAR_VEYRON_3, CarInfoData.CAR_VEYRON, "Yellow","Brown","V03_BlackMap2", 16776960, 16757760,303,true,77),
+                        new PaintInfo(PAINT_CAR_VEYRON_4, CarInfoData.CAR_VEYRON, "BlackBlue","Blue","V03_BlueMap2",8152, 0,304,true,78),
+                        new PaintInfo(PAINT_CAR_VEYRON_5, CarInfoData.CAR_VEYRON, "White","Blue","V03_BlueMap2", 16777215, 13421772,304,true,78),
+                        new PaintInfo(PAINT_CAR_VEYRON_6, CarInfoData.CAR_VEYRON, "IronGray","Blue", "V03_WhiteMap1",6251643, 3422023,304,true,78)
         },
 
         //Agera Data
-        new PaintInfo[]{ new PaintInfo(PAINT_CAR_AGERA_1, 11, "Red","Black","V08_BlackMap1", 16711680, 11796480),
-                        new PaintInfo(PAINT_CAR_AGERA_2, 11, "Yellow","Black", "V08_BlackMap1",16776960, 16757760,302,true,76),
-                        new PaintInfo(PAINT_CAR_AGERA_3, 11, "SilverGray","Black","V08_BlueMap2", 13093587, 5461342,303,true,77),
-                        new PaintInfo(PAINT_CAR_AGERA_4, 11, "White","Black","V08_RedMap2", 16777215, 13421772,303,true,77),
-                        new PaintInfo(PAINT_CAR_AGERA_5, 11, "BlueGreen","Blue","V08_WhiteMap2", 49819, 21960,304,true,78),
-                        new PaintInfo(PAINT_CAR_AGERA_6, 11, "BrownOrange","Brown","V08_BlackMap2", 16750848, 10040064,304,true,78),
-                        new PaintInfo(PAINT_CAR_AGERA_7, 11, "IronGray","Blue","V08_WhiteMap2",6251643, 3422023,304,true,78),
-                        new PaintInfo(PAINT_CAR_AGERA_8, 11, "Black","Blue","V08_RedMap2", 3289650, 0,304,true,78)
+        new PaintInfo[]{ new PaintInfo(PAINT_CAR_AGERA_1, CarInfoData.CAR_AGERA, "Red","Black","V08_BlackMap1", 16711680, 11796480),
+                        new PaintInfo(PAINT_CAR_AGERA_2, CarInfoData.CAR_AGERA, "Yellow","Black", "V08_BlackMap1",16776960, 16757760,302,true,76),
+                        new PaintInfo(PAINT_CAR_AGERA_3, CarInfoData.CAR_AGERA, "SilverGray","Black","V08_BlueMap2", 13093587, 5461342,303,true,77),
+                        new PaintInfo(PAINT_CAR_AGERA_4, CarInfoData.CAR_AGERA, "White","Black","V08_RedMap2", 16777215, 13421772,303,true,77),
+                        new PaintInfo(PAINT_CAR_AGERA_5, CarInfoData.CAR_AGERA, "BlueGreen","Blue","V08_WhiteMap2", 49819, 21960,304,true,78),
+                        new PaintInfo(PAINT_CAR_AGERA_6, CarInfoData.CAR_AGERA, "BrownOrange","Brown","V08_BlackMap2", 16750848, 10040064,304,true,78),
+                        new PaintInfo(PAINT_CAR_AGERA_7, CarInfoData.CAR_AGERA, "IronGray","Blue","V08_WhiteMap2",6251643, 3422023,304,true,78),
+                        new PaintInfo(PAINT_CAR_AGERA_8, CarInfoData.CAR_AGERA, "Black","Blue","V08_RedMap2", 3289650, 0,304,true,78)
         }
     };
 }
